@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient
+{
+    public abstract class YahooPayments
+    {
+        public void ShowBuyCoinsDialog(int coinamount, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback)
+        {
+            ShowBuyCoinsDialog(coinamount, purchaseArguments, successCallback, null);
+        }
+
+        public abstract void ShowBuyCoinsDialog(int coinamount, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback);
+
+        public void ShowBuyItemsDialog(BuyItemInfo[] items, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback)
+        {
+            ShowBuyItemsDialog(items, purchaseArguments, successCallback, null);
+        }
+
+        public abstract void ShowBuyItemsDialog(BuyItemInfo[] items, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback);
+    }
+}
+
+namespace PlayerIOClient.Internal
+{
+    internal class identifier93 : YahooPayments
+    {
+        internal identifier105 Channel;
+        private identifier87 yahoo;
+
+        public identifier93(identifier105 channel, identifier87 yahoo)
+        {
+            this.Channel = channel;
+            this.yahoo = yahoo;
+        }
+
+        public override void ShowBuyCoinsDialog(int coinamount, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            // A null argument set is replaced, so the coin amount can always be added.
+            if (purchaseArguments == null)
+            {
+                purchaseArguments = new Dictionary<string, string>();
+            }
+            // Overwrites any coinamount key the caller passed, and the caller's own dictionary is
+            // changed as well.
+            purchaseArguments["coinamount"] = coinamount.ToString();
+            // Two steps: the server builds the payment info first, and only then is the portal buy
+            // dialog shown with it.
+            Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info)
+            {
+                identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                {
+                    // If the result has an error key but no error callback was given, the else
+                    // branch passes that error result to the success callback.
+                    if (result.ContainsKey("error") && errorCallback != null)
+                    {
+                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                    }
+                    else if (successCallback != null)
+                    {
+                        successCallback(result);
+                    }
+                });
+            }, errorCallback);
+        }
+
+        public override void ShowBuyItemsDialog(BuyItemInfo[] items, Dictionary<string, string> purchaseArguments, Callback<Dictionary<string, string>> successCallback, Callback<PlayerIOError> errorCallback)
+        {
+            // Unlike the coin dialog, purchaseArguments go through unchanged, even when null.
+            Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, convert(items), delegate(Dictionary<string, string> info)
+            {
+                identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                {
+                    // As with coins, an error result reaches the success callback when no error
+                    // callback is set.
+                    if (result.ContainsKey("error") && errorCallback != null)
+                    {
+                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                    }
+                    else if (successCallback != null)
+                    {
+                        successCallback(result);
+                    }
+                });
+            }, errorCallback);
+        }
+
+        private List<identifier105.identifier357> convert(BuyItemInfo[] items)
+        {
+            // Each item is sent as its key and its properties.
+            return identifier102.ConvertAll<BuyItemInfo, identifier105.identifier357>(items, delegate(BuyItemInfo i) { return new identifier105.identifier357 { identifier358 = i.ItemKey, identifier359 = identifier843.GetProperties(i) }; });
+        }
+    }
+}
