@@ -231,7 +231,7 @@ namespace PlayerIOClient
 		/// Holds the item's extra properties. Id, ItemKey and PurchaseDate are passed in separately
 		/// and are not read from here.
 		/// </summary>
-		internal Internal.DatabaseObject<string> Core;
+		internal Internal.DbBaseDictionary<string> Core;
 
 
 
@@ -281,7 +281,7 @@ namespace PlayerIOClient
 		/// Protected, so only subclasses build items. core must not be null, since every property
 		/// member below dereferences it.
 		/// </summary>
-		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.DatabaseObject<string> core)
+		protected VaultItem(string id, string itemKey, DateTime purchaseDate, Internal.DbBaseDictionary<string> core)
 		{
 			Id = id;
 			ItemKey = itemKey;

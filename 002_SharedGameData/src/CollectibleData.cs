@@ -543,6 +543,19 @@ namespace SharedGameData
 
 		#endregion
 
+		/// <summary>
+		/// Network-only payload; it has no database form, so Load and Save throw.
+		/// </summary>
+		public sealed override void Load(DatabaseObject dbObj)
+		{
+			throw new InvalidOperationException();
+		}
+
+		public sealed override void Save(DatabaseObject dbObj)
+		{
+			throw new InvalidOperationException();
+		}
+
 		#region Functions
 
 		/// <summary>

@@ -25,7 +25,7 @@ namespace SharedGameData
 		public int coinCredit    = 0;
 		public int slot			 = 0;
 		public StatBoost[] stats = null;
-		public SkinSlot skinSlot = SkinSlot.Air;
+		public SkinSlot skinSlot = SkinSlot.None;
 		public BuildType modelType    = 0;
 		public DefaultItemType defaultItemType = 0;
 		

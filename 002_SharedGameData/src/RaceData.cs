@@ -15,6 +15,19 @@ namespace SharedGameData
 		public DateTime startTime;
 		public TimeSpan raceTime;
 
+		/// <summary>
+		/// Network-only payload; it has no database form, so Load and Save throw.
+		/// </summary>
+		public sealed override void Load(DatabaseObject dbObj)
+		{
+			throw new InvalidOperationException();
+		}
+
+		public sealed override void Save(DatabaseObject dbObj)
+		{
+			throw new InvalidOperationException();
+		}
+
 		protected override void ReadFromBytes (BinaryReader br)
 		{
 			startTime = DateTime.FromBinary(br.ReadInt64());

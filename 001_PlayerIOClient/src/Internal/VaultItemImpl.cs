@@ -10,7 +10,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Adds nothing; it lets the abstract VaultItem be built through its protected constructor.
 		/// </summary>
-		public VaultItemImpl(string id, string itemKey, DateTime purchaseDate, Internal.DatabaseObject<string> core) : base(id, itemKey, purchaseDate, core)
+		public VaultItemImpl(string id, string itemKey, DateTime purchaseDate, Internal.DbBaseDictionary<string> core) : base(id, itemKey, purchaseDate, core)
 		{}
 	}
 }
