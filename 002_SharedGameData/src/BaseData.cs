@@ -36,10 +36,8 @@ namespace SharedGameData
 				}
 				// needs to be flushed, otherwise not all bytes may be written to memoryStream
 				memoryStream.Flush();
-				// GetBuffer returns the whole internal buffer, which can be longer than the bytes
-				// written, so the array may carry trailing zeros past the data; readers must rely
-				// on the record's own lengths.
-				return memoryStream.GetBuffer();
+				// ToArray returns only the bytes written, not the stream's whole internal buffer.
+				return memoryStream.ToArray();
 			}
 		}
 		public void ReadFromBytes(byte[] bytes)
