@@ -37,7 +37,7 @@ namespace SharedGameData
 
         protected abstract void Initialize();
         protected abstract void Reset();
-        public abstract string ToString();
+        public abstract override string ToString();
 
         /// <summary>
         /// Restarts the game.

@@ -211,9 +211,8 @@ namespace SharedGameData
 		/// </summary>
 		public void ClearToday(DateTime startDate)
 		{
-			// The comparison uses the raw argument but stores its Date part, so passing a time of
-			// day other than midnight always counts as a change.
-			if (startDate == this.startDate)
+			// Only the day counts: the stored start date is the argument's Date part.
+			if (startDate.Date == this.startDate)
 			{
 				//Nothing changed.
 				return;

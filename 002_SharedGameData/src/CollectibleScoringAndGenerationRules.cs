@@ -100,11 +100,11 @@ namespace SharedGameData {
 			int currentNumOfTotal = 0;
 			for(int i = 0; i < perTypeRules.Length; i++) {
 				int minimum = perTypeRules[i].minimumGroupCount;
-				// A type can never aim for more groups than are available. If fewer than the
-				// minimum are available, the minimum is kept.
+				// A type can never aim for more groups than are available, even if fewer than the
+				// minimum are available.
 				int maximum = Math.Min(availableGroupsByType[i].Count,perTypeRules[i].maximumGroupCount);
 				
-				int curAmtAiming = minimum;
+				int curAmtAiming = Math.Min(minimum, maximum);
 				if(minimum < maximum) {
                     // Random.Next excludes its upper bound, hence the + 1.
                     curAmtAiming = random.Next(minimum, maximum + 1);

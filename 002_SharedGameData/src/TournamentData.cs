@@ -54,9 +54,7 @@ namespace SharedGameData
 			this.playersPerBracket = gameModeData.playersPerGame;
 			this.numberOfRounds = gameModeData.numberOfRounds;
 
-			// The check accepts zero rounds, and the rounds[0] access below then relies on
-			// Initialize having added a round.
-			if (numberOfRounds < 0)
+			if (numberOfRounds < 1)
 			{
 				Print.Log("Error, cannot create Tournament with less than 1 round");
 				return;
@@ -92,7 +90,7 @@ namespace SharedGameData
 				for (int j = 0; j < round.brackets.Count; ++j)
 				{
 					TournamentBracket bracket = round.brackets[j];
-					bracket.winnerId = null;
+					bracket.winnerId = "";
 					bracket.gameId = "";
 					bracket.currentPlayersTurn = "";
 
@@ -458,9 +456,8 @@ namespace SharedGameData
 				return false;
 
 			var bracket = GetBracketFromGameId(gameId);
-			// Returns true whenever a bracket with this gameId exists. It does not look at the
-			// winner.
-			return bracket != null && bracket.gameId.Equals(gameId);
+			// A game is complete once its bracket has a winner.
+			return bracket != null && !string.IsNullOrEmpty(bracket.winnerId);
 		}
 
 		/// <summary>
