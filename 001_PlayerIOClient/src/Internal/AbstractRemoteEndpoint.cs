@@ -3,7 +3,35 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class AbstractRemoteEndpoint
+	using SimpleConnectOutput = identifier105.ConnectOutput;
+	using SimpleRegisterOutput = identifier105.ConnectOutput;
+	using KongregateConnectOutput = identifier105.ConnectOutput;
+	using FacebookOAuthConnectOutput = identifier105.ConnectOutput;
+	using SteamConnectOutput = identifier105.ConnectOutput;
+	using IPCObject = ISerializable;
+	using ArrayPair = Converter;
+	using Endpoint = identifier105.NotificationsEndpoint;
+	using EndpointIdentifier = identifier105.NotificationsEndpointId;
+	using GameRequestsSendArgs = identifier105.identifier435;
+	using GameRequestsSendOutput = identifier105.identifier439;
+	using GameRequestsRefreshArgs = identifier105.identifier441;
+	using GameRequestsRefreshOutput = identifier105.identifier443;
+	using GameRequestsDeleteArgs = identifier105.identifier454;
+	using GameRequestsDeleteOutput = identifier105.identifier456;
+	using AchievementRefreshArgs = identifier105.identifier460;
+	using AchievementRefreshOutput = identifier105.identifier462;
+	using AchievementsLoadArgs = identifier105.identifier474;
+	using AchievementsLoadOutput = identifier105.identifier476;
+	using Achievement = identifier105.identifier478;
+	using AchievementSetProgressArgs = identifier105.identifier482;
+	using AchievementSetProgressOutput = identifier105.identifier485;
+	using AchievementAddProgressArgs = identifier105.identifier489;
+	using AchievementAddProgressOutput = identifier105.identifier492;
+	using AchievementSetMaxProgressArgs = identifier105.identifier496;
+	using AchievementSetMaxProgressOutput = identifier105.identifier499;
+	using PlayerInsightCoreState = identifier105.identifier126;
+	using Event = identifier105.identifier525;
+	public abstract partial class identifier105
 	{
 		/// <summary>
 		/// This blocking form returns the deserialized output. A and O need public parameterless
@@ -58,50 +86,50 @@ namespace PlayerIOClient.Internal
 		/// The dictionary is turned into the wire form by ArrayPair.Convert before sending. The
 		/// caller keeps a Dictionary while the args object holds the converted value.
 		/// </summary>
-		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { RequestType = requestType, RequestData = ArrayPair.Convert(requestData), RequestRecipients = requestRecipients }); }
-		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { RequestType = requestType, RequestData = ArrayPair.Convert(requestData), RequestRecipients = requestRecipients }, onSuccess == null ? null : new Callback<GameRequestsSendOutput>(delegate(GameRequestsSendOutput result) { onSuccess(); }), onError); }
-		public GameRequestsRefreshOutput GameRequestsRefresh(List<string > playCodes) { GameRequestsRefreshOutput output = Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { PlayCodes = playCodes }); return output; }
-		public void GameRequestsRefresh(List<string > playCodes, Callback<GameRequestsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { PlayCodes = playCodes }, onSuccess == null ? null : new Callback<GameRequestsRefreshOutput>(delegate(GameRequestsRefreshOutput result) { onSuccess(result); }), onError); }
-		public GameRequestsDeleteOutput GameRequestsDelete(List<string > requestIds) { GameRequestsDeleteOutput output = Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { RequestIds = requestIds }); return output; }
-		public void GameRequestsDelete(List<string > requestIds, Callback<GameRequestsDeleteOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { RequestIds = requestIds }, onSuccess == null ? null : new Callback<GameRequestsDeleteOutput>(delegate(GameRequestsDeleteOutput result) { onSuccess(result); }), onError); }
+		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { identifier436 = requestType, identifier437 = ArrayPair.Convert(requestData), identifier438 = requestRecipients }); }
+		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { identifier436 = requestType, identifier437 = ArrayPair.Convert(requestData), identifier438 = requestRecipients }, onSuccess == null ? null : new Callback<GameRequestsSendOutput>(delegate(GameRequestsSendOutput result) { onSuccess(); }), onError); }
+		public GameRequestsRefreshOutput GameRequestsRefresh(List<string > playCodes) { GameRequestsRefreshOutput output = Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { identifier442 = playCodes }); return output; }
+		public void GameRequestsRefresh(List<string > playCodes, Callback<GameRequestsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { identifier442 = playCodes }, onSuccess == null ? null : new Callback<GameRequestsRefreshOutput>(delegate(GameRequestsRefreshOutput result) { onSuccess(result); }), onError); }
+		public GameRequestsDeleteOutput GameRequestsDelete(List<string > requestIds) { GameRequestsDeleteOutput output = Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { identifier455 = requestIds }); return output; }
+		public void GameRequestsDelete(List<string > requestIds, Callback<GameRequestsDeleteOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { identifier455 = requestIds }, onSuccess == null ? null : new Callback<GameRequestsDeleteOutput>(delegate(GameRequestsDeleteOutput result) { onSuccess(result); }), onError); }
 		#endregion
 		#region AchievementsService
 		/// <summary>
 		/// lastVersion is forwarded as is, and the whole AchievementRefreshOutput is returned to
 		/// the caller.
 		/// </summary>
-		public AchievementRefreshOutput AchievementsRefresh(string lastVersion) { AchievementRefreshOutput output = Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { LastVersion = lastVersion }); return output; }
-		public void AchievementsRefresh(string lastVersion, Callback<AchievementRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { LastVersion = lastVersion }, onSuccess == null ? null : new Callback<AchievementRefreshOutput>(delegate(AchievementRefreshOutput result) { onSuccess(result); }), onError); }
+		public AchievementRefreshOutput AchievementsRefresh(string lastVersion) { AchievementRefreshOutput output = Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { identifier461 = lastVersion }); return output; }
+		public void AchievementsRefresh(string lastVersion, Callback<AchievementRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { identifier461 = lastVersion }, onSuccess == null ? null : new Callback<AchievementRefreshOutput>(delegate(AchievementRefreshOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Unlike most blocking calls here, this one unwraps the output and returns only its
 		/// Achievements list. The callback overload below does the same, so both forms hand back
 		/// the same shape.
 		/// </summary>
-		public List<Achievement> AchievementsLoad(List<string> userIds) { AchievementsLoadOutput output = Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { UserIds = userIds }); return output.Achievements; }
+		public List<Achievement> AchievementsLoad(List<string> userIds) { AchievementsLoadOutput output = Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { identifier475 = userIds }); return output.identifier477; }
 		/// <summary>
 		/// The wrapper passes result.Achievements to onSuccess, not the whole
 		/// AchievementsLoadOutput. This keeps the callback type identical to the blocking return
 		/// type.
 		/// </summary>
-		public void AchievementsLoad(List<string> userIds, Callback<List<Achievement>> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { UserIds = userIds }, onSuccess == null ? null : new Callback<AchievementsLoadOutput>(delegate(AchievementsLoadOutput result) { onSuccess(result.Achievements); }), onError); }
+		public void AchievementsLoad(List<string> userIds, Callback<List<Achievement>> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { identifier475 = userIds }, onSuccess == null ? null : new Callback<AchievementsLoadOutput>(delegate(AchievementsLoadOutput result) { onSuccess(result.identifier477); }), onError); }
 		/// <summary>
 		/// Progress is sent as an absolute value here. AchievementsProgressAdd below sends a delta
 		/// in a separate args type with its own method id.
 		/// </summary>
-		public AchievementSetProgressOutput AchievementsProgressSet(string achievementId, int progress) { AchievementSetProgressOutput output = Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { AchievementId = achievementId, Progress = progress }); return output; }
-		public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementSetProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { AchievementId = achievementId, Progress = progress }, onSuccess == null ? null : new Callback<AchievementSetProgressOutput>(delegate(AchievementSetProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementSetProgressOutput AchievementsProgressSet(string achievementId, int progress) { AchievementSetProgressOutput output = Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { identifier483 = achievementId, identifier484 = progress }); return output; }
+		public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementSetProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { identifier483 = achievementId, identifier484 = progress }, onSuccess == null ? null : new Callback<AchievementSetProgressOutput>(delegate(AchievementSetProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// progressDelta is an int, so callers can pass a negative delta. What the remote side does
 		/// with it is up to the remote side.
 		/// </summary>
-		public AchievementAddProgressOutput AchievementsProgressAdd(string achievementId, int progressDelta) { AchievementAddProgressOutput output = Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { AchievementId = achievementId, ProgressDelta = progressDelta }); return output; }
-		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementAddProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { AchievementId = achievementId, ProgressDelta = progressDelta }, onSuccess == null ? null : new Callback<AchievementAddProgressOutput>(delegate(AchievementAddProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementAddProgressOutput AchievementsProgressAdd(string achievementId, int progressDelta) { AchievementAddProgressOutput output = Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { identifier490 = achievementId, identifier491 = progressDelta }); return output; }
+		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementAddProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { identifier490 = achievementId, identifier491 = progressDelta }, onSuccess == null ? null : new Callback<AchievementAddProgressOutput>(delegate(AchievementAddProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// This uses its own args type and method id, 283, separate from the set call (277), even
 		/// though both send an id and a progress value.
 		/// </summary>
-		public AchievementSetMaxProgressOutput AchievementsProgressMax(string achievementId, int progress) { AchievementSetMaxProgressOutput output = Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { AchievementId = achievementId, Progress = progress }); return output; }
-		public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementSetMaxProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { AchievementId = achievementId, Progress = progress }, onSuccess == null ? null : new Callback<AchievementSetMaxProgressOutput>(delegate(AchievementSetMaxProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementSetMaxProgressOutput AchievementsProgressMax(string achievementId, int progress) { AchievementSetMaxProgressOutput output = Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { identifier497 = achievementId, identifier498 = progress }); return output; }
+		public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementSetMaxProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { identifier497 = achievementId, identifier498 = progress }, onSuccess == null ? null : new Callback<AchievementSetMaxProgressOutput>(delegate(AchievementSetMaxProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Only the achievement id is sent, with no progress value.
 		/// </summary>

@@ -1,7 +1,13 @@
 using UnityEngine;
 using PlayerIOClient;
 namespace PlayerIOClient.Internal {
-	public abstract partial class ApiChannel {
+	using ApiChannel = identifier105;
+	using IMessage = ISerializable;
+	using IMessageReader = MessageReader;
+	using IMessageWriter = MessageWriter;
+	using StreamUtil = SerializationUtility;
+	using DataEntry = identifier105.KeyValuePairEntry;
+	public abstract partial class identifier105 {
 		public partial class NotificationsEndpoint : IMessage {
 			/// <summary>
 			/// Size must match Serialize byte for byte, since length-delimited framing uses it as
@@ -26,7 +32,7 @@ namespace PlayerIOClient.Internal {
 				// Null entries inside the list are skipped, so they add no size and are never
 				// written; the list's count is not the number of encoded entries.
 				if (Configuration != null && Configuration.Count > 0) {
-					foreach (ApiChannel.DataEntry entry0 in Configuration) {
+					foreach (ApiChannel.KeyValuePairEntry entry0 in Configuration) {
 						if (entry0 != null) {
 							int tagSize = StreamUtil.GetTagSize(3);
 							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
@@ -159,7 +165,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.LastVersion = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "LastVersion");
+								throw new InvalidWireTypeException(1, "LastVersion");
 							}
 						}break;
 					case 2:
@@ -173,7 +179,7 @@ namespace PlayerIOClient.Internal {
 								}
 								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							}
 						}break;
 					default:
@@ -246,7 +252,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.Version = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "Version");
+								throw new InvalidWireTypeException(1, "Version");
 							}
 						}break;
 					case 2:
@@ -257,7 +263,7 @@ namespace PlayerIOClient.Internal {
 								}
 								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							}
 						}break;
 					default:
@@ -366,7 +372,7 @@ namespace PlayerIOClient.Internal {
 							}
 							Notifications.Add(reader.ReadMessage<ApiChannel.Notification>(new ApiChannel.Notification()));
 						} else {
-							throw new ProtocolErrors.InvalidWireTypeException(1, "Notifications");
+							throw new InvalidWireTypeException(1, "Notifications");
 						}
 						// Continue avoids the Skip below, which would otherwise consume the next
 						// field's bytes.
@@ -426,7 +432,7 @@ namespace PlayerIOClient.Internal {
 				// Data entries are written in list order; the reader appends them in that same
 				// order.
 				if (Data != null && Data.Count > 0) {
-					foreach (ApiChannel.DataEntry entry0 in Data) {
+					foreach (ApiChannel.KeyValuePairEntry entry0 in Data) {
 						if (entry0 != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -445,7 +451,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.Recipient = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "Recipient");
+								throw new InvalidWireTypeException(1, "Recipient");
 							}
 						}break;
 					case 2:
@@ -453,18 +459,18 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.EndpointType = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "EndpointType");
+								throw new InvalidWireTypeException(2, "EndpointType");
 							}
 						}break;
 					case 3:
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Data == null) {
-									Data = new System.Collections.Generic.List<ApiChannel.DataEntry>();
+									Data = new System.Collections.Generic.List<ApiChannel.KeyValuePairEntry>();
 								}
-								Data.Add(reader.ReadMessage<ApiChannel.DataEntry>(new ApiChannel.DataEntry()));
+								Data.Add(reader.ReadMessage<ApiChannel.KeyValuePairEntry>(new ApiChannel.KeyValuePairEntry()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(3, "Data");
+								throw new InvalidWireTypeException(3, "Data");
 							}
 						}break;
 					default:
@@ -485,7 +491,7 @@ namespace PlayerIOClient.Internal {
 					size += tagSize + StreamUtil.GetStringSize(EndpointType);
 				}
 				if (Data != null && Data.Count > 0) {
-					foreach (ApiChannel.DataEntry entry0 in Data) {
+					foreach (ApiChannel.KeyValuePairEntry entry0 in Data) {
 						if (entry0 != null) {
 							int tagSize = StreamUtil.GetTagSize(3);
 							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
@@ -624,7 +630,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.LastVersion = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "LastVersion");
+								throw new InvalidWireTypeException(1, "LastVersion");
 							}
 						}break;
 					case 2:
@@ -635,7 +641,7 @@ namespace PlayerIOClient.Internal {
 								}
 								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpointId>(new ApiChannel.NotificationsEndpointId()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							}
 						}break;
 					case 3:
@@ -645,7 +651,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.Varint) {
 								this.Enabled = reader.ReadBool();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(3, "Enabled");
+								throw new InvalidWireTypeException(3, "Enabled");
 							}
 						}break;
 					default:
@@ -717,7 +723,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.Type = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "Type");
+								throw new InvalidWireTypeException(1, "Type");
 							}
 						}break;
 					case 2:
@@ -725,7 +731,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.Identifier = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Identifier");
+								throw new InvalidWireTypeException(2, "Identifier");
 							}
 						}break;
 					default:
@@ -793,7 +799,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.Version = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "Version");
+								throw new InvalidWireTypeException(1, "Version");
 							}
 						}break;
 					case 2:
@@ -804,7 +810,7 @@ namespace PlayerIOClient.Internal {
 								}
 								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							}
 						}break;
 					default:
@@ -924,7 +930,7 @@ namespace PlayerIOClient.Internal {
 							if (wt == WireType.LengthDelimited) {
 								this.LastVersion = reader.ReadString();
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(1, "LastVersion");
+								throw new InvalidWireTypeException(1, "LastVersion");
 							}
 						}break;
 					case 2:
@@ -935,7 +941,7 @@ namespace PlayerIOClient.Internal {
 								}
 								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpointId>(new ApiChannel.NotificationsEndpointId()));
 							} else {
-								throw new ProtocolErrors.InvalidWireTypeException(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							}
 						}break;
 					default:

@@ -2,12 +2,12 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class Connection
+	public abstract partial class identifier105
 	{
 		/// <summary>
 		/// Declaration order fixes each member's numeric value, so reordering changes the numbers.
 		/// </summary>
-		public enum PurchaseType
+		public enum identifier253
 		{
 			String,
 			Int,
@@ -22,6 +22,6 @@ namespace PlayerIOClient.Internal
 			Obj
 		}
 		
-		public enum PlayerItemLock {NoLocks, LockIndividual, LockAll}
+		public enum identifier275 {NoLocks, LockIndividual, LockAll}
 	}
 }

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 	class DbArrayDictionary : DbBaseDictionary<int> {
-		private List<PlayerIOClient.PlayerIOChannel.ArrayProperty> properties;
+		private List<identifier105.identifier243> properties;
 		/// <summary>
 		/// Wraps the list without copying; conversion to DbValue happens in AddInitialValues.
 		/// </summary>
-		public DbArrayDictionary(List<PlayerIOClient.PlayerIOChannel.ArrayProperty> properties) { InObjectGraph = true; this.properties = properties; }
+		public DbArrayDictionary(List<identifier105.identifier243> properties) { InObjectGraph = true; this.properties = properties; }
 
-		public override void AddInitialValues(IDictionary<int, IDatabaseValue> dict) {
+		public override void AddInitialValues(IDictionary<int, DatabaseProperty> dict) {
 			if (properties != null) {
 				foreach (var p in properties) {
 					// Indexes come from the data, not list position, so gaps are possible and a

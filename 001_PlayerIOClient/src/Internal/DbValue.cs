@@ -4,12 +4,12 @@ namespace PlayerIOClient.Internal {
 	//I have choosen to have all properties in the DbValue, so that no unboxing is needed
 	//and to avoid casting. The downside is that all values are stored in memory at all times
 	//The value must be considered public and must not be altered while it may be readby the user
-	class DbValue : IDatabaseValue {
+	class DbValue : DatabaseProperty {
 		/// <summary>
 		/// The raw wire value; every getter checks its ValueType before reading the matching field,
 		/// so only one field is ever read.
 		/// </summary>
-		private PlayerIOClient.PlayerIOChannel.ValueObject value;
+		private identifier105.identifier230 value;
 		//Clones made to avoid accedential read-only modification of value
 		private byte[] clone;//Only used for Bytes
 		private DatabaseObject obj;//Not a clone, but cached
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// Keeps the reference as given, so later changes to the ValueObject show through every
 		/// getter except GetBytes after its first call.
 		/// </summary>
-		public DbValue(PlayerIOClient.PlayerIOChannel.ValueObject value) {
+		public DbValue(identifier105.identifier230 value) {
 			this.value = value;
 		}
 
@@ -28,85 +28,85 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public override DbValueType ValueType {
 			get {
-				switch (value.ValueType) {
-					case PlayerIOClient.PlayerIOChannel.ValueType.String:
+				switch (value.identifier231) {
+					case identifier105.identifier253.String:
 						return DbValueType.String;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Int:
+					case identifier105.identifier253.Int:
 						return DbValueType.Int;
-					case PlayerIOClient.PlayerIOChannel.ValueType.UInt:
+					case identifier105.identifier253.UInt:
 						return DbValueType.UInt;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Long:
+					case identifier105.identifier253.Long:
 						return DbValueType.Long;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Bool:
+					case identifier105.identifier253.Bool:
 						return DbValueType.Bool;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Float:
+					case identifier105.identifier253.Float:
 						return DbValueType.Float;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Double:
+					case identifier105.identifier253.Double:
 						return DbValueType.Double;
-					case PlayerIOClient.PlayerIOChannel.ValueType.ByteArray:
+					case identifier105.identifier253.ByteArray:
 						return DbValueType.ByteArray;
-					case PlayerIOClient.PlayerIOChannel.ValueType.DateTime:
+					case identifier105.identifier253.DateTime:
 						return DbValueType.DateTime;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Obj:
+					case identifier105.identifier253.Obj:
 						return DbValueType.Obj;
-					case PlayerIOClient.PlayerIOChannel.ValueType.Array:
+					case identifier105.identifier253.Array:
 						return DbValueType.Array;
 					default:
-						throw new Exception("Unexpected PlayerIOChannel.ValueType:" + value.ValueType);
+						throw new Exception("Unexpected PlayerIOChannel.ValueType:" + value.identifier231);
 				}
 			}
 		}
 
 		public override string GetString() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.String)
-				return value.String;
+			if (value.identifier231 == identifier105.identifier253.String)
+				return value.identifier232;
 			// Each getter throws instead of converting, so an Int value read with GetLong fails
 			// rather than widening.
 			throw WrongType("a string");
 		}
 
 		public override int GetInt() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Int)
-				return value.Int;
+			if (value.identifier231 == identifier105.identifier253.Int)
+				return value.identifier233;
 			throw WrongType("an integer");
 		}
 
 		public override uint GetUInt() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.UInt)
-				return value.UInt;
+			if (value.identifier231 == identifier105.identifier253.UInt)
+				return value.identifier234;
 			throw WrongType("an uint");
 		}
 
 		public override long GetLong() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Long)
-				return value.Long;
+			if (value.identifier231 == identifier105.identifier253.Long)
+				return value.identifier235;
 			throw WrongType("a long");
 		}
 
 		public override bool GetBool() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Bool)
-				return value.Bool;
+			if (value.identifier231 == identifier105.identifier253.Bool)
+				return value.identifier236;
 			throw WrongType("a boolean");
 		}
 
 		public override float GetFloat() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Float)
-				return value.Float;
+			if (value.identifier231 == identifier105.identifier253.Float)
+				return value.identifier237;
 			throw WrongType("a float");
 		}
 
 		public override double GetDouble() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Double)
-				return value.Double;
+			if (value.identifier231 == identifier105.identifier253.Double)
+				return value.identifier238;
 			throw WrongType("a double");
 		}
 
 		public override byte[] GetBytes() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.ByteArray) {
+			if (value.identifier231 == identifier105.identifier253.ByteArray) {
 				// Copied once on first call and cached, so repeated calls return the same array
-				// and edits to it never reach value.ByteArray.
+				// and edits to it never reach value.identifier239.
 				if (clone == null) {
-					var buf = value.ByteArray;
+					var buf = value.identifier239;
 					clone = new byte[buf.Length];
 					Array.Copy(buf, clone, buf.Length);
 				}
@@ -116,20 +116,20 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override DateTime GetDateTime() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.DateTime)
-				return new DateTime(1970, 1, 1).AddMilliseconds(value.DateTime);
+			if (value.identifier231 == identifier105.identifier253.DateTime)
+				return new DateTime(1970, 1, 1).AddMilliseconds(value.identifier240);
 			throw WrongType("a datetime");
 		}
 
 		public override DatabaseObject GetObject() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Obj)
-				return obj ?? (obj = new DbObject(new DbValueDictionary(value.ObjectProperties)));
+			if (value.identifier231 == identifier105.identifier253.Obj)
+				return obj ?? (obj = new DbObject(new DbValueDictionary(value.identifier242)));
 			throw WrongType("an object");
 		}
 
 		public override DatabaseArray GetArray() {
-			if (value.ValueType == PlayerIOClient.PlayerIOChannel.ValueType.Array)
-				return array ?? (array = new DbArray(new DbArrayDictionary(value.ArrayProperties)));
+			if (value.identifier231 == identifier105.identifier253.Array)
+				return array ?? (array = new DbArray(new DbArrayDictionary(value.identifier241)));
 			throw WrongType("an array");
 		}
 	}

@@ -4,14 +4,14 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal {
 	//Created as a class, so this will only create a wrapper class object for the underlying list
 	class DbValueDictionary : DbBaseDictionary<String> {
-		private List<PlayerIOClient.PlayerIOChannel.ObjectProperty> properties;
+		private List<identifier105.identifier227> properties;
 		/// <summary>
 		/// The list is wrapped, not copied; values are only turned into DbValue entries when
 		/// AddInitialValues runs.
 		/// </summary>
-		public DbValueDictionary(List<PlayerIOClient.PlayerIOChannel.ObjectProperty> properties) { InObjectGraph = true; this.properties = properties; }
+		public DbValueDictionary(List<identifier105.identifier227> properties) { InObjectGraph = true; this.properties = properties; }
 
-		public override void AddInitialValues(IDictionary<String, IDatabaseValue> dict) {
+		public override void AddInitialValues(IDictionary<String, DatabaseProperty> dict) {
 			if (properties != null) {
 				foreach (var p in properties) {
 					//Properties with key=null get a unique generated key

@@ -1,13 +1,14 @@
 namespace PlayerIOClient.Internal {
+	using PlayerIOChannel = identifier105;
     using System;
     
-    public abstract partial class IdentityServiceStructs {
+    public abstract partial class identifier105 {
         
         public partial class PurchaseReceipt : PlayerIOClient.Internal.ISerializable {
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 // Fields may arrive in any order and may repeat. For a scalar field the last
                 // occurrence wins, and a repeated field appends to its list.
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
@@ -18,7 +19,7 @@ namespace PlayerIOClient.Internal {
                             // A known field number with the wrong wire type is treated as a
                             // malformed message and aborts the whole read. Fields assigned before
                             // the throw keep their new values.
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 this.Id = reader.ReadString();
                             }
                             else {
@@ -26,7 +27,7 @@ namespace PlayerIOClient.Internal {
                             }
                             break;
                         case 2:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 this.ItemKey = reader.ReadString();
                             }
                             else {
@@ -36,7 +37,7 @@ namespace PlayerIOClient.Internal {
                         case 3:
                             // PurchaseDate is read as a plain varint 64-bit integer. A negative
                             // value would take the full ten-byte varint form.
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.Varint)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.Varint)) {
                                 this.PurchaseDate = reader.ReadInt64();
                             }
                             else {
@@ -44,15 +45,15 @@ namespace PlayerIOClient.Internal {
                             }
                             break;
                         case 4:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 // The list is created lazily on the first Properties entry. If no
                                 // entry arrives, Properties stays whatever it was before
                                 // Deserialize, so reading into a reused instance keeps and appends
                                 // to old entries.
                                 if ((this.Properties == null)) {
-                                    this.Properties = new System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property>();
+                                    this.Properties = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>();
                                 }
-                                this.Properties.Add(((PlayerIOClient.Internal.IdentityServiceStructs.Property)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.Property()))));
+                                this.Properties.Add(((PlayerIOClient.Internal.identifier105.identifier227)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.identifier227()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(4, "Properties");
@@ -97,10 +98,10 @@ namespace PlayerIOClient.Internal {
                 // Properties list comes back as null.
                 if (((this.Properties != null) 
                             && (this.Properties.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property>.Enumerator enumerator = this.Properties.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Properties.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Property property;
+                            PlayerIOClient.Internal.identifier105.identifier227 property;
                             property = enumerator.Current;
                             // Null entries in Properties are skipped here. The writer has to skip
                             // them too, or the computed length would not match the bytes written.
@@ -145,7 +146,7 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public string LastVersion;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output);
             
             /// <summary>
             /// Blocking form. It returns whatever Convert makes of the output, and errors surface
@@ -153,7 +154,7 @@ namespace PlayerIOClient.Internal {
             /// argument.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsInput, PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsInput {
+                PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput, PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput {
                             LastVersion = this.LastVersion});
                 return this.Convert(output);
             }
@@ -171,7 +172,7 @@ namespace PlayerIOClient.Internal {
                     // method handed to the channel has no other way to reach it.
                     this.onSuccess = onSuccess;
                     // onError goes straight to the channel. Only success passes through Convert.
-                    this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsInput, PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput, PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput {
                                 LastVersion = this.LastVersion}, success, onError);
                     return;
                 }
@@ -182,7 +183,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs even when onSuccess is null, so any side effects of the subclass
             /// conversion still happen.
             /// </summary>
-            private void success(PlayerIOClient.Internal.IdentityServiceStructs.GetPurchaseReceiptsOutput output) {
+            private void success(PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output) {
                 T result = this.Convert(output);
                 // A null onSuccess is allowed and simply drops the converted result.
                 if ((this.onSuccess != null)) {
@@ -215,7 +216,7 @@ namespace PlayerIOClient.Internal {
             /// Each non-null id becomes its own field 1 entry. Null ids are dropped silently, so
             /// the receiver may get fewer ids than the list holds.
             /// </summary>
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if (((this.Ids != null) 
                             && (this.Ids.Count > 0))) {
                     System.Collections.Generic.List<string>.Enumerator enumerator = this.Ids.GetEnumerator();
@@ -226,7 +227,7 @@ namespace PlayerIOClient.Internal {
                             // This null check must stay matched with the one in CalculateSize, or
                             // the declared size will disagree with the bytes written.
                             if ((id != null)) {
-                                writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                                writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                                 writer.WriteString(id);
                             }
                         }
@@ -237,16 +238,16 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 // Every field 1 entry appends one id, so duplicates in the input are kept in
                 // order.
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                             // The list appears only when at least one id arrives, so an empty
                             // request deserializes as null Ids.
                             if ((this.Ids == null)) {
@@ -302,13 +303,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GetPurchasedItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -317,10 +318,10 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // A null vaultContents writes nothing, so an empty output is zero bytes long.
                 if ((this.vaultContents != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(this.vaultContents, sizeCacheId);
                 }
             }
@@ -329,15 +330,15 @@ namespace PlayerIOClient.Internal {
             /// If field 1 repeats, the later message replaces the earlier one; the two are not
             /// merged.
             /// </summary>
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents())));
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
+                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -385,13 +386,13 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public System.Collections.Generic.List<string> Ids;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output);
             
             /// <summary>
             /// Blocking request. The result is only as complete as the Convert override makes it.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsInput, PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsInput {
+                PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput, PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput {
                             Ids = this.Ids});
                 return this.Convert(output);
             }
@@ -404,7 +405,7 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsInput, PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput, PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput {
                                 Ids = this.Ids}, success, onError);
                     return;
                 }
@@ -415,7 +416,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs on the channel callback path, so an exception thrown inside it is
             /// raised there and onSuccess is not called.
             /// </summary>
-            private void success(PlayerIOClient.Internal.IdentityServiceStructs.GetPurchasedItemsOutput output) {
+            private void success(PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -454,31 +455,31 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // An Amount of 0 is left off the wire, so a request for zero coins is just an
                 // empty message, or only the reason.
                 if ((this.Amount != ((uint)(0)))) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.Varint);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
                     // Amount is unsigned, so a negative gain cannot be expressed here. Spending
                     // coins goes through SpendCoinsInput.
                     writer.WriteUInt32(this.Amount);
                 }
                 // A null Reason is omitted, while an empty string is sent as a zero-length field.
                 if ((this.Reason != null)) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(this.Reason);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     switch (field) {
                         case 1:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.Varint)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.Varint)) {
                                 // A varint larger than the uint range is handled by ReadUInt32
                                 // itself. Nothing here clamps the value.
                                 this.Amount = reader.ReadUInt32();
@@ -488,7 +489,7 @@ namespace PlayerIOClient.Internal {
                             }
                             break;
                         case 2:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 this.Reason = reader.ReadString();
                             }
                             else {
@@ -532,13 +533,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainCoinsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -547,22 +548,22 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if ((this.vaultContents != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(this.vaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents())));
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
+                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -605,14 +606,14 @@ namespace PlayerIOClient.Internal {
             
             public string Reason;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.GainCoinsOutput output);
             
             /// <summary>
             /// Each call builds a new input message, so changing Amount between calls needs no
             /// reset.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsInput, PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsInput {
+                PlayerIOClient.Internal.identifier105.GainCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GainCoinsInput, PlayerIOClient.Internal.identifier105.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.identifier105.GainCoinsInput {
                             Amount = this.Amount, Reason = this.Reason});
                 return this.Convert(output);
             }
@@ -624,7 +625,7 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsInput, PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GainCoinsInput, PlayerIOClient.Internal.identifier105.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.identifier105.GainCoinsInput {
                                 Amount = this.Amount, Reason = this.Reason}, success, onError);
                     return;
                 }
@@ -634,7 +635,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// The converted result goes to onSuccess only when onSuccess is set.
             /// </summary>
-            private void success(PlayerIOClient.Internal.IdentityServiceStructs.GainCoinsOutput output) {
+            private void success(PlayerIOClient.Internal.identifier105.GainCoinsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -674,27 +675,27 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // A zero Amount is omitted, as in GainCoinsInput.
                 if ((this.Amount != ((uint)(0)))) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.Varint);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(this.Amount);
                 }
                 if ((this.Reason != null)) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(this.Reason);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     switch (field) {
                         case 1:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.Varint)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.Varint)) {
                                 this.Amount = reader.ReadUInt32();
                             }
                             else {
@@ -702,7 +703,7 @@ namespace PlayerIOClient.Internal {
                             }
                             break;
                         case 2:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 this.Reason = reader.ReadString();
                             }
                             else {
@@ -745,13 +746,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendCoinsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -760,22 +761,22 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if ((this.vaultContents != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(this.vaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents())));
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
+                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -819,13 +820,13 @@ namespace PlayerIOClient.Internal {
             
             public string Reason;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.SpendCoinsOutput output);
             
             /// <summary>
             /// Amount is unsigned, so the caller cannot pass a negative spend.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsInput, PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsInput {
+                PlayerIOClient.Internal.identifier105.SpendCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendCoinsInput, PlayerIOClient.Internal.identifier105.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.identifier105.SpendCoinsInput {
                             Amount = this.Amount, Reason = this.Reason});
                 return this.Convert(output);
             }
@@ -837,14 +838,14 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsInput, PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendCoinsInput, PlayerIOClient.Internal.identifier105.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.identifier105.SpendCoinsInput {
                                 Amount = this.Amount, Reason = this.Reason}, success, onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
             }
             
-            private void success(PlayerIOClient.Internal.IdentityServiceStructs.SpendCoinsOutput output) {
+            private void success(PlayerIOClient.Internal.identifier105.SpendCoinsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -857,7 +858,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainItemsInput : PlayerIOClient.Internal.ISerializable {
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> items;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> items;
             
             private bool storeItems;
             
@@ -865,7 +866,7 @@ namespace PlayerIOClient.Internal {
             
             private int cachedSize;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> Items {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items {
                 get {
                     return this.items;
                 }
@@ -883,18 +884,18 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // Null items in the list are skipped. They must be skipped the same way in
                 // CalculateSize to keep the sizes consistent.
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Item item;
+                            PlayerIOClient.Internal.identifier105.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
-                                writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                                writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                                 writer.WriteMessage(item, sizeCacheId);
                             }
                         }
@@ -906,7 +907,7 @@ namespace PlayerIOClient.Internal {
                 // StoreItems is written only when true, so false and absent look the same to the
                 // reader.
                 if ((this.StoreItems != false)) {
-                    writer.WriteTag(2, PlayerIOClient.Internal.Base128Variant.Varint);
+                    writer.WriteTag(2, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteBool(this.StoreItems);
                 }
             }
@@ -915,28 +916,28 @@ namespace PlayerIOClient.Internal {
             /// Items append across repeated field 1 entries, and for StoreItems the last value
             /// wins.
             /// </summary>
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     switch (field) {
                         case 1:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 // A reused instance keeps its existing Items, and incoming entries
                                 // are added after them.
                                 if ((this.Items == null)) {
-                                    this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>();
+                                    this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>();
                                 }
-                                this.Items.Add(((PlayerIOClient.Internal.IdentityServiceStructs.Item)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.Item()))));
+                                this.Items.Add(((PlayerIOClient.Internal.identifier105.Item)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.Item()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
                             }
                             break;
                         case 2:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.Varint)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.Varint)) {
                                 this.StoreItems = reader.ReadBool();
                             }
                             else {
@@ -962,10 +963,10 @@ namespace PlayerIOClient.Internal {
                 size = 0;
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Item item;
+                            PlayerIOClient.Internal.identifier105.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
@@ -994,7 +995,7 @@ namespace PlayerIOClient.Internal {
             
             private string itemKey;
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property> payload;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227> payload;
             
             private object cachedSizeId;
             
@@ -1009,7 +1010,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property> Payload {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227> Payload {
                 get {
                     return this.payload;
                 }
@@ -1018,24 +1019,24 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // A null ItemKey is omitted entirely. The receiver then sees no key at all, which
                 // is different from an empty one.
                 if ((this.ItemKey != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteString(this.ItemKey);
                 }
                 // Payload entries are written as repeated field 2 messages in list order, with
                 // null entries dropped.
                 if (((this.Payload != null) 
                             && (this.Payload.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property>.Enumerator enumerator = this.Payload.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Payload.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Property property;
+                            PlayerIOClient.Internal.identifier105.identifier227 property;
                             property = enumerator.Current;
                             if ((property != null)) {
-                                writer.WriteTag(2, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                                writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
                                 writer.WriteMessage(property, sizeCacheId);
                             }
                         }
@@ -1046,15 +1047,15 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     switch (field) {
                         case 1:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 this.ItemKey = reader.ReadString();
                             }
                             else {
@@ -1062,13 +1063,13 @@ namespace PlayerIOClient.Internal {
                             }
                             break;
                         case 2:
-                            if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                            if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                                 // Payload is built lazily, so an item without properties reads
                                 // back with Payload null, not an empty list.
                                 if ((this.Payload == null)) {
-                                    this.Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property>();
+                                    this.Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>();
                                 }
-                                this.Payload.Add(((PlayerIOClient.Internal.IdentityServiceStructs.Property)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.Property()))));
+                                this.Payload.Add(((PlayerIOClient.Internal.identifier105.identifier227)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.identifier227()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(2, "Payload");
@@ -1097,10 +1098,10 @@ namespace PlayerIOClient.Internal {
                 }
                 if (((this.Payload != null) 
                             && (this.Payload.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Property>.Enumerator enumerator = this.Payload.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Payload.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Property property;
+                            PlayerIOClient.Internal.identifier105.identifier227 property;
                             property = enumerator.Current;
                             if ((property != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(2) 
@@ -1123,13 +1124,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -1138,22 +1139,22 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if ((this.vaultContents != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(this.vaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents())));
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
+                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -1196,17 +1197,17 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// The list is shared, not copied, when the input is built.
             /// </summary>
-            public System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> Items;
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items;
             
             public bool StoreItems;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.GainItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.GainItemsOutput output);
             
             /// <summary>
             /// Blocking call for method 175.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.GainItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GainItemsInput, PlayerIOClient.Internal.IdentityServiceStructs.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.IdentityServiceStructs.GainItemsInput {
+                PlayerIOClient.Internal.identifier105.GainItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GainItemsInput, PlayerIOClient.Internal.identifier105.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.identifier105.GainItemsInput {
                             Items = this.Items, StoreItems = this.StoreItems});
                 return this.Convert(output);
             }
@@ -1218,14 +1219,14 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.GainItemsInput, PlayerIOClient.Internal.IdentityServiceStructs.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.IdentityServiceStructs.GainItemsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GainItemsInput, PlayerIOClient.Internal.identifier105.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.identifier105.GainItemsInput {
                                 Items = this.Items, StoreItems = this.StoreItems}, success, onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
             }
             
-            private void success(PlayerIOClient.Internal.IdentityServiceStructs.GainItemsOutput output) {
+            private void success(PlayerIOClient.Internal.identifier105.GainItemsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -1238,13 +1239,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendItemsInput : PlayerIOClient.Internal.ISerializable {
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> items;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> items;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> Items {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items {
                 get {
                     return this.items;
                 }
@@ -1253,18 +1254,18 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Item item;
+                            PlayerIOClient.Internal.identifier105.Item item;
                             item = enumerator.Current;
                             // Null items are dropped, so the service sees only the non-null
                             // entries.
                             if ((item != null)) {
-                                writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                                writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                                 writer.WriteMessage(item, sizeCacheId);
                             }
                         }
@@ -1275,19 +1276,19 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     // Every field 1 message is appended, so duplicates are kept.
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                             if ((this.Items == null)) {
-                                this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>();
+                                this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>();
                             }
-                            this.Items.Add(((PlayerIOClient.Internal.IdentityServiceStructs.Item)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.Item()))));
+                            this.Items.Add(((PlayerIOClient.Internal.identifier105.Item)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.Item()))));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
@@ -1310,10 +1311,10 @@ namespace PlayerIOClient.Internal {
                 size = 0;
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.IdentityServiceStructs.Item item;
+                            PlayerIOClient.Internal.identifier105.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
@@ -1336,13 +1337,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -1351,22 +1352,22 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public void Serialize(PlayerIOClient.Internal.ISerializationWriter writer, object sizeCacheId) {
+            public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if ((this.vaultContents != null)) {
-                    writer.WriteTag(1, PlayerIOClient.Internal.Base128Variant.LengthDelimited);
+                    writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
                     writer.WriteMessage(this.vaultContents, sizeCacheId);
                 }
             }
             
-            public void Deserialize(PlayerIOClient.Internal.ISerializationReader reader) {
+            public void Deserialize(PlayerIOClient.Internal.MessageReader reader) {
                 int fieldNumber;
-                PlayerIOClient.Internal.Base128Variant wireType;
+                PlayerIOClient.Internal.WireType wireType;
                 while (reader.ReadHeader(out fieldNumber, out wireType)) {
                     int field;
                     field = fieldNumber;
                     if ((field == 1)) {
-                        if ((wireType == PlayerIOClient.Internal.Base128Variant.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.IdentityServiceStructs.CatalogVaultContents())));
+                        if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
+                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -1405,15 +1406,15 @@ namespace PlayerIOClient.Internal {
             
             private Callback<T> onSuccess;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.IdentityServiceStructs.Item> Items;
+            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items;
             
-            public abstract T Convert(PlayerIOClient.Internal.IdentityServiceStructs.SpendItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.identifier105.SpendItemsOutput output);
             
             /// <summary>
             /// Blocking call for method 178. The result passes through the subclass Convert.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.IdentityServiceStructs.SpendItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.IdentityServiceStructs.SpendItemsInput, PlayerIOClient.Internal.IdentityServiceStructs.SpendItemsOutput, PlayerIOError>(178, new PlayerIOClient.Internal.IdentityServiceStructs.SpendItemsInput {
+                PlayerIOClient.Internal.identifier105.SpendItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendItemsInput, PlayerIOClient.Internal.identifier105.SpendItemsOutput, PlayerIOError>(178, new PlayerIOClient.Internal.identifier105.SpendItemsInput {
                             Items = this.Items});
                 return this.Convert(output);
             }

@@ -3,9 +3,20 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
+	using identifier116 = identifier105.KeyValuePairEntry;
+	using identifier396 = identifier105.NotificationsEndpoint;
+	using identifier421 = identifier105.NotificationsEndpointId;
+	using identifier428 = identifier105.NotificationsDeleteEndpointsArgs;
+	using identifier431 = identifier105.NotificationsDeleteEndpointsOutput;
+	using identifier29 = Converter;
+	using identifier983 = ISerializable;
+	using identifier1007 = MessageReader;
+	using identifier1009 = MessageWriter;
+	using identifier987 = WireType;
+	using identifier1008 = SerializationUtility;
 	public abstract partial class identifier105
 	{
-		public partial class identifier431 : identifier983
+		public partial class NotificationsDeleteEndpointsOutput : identifier983
 		{
 			/// <summary>
 			/// Reads fields until the stream ends. Unknown field numbers are skipped, so newer
@@ -23,25 +34,25 @@ namespace PlayerIOClient.Internal
 							break;
 						case 1:
 							if (wireType == identifier987.LengthDelimited)
-								identifier432 = reader.ReadString();
+								Version = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(1, "Version");
+								throw new InvalidWireTypeException(1, "Version");
 							break;
 						case 2:
 							if (wireType == identifier987.LengthDelimited)
 							{
 								// The list is created lazily on the first element. A message with
 								// no endpoints keeps a null list rather than an empty one.
-								if (identifier433 == null)
-									identifier433 = new List<identifier105.identifier396>();
+								if (Endpoints == null)
+									Endpoints = new List<identifier105.NotificationsEndpoint>();
 
 								// Each length-delimited entry with field 2 appends one element, so
 								// repeated fields arrive as separate tagged entries, not as one
 								// packed block.
-								identifier433.Add(reader.ReadMessage<identifier396>(new identifier396()));
+								Endpoints.Add(reader.ReadMessage<identifier396>(new identifier396()));
 							}
 							else
-								throw new identifier1002.identifier1003(2, "Endpoints");
+								throw new InvalidWireTypeException(2, "Endpoints");
 							break;
 					}
 				}
@@ -57,14 +68,14 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier432 != null)
-					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(identifier432);
+				if (Version != null)
+					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(Version);
 
 				// Null elements are skipped here exactly as in Serialize, so the measured size
 				// matches the bytes written.
-				if (identifier433 != null && identifier433.Count > 0)
+				if (Endpoints != null && Endpoints.Count > 0)
 				{
-					foreach (var obj_var in identifier433)
+					foreach (var obj_var in Endpoints)
 						if (obj_var != null)
 							size += identifier1008.GetTagSize(2) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
 				}
@@ -94,7 +105,7 @@ namespace PlayerIOClient.Internal
 			{
 				// The blocking path never sets inUse, so it can be repeated freely and does not
 				// block a later CallAsync.
-				return Convert(Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { identifier429 = LastVersion, identifier430 = Endpoints }));
+				return Convert(Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { LastVersion = LastVersion, Endpoints = Endpoints }));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -109,7 +120,7 @@ namespace PlayerIOClient.Internal
 					// before Channel.Call returns.
 					this.onSuccess = onSuccess;
 
-					Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { identifier429 = LastVersion, identifier430 = Endpoints }, success, onError);
+					Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { LastVersion = LastVersion, Endpoints = Endpoints }, success, onError);
 				}
 				else
 					throw new Exception("Caller already in use");
@@ -207,7 +218,7 @@ namespace PlayerIOClient.Internal
 							if (wireType == identifier987.LengthDelimited)
 								identifier436 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(1, "RequestType");
+								throw new InvalidWireTypeException(1, "RequestType");
 							break;
 						case 2:
 							if (wireType == identifier987.LengthDelimited)
@@ -218,7 +229,7 @@ namespace PlayerIOClient.Internal
 								identifier437.Add(reader.ReadMessage<identifier116>(new identifier116()));
 							}
 							else
-								throw new identifier1002.identifier1003(2, "RequestData");
+								throw new InvalidWireTypeException(2, "RequestData");
 							break;
 						case 3:
 							if (wireType == identifier987.LengthDelimited)
@@ -229,7 +240,7 @@ namespace PlayerIOClient.Internal
 								identifier438.Add(reader.ReadString());
 							}
 							else
-								throw new identifier1002.identifier1003(3, "RequestRecipients");
+								throw new InvalidWireTypeException(3, "RequestRecipients");
 							break;
 					}
 				}
@@ -398,7 +409,7 @@ namespace PlayerIOClient.Internal
 								identifier442.Add(reader.ReadString());
 							}
 							else
-								throw new identifier1002.identifier1003(1, "PlayCodes");
+								throw new InvalidWireTypeException(1, "PlayCodes");
 							break;
 					}
 				}
@@ -504,13 +515,13 @@ namespace PlayerIOClient.Internal
 								identifier444.Add(reader.ReadMessage<identifier447>(new identifier447()));
 							}
 							else
-								throw new identifier1002.identifier1003(1, "Requests");
+								throw new InvalidWireTypeException(1, "Requests");
 							break;
 						case 2:
 							if (wireType == identifier987.Varint)
 								identifier445 = reader.ReadBool();
 							else
-								throw new identifier1002.identifier1003(2, "MoreRequestsWaiting");
+								throw new InvalidWireTypeException(2, "MoreRequestsWaiting");
 							break;
 						case 3:
 							if (wireType == identifier987.LengthDelimited)
@@ -521,7 +532,7 @@ namespace PlayerIOClient.Internal
 								identifier446.Add(reader.ReadString());
 							}
 							else
-								throw new identifier1002.identifier1003(3, "NewPlayCodes");
+								throw new InvalidWireTypeException(3, "NewPlayCodes");
 							break;
 					}
 				}
@@ -653,19 +664,19 @@ namespace PlayerIOClient.Internal
 							if (wireType == identifier987.LengthDelimited)
 								identifier448 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(1, "Id");
+								throw new InvalidWireTypeException(1, "Id");
 							break;
 						case 2:
 							if (wireType == identifier987.LengthDelimited)
 								identifier449 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(2, "Type");
+								throw new InvalidWireTypeException(2, "Type");
 							break;
 						case 3:
 							if (wireType == identifier987.LengthDelimited)
 								identifier450 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(3, "SenderUserId");
+								throw new InvalidWireTypeException(3, "SenderUserId");
 							break;
 						case 4:
 							// A non-varint wire type for field 4 throws rather than being skipped,
@@ -673,7 +684,7 @@ namespace PlayerIOClient.Internal
 							if (wireType == identifier987.Varint)
 								identifier451 = reader.ReadInt64();
 							else
-								throw new identifier1002.identifier1003(4, "Created");
+								throw new InvalidWireTypeException(4, "Created");
 							break;
 						case 5:
 							if (wireType == identifier987.LengthDelimited)
@@ -684,7 +695,7 @@ namespace PlayerIOClient.Internal
 								identifier452.Add(reader.ReadMessage<identifier116>(new identifier116()));
 							}
 							else
-								throw new identifier1002.identifier1003(5, "Data");
+								throw new InvalidWireTypeException(5, "Data");
 							break;
 					}
 				}
@@ -808,7 +819,7 @@ namespace PlayerIOClient.Internal
 								identifier455.Add(reader.ReadString());
 							}
 							else
-								throw new identifier1002.identifier1003(1, "RequestIds");
+								throw new InvalidWireTypeException(1, "RequestIds");
 							break;
 					}
 				}
@@ -894,13 +905,13 @@ namespace PlayerIOClient.Internal
 								identifier457.Add(reader.ReadMessage<identifier447>(new identifier447()));
 							}
 							else
-								throw new identifier1002.identifier1003(1, "Requests");
+								throw new InvalidWireTypeException(1, "Requests");
 							break;
 						case 2:
 							if (wireType == identifier987.Varint)
 								identifier458 = reader.ReadBool();
 							else
-								throw new identifier1002.identifier1003(2, "MoreRequestsWaiting");
+								throw new InvalidWireTypeException(2, "MoreRequestsWaiting");
 							break;
 					}
 				}
@@ -1003,7 +1014,7 @@ namespace PlayerIOClient.Internal
 							if (wireType == identifier987.LengthDelimited)
 								identifier461 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(1, "LastVersion");
+								throw new InvalidWireTypeException(1, "LastVersion");
 							break;
 					}
 				}
@@ -1076,7 +1087,7 @@ namespace PlayerIOClient.Internal
 							if (wireType == identifier987.LengthDelimited)
 								identifier463 = reader.ReadString();
 							else
-								throw new identifier1002.identifier1003(1, "Version");
+								throw new InvalidWireTypeException(1, "Version");
 							break;
 						case 2:
 							if (wireType == identifier987.LengthDelimited)
@@ -1089,7 +1100,7 @@ namespace PlayerIOClient.Internal
 								identifier464.Add(reader.ReadMessage<identifier465>(new identifier465()));
 							}
 							else
-								throw new identifier1002.identifier1003(2, "Achievements");
+								throw new InvalidWireTypeException(2, "Achievements");
 							break;
 					}
 				}

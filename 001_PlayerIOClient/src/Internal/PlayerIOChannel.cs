@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Converter = PlayerIOClient.Converter;
+using Converter = PlayerIOClient.Internal.Converter;
 
 namespace PlayerIOClient.Internal {
-public abstract partial class PlayerIOChannel {
+	using PlayerIOChannel = identifier105;
+	using IMessage = ISerializable;
+	using ProtocolParser = SerializationUtility;
+	using BuyItemInfo = identifier105.Item;
+public abstract partial class identifier105 {
     // MESSAGES
 	public class PayVaultPaymentInfoArgs : IMessage
 	{
@@ -19,16 +23,16 @@ public abstract partial class PlayerIOChannel {
             set { _Provider = value; }
         }
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _PurchaseArguments = null;
+        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _PurchaseArguments = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> PurchaseArguments {
+        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> PurchaseArguments {
             get { return _PurchaseArguments; }
             set { _PurchaseArguments = value; }
         }
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.BuyItemInfo> _Items = null;
+        List<global::PlayerIOClient.Internal.identifier105.Item> _Items = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.BuyItemInfo> Items {
+        public List<global::PlayerIOClient.Internal.identifier105.Item> Items {
             get { return _Items; }
             set { _Items = value; }
         }
@@ -52,7 +56,7 @@ public abstract partial class PlayerIOChannel {
 			    }
 		    }
 		    if (Items != null && Items.Count > 0) {
-			    foreach(PlayerIOChannel.BuyItemInfo e in Items) {
+			    foreach(PlayerIOChannel.Item e in Items) {
 				    if(e != null) {
 					    writer.WriteTag(3, WireType.LengthDelimited);
 					    writer.WriteMessage(e, sizeCacheId);
@@ -79,33 +83,33 @@ public abstract partial class PlayerIOChannel {
 					} else {
 						// The field name passed here is what the exception reports, so it must
 						// stay in step with the property name.
-						throw new ProtocolBuffer.InvalidFieldException(1, "Provider");
+						throw new InvalidWireTypeException(1, "Provider");
 					}
                     break;
 				    
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (PurchaseArguments == null) {
-							PurchaseArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
+							PurchaseArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
 						}
 						// ReadMessage fills the fresh instance passed in and returns it. A new
 						// object per record keeps entries from sharing state.
 						PurchaseArguments.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(2, "PurchaseArguments");
+                    	throw new InvalidWireTypeException(2, "PurchaseArguments");
                     }
                     break;
 				    
                     case 3:
 					if (phase == WireType.LengthDelimited) {
 						if (Items == null) {
-							Items = new List<global::PlayerIOClient.Internal.PlayerIOChannel.BuyItemInfo>();
+							Items = new List<global::PlayerIOClient.Internal.identifier105.Item>();
 						}
-						Items.Add(reader.ReadMessage(new PlayerIOChannel.BuyItemInfo()));
+						Items.Add(reader.ReadMessage(new PlayerIOChannel.Item()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(3, "Items");
+                    	throw new InvalidWireTypeException(3, "Items");
                     }
                     break;
 				    default:
@@ -151,7 +155,7 @@ public abstract partial class PlayerIOChannel {
             }
 		    
 		    if (Items != null && Items.Count > 0) {
-                foreach(PlayerIOChannel.BuyItemInfo e in Items) {
+                foreach(PlayerIOChannel.Item e in Items) {
 				    if(e != null) {
 					    value = value + ProtocolParser.GetTagSize(3) + ProtocolParser.GetMessageSize(e, sizeCacheId);
 				    }
@@ -173,9 +177,9 @@ public abstract partial class PlayerIOChannel {
 	    private object cachedSizeId = null;
 	    private int cachedSize = 0;
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderArguments = null;
+        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderArguments = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderArguments {
+        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderArguments {
             get { return _ProviderArguments; }
             set { _ProviderArguments = value; }
         }
@@ -203,12 +207,12 @@ public abstract partial class PlayerIOChannel {
                     case 1:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderArguments == null) {
-							ProviderArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
+							ProviderArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
 						}
 						ProviderArguments.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(1, "ProviderArguments");
+                    	throw new InvalidWireTypeException(1, "ProviderArguments");
                     }
                     break;
 				    default:
@@ -251,9 +255,9 @@ public abstract partial class PlayerIOChannel {
             set { _Provider = value; }
         }
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderArguments = null;
+        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderArguments = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderArguments {
+        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderArguments {
             get { return _ProviderArguments; }
             set { _ProviderArguments = value; }
         }
@@ -285,19 +289,19 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						Provider = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "Provider");
+						throw new InvalidWireTypeException(1, "Provider");
 					}
                     break;
 				    
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderArguments == null) {
-							ProviderArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
+							ProviderArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
 						}
 						ProviderArguments.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(2, "ProviderArguments");
+                    	throw new InvalidWireTypeException(2, "ProviderArguments");
                     }
                     break;
 				    default:
@@ -337,16 +341,16 @@ public abstract partial class PlayerIOChannel {
 	    private object cachedSizeId = null;
 	    private int cachedSize = 0;
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderResults = null;
+        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderResults = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderResults {
+        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderResults {
             get { return _ProviderResults; }
             set { _ProviderResults = value; }
         }
 
-        PlayerIOChannel.VaultContents _VaultContents = null;
+        PlayerIOChannel.CatalogVaultContents _VaultContents = null;
 
-        public PlayerIOChannel.VaultContents VaultContents {
+        public PlayerIOChannel.CatalogVaultContents VaultContents {
             get { return _VaultContents; }
             set { _VaultContents = value; }
         }
@@ -380,12 +384,12 @@ public abstract partial class PlayerIOChannel {
                     case 1:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderResults == null) {
-							ProviderResults = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
+							ProviderResults = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
 						}
 						ProviderResults.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(1, "ProviderResults");
+                    	throw new InvalidWireTypeException(1, "ProviderResults");
                     }
                     break;
 				    
@@ -393,10 +397,10 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						// A second field-2 record replaces the earlier VaultContents rather than
 						// merging with it.
-						VaultContents = reader.ReadMessage(new PlayerIOChannel.VaultContents());
+						VaultContents = reader.ReadMessage(new PlayerIOChannel.CatalogVaultContents());
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(2, "VaultContents");
+                    	throw new InvalidWireTypeException(2, "VaultContents");
                     }
                     break;
 				    default:
@@ -479,7 +483,7 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						Key = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "Key");
+						throw new InvalidWireTypeException(1, "Key");
 					}
                     break;
 				    
@@ -487,7 +491,7 @@ public abstract partial class PlayerIOChannel {
 					if(phase == WireType.Varint) {
 						Count = reader.ReadUInt32();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(2, "Count");
+						throw new InvalidWireTypeException(2, "Count");
 					}
                     break;
 				    default:
@@ -589,7 +593,7 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						PartnerId = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "PartnerId");
+						throw new InvalidWireTypeException(1, "PartnerId");
 					}
                     break;
 				    default:
@@ -687,7 +691,7 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						LastVersion = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "LastVersion");
+						throw new InvalidWireTypeException(1, "LastVersion");
 					}
                     break;
 				    default:
@@ -730,9 +734,9 @@ public abstract partial class PlayerIOChannel {
             set { _Version = value; }
         }
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint> _Endpoints = null;
+        List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint> _Endpoints = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint> Endpoints {
+        public List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint> Endpoints {
             get { return _Endpoints; }
             set { _Endpoints = value; }
         }
@@ -764,19 +768,19 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						Version = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "Version");
+						throw new InvalidWireTypeException(1, "Version");
 					}
                     break;
 				    
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (Endpoints == null) {
-							Endpoints = new List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint>();
+							Endpoints = new List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint>();
 						}
 						Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(2, "Endpoints");
+                    	throw new InvalidWireTypeException(2, "Endpoints");
                     }
                     break;
 				    default:
@@ -830,9 +834,9 @@ public abstract partial class PlayerIOChannel {
             set { _Identifier = value; }
         }
 
-        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _Configuration = null;
+        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _Configuration = null;
 
-        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> Configuration {
+        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> Configuration {
             get { return _Configuration; }
             set { _Configuration = value; }
         }
@@ -881,7 +885,7 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						Type = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(1, "Type");
+						throw new InvalidWireTypeException(1, "Type");
 					}
                     break;
 				    
@@ -889,19 +893,19 @@ public abstract partial class PlayerIOChannel {
 					if (phase == WireType.LengthDelimited) {
 						Identifier = reader.ReadString();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(2, "Identifier");
+						throw new InvalidWireTypeException(2, "Identifier");
 					}
                     break;
 				    
                     case 3:
 					if (phase == WireType.LengthDelimited) {
 						if (Configuration == null) {
-							Configuration = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
+							Configuration = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
 						}
 						Configuration.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
                     else {
-                    	throw new ProtocolBuffer.InvalidFieldException(3, "Configuration");
+                    	throw new InvalidWireTypeException(3, "Configuration");
                     }
                     break;
 				    
@@ -911,7 +915,7 @@ public abstract partial class PlayerIOChannel {
 						// type or the read throws.
 						Enabled = reader.ReadBool();
 					} else {
-						throw new ProtocolBuffer.InvalidFieldException(4, "Enabled");
+						throw new InvalidWireTypeException(4, "Enabled");
 					}
                     break;
 				    default:
@@ -924,7 +928,7 @@ public abstract partial class PlayerIOChannel {
 	
 	
 	// ENDPOINTS
-	public abstract partial class PayVaultGiveItemsCall<T> {
+	public abstract partial class SpendItemsCaller<T> {
 		
 		public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError) {
 			// A second CallAsync on the same instance while inUse is set throws instead of issuing
@@ -937,12 +941,12 @@ public abstract partial class PlayerIOChannel {
 				this.Channel.Call(
                                
                     178,
-				    new global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultGiveItemsArgs() {
+				    new global::PlayerIOClient.Internal.identifier105.SpendItemsInput() {
                         
                         Items = Items
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultGiveItemsOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.identifier105.SpendItemsOutput>(success),
 				    onError
 			    );
 			} else {
@@ -954,7 +958,7 @@ public abstract partial class PlayerIOChannel {
 		/// Convert runs before the user callback, so a Convert failure stops onSuccess from being
 		/// invoked. A null onSuccess still converts the output and then discards it.
 		/// </summary>
-		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultGiveItemsOutput output)
+		private void success(global::PlayerIOClient.Internal.identifier105.SpendItemsOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -979,7 +983,7 @@ public abstract partial class PlayerIOChannel {
         
         public System.Collections.Generic.List<BuyItemInfo> Items;
 
-		public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput output);
+		public abstract T Convert(global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput output);
 		
 		
 		/// <summary>
@@ -1011,7 +1015,7 @@ public abstract partial class PlayerIOChannel {
 				this.Channel.Call(
                                
                     181,
-				    new global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoArgs() {
+				    new global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoArgs() {
                         
                         Provider = Provider,
                         
@@ -1020,7 +1024,7 @@ public abstract partial class PlayerIOChannel {
                         Items = Items
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1028,7 +1032,7 @@ public abstract partial class PlayerIOChannel {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput output)
+		private void success(global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -1051,7 +1055,7 @@ public abstract partial class PlayerIOChannel {
         
         public System.Collections.Generic.Dictionary<string, string> ProviderArguments;
 
-		public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput output);
+		public abstract T Convert(global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput output);
 		
 		
 		/// <summary>
@@ -1076,14 +1080,14 @@ public abstract partial class PlayerIOChannel {
 				this.Channel.Call(
                                
                     184,
-				    new global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoArgs() {
+				    new global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoArgs() {
                         
                         Provider = Provider,
                         
                         ProviderArguments = Converter.Convert(ProviderArguments)
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1091,7 +1095,7 @@ public abstract partial class PlayerIOChannel {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput output)
+		private void success(global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -1137,14 +1141,14 @@ public abstract partial class PlayerIOChannel {
 				this.Channel.Call(
                                
                     200,
-				    new global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerArgs() {
+				    new global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerArgs() {
                         
                         Key = Key,
                         
                         Count = Count
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1155,7 +1159,7 @@ public abstract partial class PlayerIOChannel {
 		/// <summary>
 		/// The output is empty, so it is ignored and only the callback is invoked.
 		/// </summary>
-		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerOutput output)
+		private void success(global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerOutput output)
 		{
 			if(this.onSuccess != null) {
 				this.onSuccess();
@@ -1195,12 +1199,12 @@ public abstract partial class PlayerIOChannel {
 				this.Channel.Call(
                                
                     203,
-				    new global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagArgs() {
+				    new global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagArgs() {
                         
                         PartnerId = PartnerId
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1208,7 +1212,7 @@ public abstract partial class PlayerIOChannel {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagOutput output)
+		private void success(global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagOutput output)
 		{
 			if(this.onSuccess != null) {
 				this.onSuccess();

@@ -3,7 +3,15 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class Channel
+	using Channel = identifier105;
+	using Message = ISerializable;
+	using Reader = MessageReader;
+	using Writer = MessageWriter;
+	using Wire_Type = WireType;
+	using Serializer = SerializationUtility;
+	using Property = identifier105.KeyValuePairEntry;
+	using Hashmap = Converter;
+	public abstract partial class identifier105
 	{
 	public partial class JoinRoomOutput : Message
 	{
@@ -69,7 +77,7 @@ namespace PlayerIOClient.Internal
 			          // an exception. It is not skipped.
 			          if(wire == Wire_Type.LengthDelimited)
 				          JoinKey = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "JoinKey");
+							else throw new InvalidWireTypeException(1, "JoinKey");
 			          break;
 		         }
 
@@ -85,7 +93,7 @@ namespace PlayerIOClient.Internal
 				           Endpoints.Add(reader.ReadMessage<ConnectionEndpoint>(new ConnectionEndpoint()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(2, "Endpoints");
+							else throw new InvalidWireTypeException(2, "Endpoints");
 			          break;
 		         }
 
@@ -182,7 +190,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          Address = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "Address");
+							else throw new InvalidWireTypeException(1, "Address");
 			          break;
 		         }
 
@@ -190,7 +198,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          Port = reader.ReadInt32();
-							else throw new WireErrors.UnknownWireTypeException(2, "Port");
+							else throw new InvalidWireTypeException(2, "Port");
 			          break;
 		         }
 
@@ -404,7 +412,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          RoomId = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "RoomId");
+							else throw new InvalidWireTypeException(1, "RoomId");
 			          break;
 		         }
 
@@ -412,7 +420,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          RoomType = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(2, "RoomType");
+							else throw new InvalidWireTypeException(2, "RoomType");
 			          break;
 		         }
 
@@ -420,7 +428,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          Visible = reader.ReadBool();
-							else throw new WireErrors.UnknownWireTypeException(3, "Visible");
+							else throw new InvalidWireTypeException(3, "Visible");
 			          break;
 		         }
 
@@ -433,7 +441,7 @@ namespace PlayerIOClient.Internal
 				           RoomData.Add(reader.ReadMessage<Property>(new Property()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(4, "RoomData");
+							else throw new InvalidWireTypeException(4, "RoomData");
 			          break;
 		         }
 
@@ -446,7 +454,7 @@ namespace PlayerIOClient.Internal
 				           JoinData.Add(reader.ReadMessage<Property>(new Property()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(5, "JoinData");
+							else throw new InvalidWireTypeException(5, "JoinData");
 			          break;
 		         }
 
@@ -454,7 +462,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          IsDevRoom = reader.ReadBool();
-							else throw new WireErrors.UnknownWireTypeException(6, "IsDevRoom");
+							else throw new InvalidWireTypeException(6, "IsDevRoom");
 			          break;
 		         }
 
@@ -590,7 +598,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          RoomId = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "RoomId");
+							else throw new InvalidWireTypeException(1, "RoomId");
 			          break;
 		         }
 
@@ -598,7 +606,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          JoinKey = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(2, "JoinKey");
+							else throw new InvalidWireTypeException(2, "JoinKey");
 			          break;
 		         }
 
@@ -611,7 +619,7 @@ namespace PlayerIOClient.Internal
 				           Endpoints.Add(reader.ReadMessage<ConnectionEndpoint>(new ConnectionEndpoint()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(3, "Endpoints");
+							else throw new InvalidWireTypeException(3, "Endpoints");
 			          break;
 		         }
 
@@ -810,7 +818,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          RoomType = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "RoomType");
+							else throw new InvalidWireTypeException(1, "RoomType");
 			          break;
 		         }
 
@@ -825,7 +833,7 @@ namespace PlayerIOClient.Internal
 				           SearchCriteria.Add(reader.ReadMessage<Property>(new Property()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(2, "SearchCriteria");
+							else throw new InvalidWireTypeException(2, "SearchCriteria");
 			          break;
 		         }
 
@@ -833,7 +841,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          ResultLimit = reader.ReadInt32();
-							else throw new WireErrors.UnknownWireTypeException(3, "ResultLimit");
+							else throw new InvalidWireTypeException(3, "ResultLimit");
 			          break;
 		         }
 
@@ -841,7 +849,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          ResultOffset = reader.ReadInt32();
-							else throw new WireErrors.UnknownWireTypeException(4, "ResultOffset");
+							else throw new InvalidWireTypeException(4, "ResultOffset");
 			          break;
 		         }
 
@@ -849,7 +857,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          OnlyDevRooms = reader.ReadBool();
-							else throw new WireErrors.UnknownWireTypeException(5, "OnlyDevRooms");
+							else throw new InvalidWireTypeException(5, "OnlyDevRooms");
 			          break;
 		         }
 
@@ -955,7 +963,7 @@ namespace PlayerIOClient.Internal
 				           Rooms.Add(reader.ReadMessage<RoomInfo>(new RoomInfo()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(1, "Rooms");
+							else throw new InvalidWireTypeException(1, "Rooms");
 			          break;
 		         }
 
@@ -1072,7 +1080,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          Id = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(1, "Id");
+							else throw new InvalidWireTypeException(1, "Id");
 			          break;
 		         }
 
@@ -1080,7 +1088,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.LengthDelimited)
 				          RoomType = reader.ReadString();
-							else throw new WireErrors.UnknownWireTypeException(2, "RoomType");
+							else throw new InvalidWireTypeException(2, "RoomType");
 			          break;
 		         }
 
@@ -1088,7 +1096,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          if(wire == Wire_Type.Varint)
 				          OnlineUsers = reader.ReadInt32();
-							else throw new WireErrors.UnknownWireTypeException(3, "OnlineUsers");
+							else throw new InvalidWireTypeException(3, "OnlineUsers");
 			          break;
 		         }
 
@@ -1101,7 +1109,7 @@ namespace PlayerIOClient.Internal
 				           RoomData.Add(reader.ReadMessage<Property>(new Property()));
 			         }
 					 
-							else throw new WireErrors.UnknownWireTypeException(4, "RoomData");
+							else throw new InvalidWireTypeException(4, "RoomData");
 			          break;
 		         }
 

@@ -1,8 +1,20 @@
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class Structs
+	using Structs = identifier105;
+	using GetMessageInput = identifier105.identifier223;
+	using RefreshRoomTypeInput = identifier105.ListRoomsInput;
+	using RefreshRoomTypeOutput = identifier105.ListRoomsOutput;
+	using IMessage = ISerializable;
+	using MessageSize = SerializationUtility;
+	using Utils = Converter;
+	using KeyValuePair = identifier105.KeyValuePairEntry;
+	using IndexField = identifier105.identifier227;
+	using Value = identifier105.identifier230;
+	using ArrayItem = identifier105.identifier243;
+	using Type = identifier105.identifier253;
+	public abstract partial class identifier105
 	{
-		public abstract partial class ServiceRoomTypeCaller<T>
+		public abstract partial class ListRoomsCaller<T>
 		{
 			public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -99,17 +111,17 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "ExtendedRoomId");
+								throw new InvalidWireTypeException (1, "ExtendedRoomId");
 							ExtendedRoomId = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.WireTypeMismatchException (2, "NewPlayerCount");
+								throw new InvalidWireTypeException (2, "NewPlayerCount");
 							NewPlayerCount = reader.ReadInt32 ();
 							break;
 						case 3:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.WireTypeMismatchException (3, "Closed");
+								throw new InvalidWireTypeException (3, "Closed");
 							Closed = reader.ReadBool ();
 							break;
 						// Unknown field numbers are skipped, not rejected, so extra fields from
@@ -328,27 +340,27 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "Source");
+								throw new InvalidWireTypeException (1, "Source");
 							Source = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (2, "Error");
+								throw new InvalidWireTypeException (2, "Error");
 							Error = reader.ReadString ();
 							break;
 						case 3:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (3, "Details");
+								throw new InvalidWireTypeException (3, "Details");
 							Details = reader.ReadString ();
 							break;
 						case 4:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (4, "Stacktrace");
+								throw new InvalidWireTypeException (4, "Stacktrace");
 							Stacktrace = reader.ReadString ();
 							break;
 						case 5:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (5, "ExtraData");
+								throw new InvalidWireTypeException (5, "ExtraData");
 							// Repeated field 5 records append to one list; the list is created
 							// lazily, so it stays null when no entry arrives rather than becoming
 							// empty.
@@ -479,7 +491,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class CreateRoomInput : IMessage
+		public class ServerCreateRoomInput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -547,17 +559,17 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "ExtendedRoomId");
+								throw new InvalidWireTypeException (1, "ExtendedRoomId");
 							ExtendedRoomId = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.WireTypeMismatchException (2, "Visible");
+								throw new InvalidWireTypeException (2, "Visible");
 							Visible = reader.ReadInt32 ();
 							break;
 						case 3:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (3, "RoomData");
+								throw new InvalidWireTypeException (3, "RoomData");
 							if (RoomData == null)
 								RoomData = new System.Collections.Generic.List<KeyValuePair> ();
 							RoomData.Add (reader.ReadMessage<KeyValuePair> (new KeyValuePair ()));
@@ -594,7 +606,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class CreateRoomOutput : IMessage
+		public class ServerCreateRoomOutput : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -638,7 +650,7 @@ namespace PlayerIOClient.Internal
 			{
 				// 53 selects the create-room method; it uses the same field values as CallAsync
 				// but no callbacks.
-				Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError> (53, new CreateRoomInput
+				Channel.Call<ServerCreateRoomInput, ServerCreateRoomOutput, PlayerIOError> (53, new ServerCreateRoomInput
 				{
 					ExtendedRoomId = ExtendedRoomId,
 					Visible = Visible,
@@ -653,7 +665,7 @@ namespace PlayerIOClient.Internal
 					inUse = true;
 					this.onSuccess = onSuccess;
 
-					Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError> (53, new CreateRoomInput
+					Channel.Call<ServerCreateRoomInput, ServerCreateRoomOutput, PlayerIOError> (53, new ServerCreateRoomInput
 					{
 						ExtendedRoomId = ExtendedRoomId,
 						Visible = Visible,
@@ -664,7 +676,7 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception ("Caller already in use");
 			}
 
-			private void success(CreateRoomOutput output)
+			private void success(ServerCreateRoomOutput output)
 			{
 				if (onSuccess != null)
 					onSuccess ();
@@ -725,7 +737,7 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "Objects");
+								throw new InvalidWireTypeException (1, "Objects");
 							if (Objects == null)
 								Objects = new System.Collections.Generic.List<GetMessageInput> ();
 							// Each field 1 record adds one GetMessageInput, so the order of
@@ -734,7 +746,7 @@ namespace PlayerIOClient.Internal
 							break;
 						case 2:
 							if (wireType != WireType.Varint)
-								throw new ProtocolException.WireTypeMismatchException (2, "LoadExisting");
+								throw new InvalidWireTypeException (2, "LoadExisting");
 							LoadExisting = reader.ReadBool ();
 							break;
 						default:
@@ -769,7 +781,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class GetMessageInput : IMessage
+		public class identifier223 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -835,17 +847,17 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "Table");
+								throw new InvalidWireTypeException (1, "Table");
 							Table = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (2, "Key");
+								throw new InvalidWireTypeException (2, "Key");
 							Key = reader.ReadString ();
 							break;
 						case 3:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (3, "Properties");
+								throw new InvalidWireTypeException (3, "Properties");
 							if (Properties == null)
 								Properties = new System.Collections.Generic.List<IndexField> ();
 							Properties.Add (reader.ReadMessage<IndexField> (new IndexField ()));
@@ -882,7 +894,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class IndexField : IMessage
+		public class identifier227 : IMessage
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -929,12 +941,12 @@ namespace PlayerIOClient.Internal
 					{
 						case 1:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (1, "Name");
+								throw new InvalidWireTypeException (1, "Name");
 							Name = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
-								throw new ProtocolException.WireTypeMismatchException (2, "Value");
+								throw new InvalidWireTypeException (2, "Value");
 							// A later field 2 record replaces the earlier Value rather than
 							// merging into it.
 							Value = reader.ReadMessage<Value> (new Value ());
@@ -965,7 +977,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class Value : IMessage
+		public partial class identifier230 : IMessage
 		{
 			/// <summary>
 			/// Only Type and the scalar members have public accessors here; the byte array,
@@ -976,7 +988,7 @@ namespace PlayerIOClient.Internal
 
 			private Type _Type;
 
-			public Type Type
+			public Type identifier231
 			{
 				get { return _Type; }
 				set { _Type = value; }
@@ -984,7 +996,7 @@ namespace PlayerIOClient.Internal
 
 			private string _StringValue;
 
-			public string StringValue
+			public string identifier232
 			{
 				get { return _StringValue; }
 				set { _StringValue = value; }
@@ -992,7 +1004,7 @@ namespace PlayerIOClient.Internal
 
 			private int _IntValue;
 
-			public int IntValue
+			public int identifier233
 			{
 				get { return _IntValue; }
 				set { _IntValue = value; }
@@ -1000,7 +1012,7 @@ namespace PlayerIOClient.Internal
 
 			private uint _UIntValue;
 
-			public uint UIntValue
+			public uint identifier234
 			{
 				get { return _UIntValue; }
 				set { _UIntValue = value; }
@@ -1008,7 +1020,7 @@ namespace PlayerIOClient.Internal
 
 			private long _LongValue;
 
-			public long LongValue
+			public long identifier235
 			{
 				get { return _LongValue; }
 				set { _LongValue = value; }
@@ -1016,7 +1028,7 @@ namespace PlayerIOClient.Internal
 
 			private bool _BooleanValue;
 
-			public bool BooleanValue
+			public bool identifier236
 			{
 				get { return _BooleanValue; }
 				set { _BooleanValue = value; }
@@ -1024,7 +1036,7 @@ namespace PlayerIOClient.Internal
 
 			private float _FloatValue;
 
-			public float FloatValue
+			public float identifier237
 			{
 				get { return _FloatValue; }
 				set { _FloatValue = value; }
@@ -1032,7 +1044,7 @@ namespace PlayerIOClient.Internal
 
 			private double _DoubleValue;
 
-			public double DoubleValue
+			public double identifier238
 			{
 				get { return _DoubleValue; }
 				set { _DoubleValue = value; }

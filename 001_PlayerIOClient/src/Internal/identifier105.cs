@@ -1,5 +1,10 @@
 namespace PlayerIOClient.Internal
 {
+	using identifier983 = ISerializable;
+	using identifier1007 = MessageReader;
+	using identifier1009 = MessageWriter;
+	using identifier987 = WireType;
+	using identifier1008 = SerializationUtility;
 	public abstract partial class identifier105
 	{
 		public partial class identifier462:identifier983
@@ -155,49 +160,49 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier466 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (1, "Identifier");
+							throw new InvalidWireTypeException (1, "Identifier");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.LengthDelimited) {
 							identifier467 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "Title");
+							throw new InvalidWireTypeException (2, "Title");
 						}
 						break;
 					case 3:
 						if (wireType == identifier987.LengthDelimited) {
 							identifier468 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (3, "Description");
+							throw new InvalidWireTypeException (3, "Description");
 						}
 						break;
 					case 4:
 						if (wireType == identifier987.LengthDelimited) {
 							identifier469 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (4, "ImageUrl");
+							throw new InvalidWireTypeException (4, "ImageUrl");
 						}
 						break;
 					case 5:
 						if (wireType == identifier987.Varint) {
 							identifier470 = reader.ReadUInt32 ();
 						} else {
-							throw new identifier1002.identifier1003 (5, "ProgressGoal");
+							throw new InvalidWireTypeException (5, "ProgressGoal");
 						}
 						break;
 					case 6:
 						if (wireType == identifier987.Varint) {
 							identifier471 = reader.ReadUInt32 ();
 						} else {
-							throw new identifier1002.identifier1003 (6, "Progress");
+							throw new InvalidWireTypeException (6, "Progress");
 						}
 						break;
 					case 7:
 						if (wireType == identifier987.Varint) {
 							identifier472 = reader.ReadInt64 ();
 						} else {
-							throw new identifier1002.identifier1003 (7, "LastUpdated");
+							throw new InvalidWireTypeException (7, "LastUpdated");
 						}
 						break;
 					// Unknown field numbers are skipped so newer senders with extra fields still
@@ -338,7 +343,7 @@ namespace PlayerIOClient.Internal
 						reader.Skip (fieldNumber, wireType);
 					} else {
 						if (wireType != identifier987.LengthDelimited) {
-							throw new identifier1002.identifier1003 (1, "UserIds");
+							throw new InvalidWireTypeException (1, "UserIds");
 						}
 						// The list is created lazily, so a reply with no ids leaves the property
 						// null; callers must check for null.
@@ -404,7 +409,7 @@ namespace PlayerIOClient.Internal
 						reader.Skip (fieldNumber, wireType);
 					} else {
 						if (wireType != identifier987.LengthDelimited) {
-							throw new identifier1002.identifier1003 (1, "UserAchievements");
+							throw new InvalidWireTypeException (1, "UserAchievements");
 						}
 						if (identifier477 == null) {
 							identifier477 = new System.Collections.Generic.List<identifier478> ();
@@ -488,7 +493,7 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier479 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (1, "UserId");
+							throw new InvalidWireTypeException (1, "UserId");
 						}
 						break;
 					case 2:
@@ -500,7 +505,7 @@ namespace PlayerIOClient.Internal
 							}
 							identifier480.Add (reader.ReadMessage<identifier465> (new identifier465 ()));
 						} else {
-							throw new identifier1002.identifier1003 (2, "Achievements");
+							throw new InvalidWireTypeException (2, "Achievements");
 						}
 						break;
 					default:
@@ -616,14 +621,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier483 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (1, "AchievementId");
+							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.Varint) {
 							identifier484 = reader.ReadInt32 ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "Progress");
+							throw new InvalidWireTypeException (2, "Progress");
 						}
 						break;
 					default:
@@ -696,14 +701,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier486 = reader.ReadMessage<identifier465> (new identifier465 ());
 						} else {
-							throw new identifier1002.identifier1003 (1, "Achievement");
+							throw new InvalidWireTypeException (1, "Achievement");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.Varint) {
 							identifier487 = reader.ReadBool ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "CompletedNow");
+							throw new InvalidWireTypeException (2, "CompletedNow");
 						}
 						break;
 					default:
@@ -816,14 +821,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier490 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (1, "AchievementId");
+							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.Varint) {
 							identifier491 = reader.ReadInt32 ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "ProgressDelta");
+							throw new InvalidWireTypeException (2, "ProgressDelta");
 						}
 						break;
 					default:
@@ -896,14 +901,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier493 = reader.ReadMessage<identifier465> (new identifier465 ());
 						} else {
-							throw new identifier1002.identifier1003 (1, "Achievement");
+							throw new InvalidWireTypeException (1, "Achievement");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.Varint) {
 							identifier494 = reader.ReadBool ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "CompletedNow");
+							throw new InvalidWireTypeException (2, "CompletedNow");
 						}
 						break;
 					default:
@@ -1017,14 +1022,14 @@ namespace PlayerIOClient.Internal
 						if (wireType == identifier987.LengthDelimited) {
 							identifier497 = reader.ReadString ();
 						} else {
-							throw new identifier1002.identifier1003 (1, "AchievementId");
+							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
 						if (wireType == identifier987.Varint) {
 							identifier498 = reader.ReadInt32 ();
 						} else {
-							throw new identifier1002.identifier1003 (2, "Progress");
+							throw new InvalidWireTypeException (2, "Progress");
 						}
 						break;
 					default:
