@@ -9,8 +9,15 @@ using PlayerIOClient.Internal;
 using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
+	using Service = identifier105;
+	using IMessage = ISerializable;
+	using Reader = MessageReader;
+	using Writer = MessageWriter;
+	using SizeCalculator = SerializationUtility;
+	using Serializer = SerializationUtility;
+	using Request = identifier105.MyProfileArgs;
     
-    public abstract partial class Service {
+    public abstract partial class identifier105 {
         #region MyProfileOutput
         public partial class MyProfileOutput : IMessage {
 
@@ -29,7 +36,7 @@ namespace PlayerIOClient.Internal {
                             MyProfile = reader.ReadMessage<Profile>(new Profile());
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(1, "MyProfile");
+                            throw new InvalidWireTypeException(1, "MyProfile");
                         }
                         break;
                     }
@@ -43,7 +50,7 @@ namespace PlayerIOClient.Internal {
                             Friends.Add(reader.ReadMessage<Profile>(new Profile()));
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(2, "Friends");
+                            throw new InvalidWireTypeException(2, "Friends");
                         }
                         break;
                     }
@@ -55,7 +62,7 @@ namespace PlayerIOClient.Internal {
                             Blocked.Add(reader.ReadString());
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(3, "Blocked");
+                            throw new InvalidWireTypeException(3, "Blocked");
                         }
                         break;
                     }
@@ -159,7 +166,7 @@ namespace PlayerIOClient.Internal {
                             UserId = reader.ReadString();
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(1, "UserId");
+                            throw new InvalidWireTypeException(1, "UserId");
                         }
                         break;
                     }
@@ -168,7 +175,7 @@ namespace PlayerIOClient.Internal {
                             DisplayName = reader.ReadString();
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(2, "DisplayName");
+                            throw new InvalidWireTypeException(2, "DisplayName");
                         }
                         break;
                     }
@@ -177,7 +184,7 @@ namespace PlayerIOClient.Internal {
                             AvatarUrl = reader.ReadString();
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(3, "AvatarUrl");
+                            throw new InvalidWireTypeException(3, "AvatarUrl");
                         }
                         break;
                     }
@@ -186,7 +193,7 @@ namespace PlayerIOClient.Internal {
                             LastOnline = reader.ReadInt64();
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(4, "LastOnline");
+                            throw new InvalidWireTypeException(4, "LastOnline");
                         }
                         break;
                     }
@@ -195,7 +202,7 @@ namespace PlayerIOClient.Internal {
                             CountryCode = reader.ReadString();
                         }
                         else {
-                            throw new ProtocolErrors.UnexpectedWireTypeException(5, "CountryCode");
+                            throw new InvalidWireTypeException(5, "CountryCode");
                         }
                         break;
                     }
@@ -319,7 +326,7 @@ namespace PlayerIOClient.Internal {
                                 UserIds.Add(reader.ReadString());
                             }
                             else {
-                                throw new ProtocolErrors.UnexpectedWireTypeException(1, "UserIds");
+                                throw new InvalidWireTypeException(1, "UserIds");
                             }
                             break;
                         }
@@ -387,7 +394,7 @@ namespace PlayerIOClient.Internal {
                                     Profiles.Add(reader.ReadMessage<Profile>(new Profile()));
                                 }
                                 else {
-                                    throw new ProtocolErrors.UnexpectedWireTypeException(1, "Profiles");
+                                    throw new InvalidWireTypeException(1, "Profiles");
                                 }
                                 break;
                             }

@@ -262,6 +262,38 @@ namespace PlayerIOClient.Internal
 			private string ev;
 			private List<ConnectionEndpoint> ew;
 		}
+		/// <summary>
+		/// The signed-in user's profile, friends and blocked users.
+		/// </summary>
+		public partial class MyProfileOutput
+		{
+			private object cachedSizeId;
+			private int cachedSize;
+			public Profile MyProfile { get; set; }
+			public List<Profile> Friends { get; set; }
+			public List<string> Blocked { get; set; }
+			public void Serialize(MessageWriter writer, object sizeCacheId)
+			{
+				if (MyProfile != null) {
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteMessage(MyProfile, sizeCacheId);
+				}
+				if (Friends != null) {
+					foreach (var friend in Friends) {
+						if (friend == null) continue;
+						writer.WriteTag(2, WireType.LengthDelimited);
+						writer.WriteMessage(friend, sizeCacheId);
+					}
+				}
+				if (Blocked != null) {
+					foreach (var blocked in Blocked) {
+						if (blocked == null) continue;
+						writer.WriteTag(3, WireType.LengthDelimited);
+						writer.WriteString(blocked);
+					}
+				}
+			}
+		}
 		#endregion
 
 		#region Wire primitives
@@ -4873,6 +4905,101 @@ namespace PlayerIOClient.Internal
 						size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(item);
 					}
 				}
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		#endregion
+		#region Transport and social
+		/// <summary>
+		/// The error a call answers with: its code and text.
+		/// </summary>
+		public class ErrorReply : ISerializable
+		{
+			private object cachedSizeId;
+			private int cachedSize;
+			private int _errorCode;
+			public int ErrorCode {
+				get { return _errorCode; }
+				set { _errorCode = value; }
+			}
+			private string _message;
+			public string Message {
+				get { return _message; }
+				set { _message = value; }
+			}
+			public void Serialize(MessageWriter writer, object sizeCacheId)
+			{
+				if (ErrorCode != 0) {
+					writer.WriteTag(1, WireType.Varint);
+					writer.WriteInt32(ErrorCode);
+				}
+				if (Message != null) {
+					writer.WriteTag(2, WireType.LengthDelimited);
+					writer.WriteString(Message);
+				}
+			}
+			public void Deserialize(MessageReader reader)
+			{
+				int fieldNumber;
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
+					case 1:
+						if (wireType != WireType.Varint)
+							throw new InvalidWireTypeException(1, "ErrorCode");
+						ErrorCode = reader.ReadInt32();
+						break;
+					case 2:
+						if (wireType != WireType.LengthDelimited)
+							throw new InvalidWireTypeException(2, "Message");
+						Message = reader.ReadString();
+						break;
+					default:
+						reader.Skip(fieldNumber, wireType);
+						break;
+					}
+				}
+			}
+			public int CalculateSize(object sizeCacheId)
+			{
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
+				if (ErrorCode != 0)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(ErrorCode);
+				if (Message != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(Message);
+				cachedSizeId = sizeCacheId;
+				cachedSize = size;
+				return size;
+			}
+		}
+		public class MyProfileArgs : ISerializable
+		{
+			private object cachedSizeId;
+			private int cachedSize;
+			public void Serialize(MessageWriter writer, object sizeCacheId)
+			{
+			}
+			public void Deserialize(MessageReader reader)
+			{
+				int fieldNumber;
+				WireType wireType;
+				while (reader.ReadHeader(out fieldNumber, out wireType)) {
+					switch (fieldNumber) {
+					default:
+						reader.Skip(fieldNumber, wireType);
+						break;
+					}
+				}
+			}
+			public int CalculateSize(object sizeCacheId)
+			{
+				if (cachedSizeId == sizeCacheId)
+					return cachedSize;
+				int size = 0;
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;

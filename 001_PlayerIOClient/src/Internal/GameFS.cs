@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
+	using Connection = identifier105;
 	class GameFS : PlayerIOClient.GameFS {
 		
 		Connection connection;

@@ -49,11 +49,11 @@ namespace PlayerIOClient.Internal
             // if a group appears twice, the first wins.
             if (state.identifier128 != null)
             {
-                foreach (identifier105.identifier116 segment in state.identifier128)
+                foreach (identifier105.KeyValuePairEntry segment in state.identifier128)
                 {
-                    if (segment.identifier117 == segmentGroup)
+                    if (segment.Key == segmentGroup)
                     {
-                        return segment.identifier118;
+                        return segment.Value;
                     }
                 }
             }

@@ -1,0 +1,32 @@
+using PlayerIOClient.Internal;
+
+namespace PlayerIOClient
+{
+	/// <summary>
+	/// A signed-in session, and the services it gives access to.
+	/// </summary>
+	public class Client
+	{
+		internal readonly identifier105 Channel;
+
+		/// <summary>The id of the signed-in user.</summary>
+		public string ConnectUserId { get; private set; }
+		/// <summary>The session token sent with every call.</summary>
+		public string Token { get { return Channel.PlayerToken; } }
+		public GameFS GameFS { get; private set; }
+		public PartnerPay PartnerPay { get; private set; }
+		public PlayerInsight PlayerInsight { get; private set; }
+
+		internal Client(identifier105 channel, string gameId, identifier105.ConnectOutput connected)
+		{
+			Channel = channel;
+			if (connected.Token != null)
+				channel.PlayerToken = connected.Token;
+			ConnectUserId = connected.UserId;
+			Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
+			GameFS = new Internal.GameFS(channel, gameId);
+			PartnerPay = new identifier80(channel, connected.PartnerId);
+			PlayerInsight = new identifier83(channel, connected.PlayerInsightState ?? new identifier105.identifier126());
+		}
+	}
+}
