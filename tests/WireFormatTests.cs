@@ -73,19 +73,19 @@ public class WireFormatTests
 		var inner = new identifier105.identifier230
 		{
 			identifier231 = identifier105.identifier253.Obj,
-			identifier242 = new List<identifier105.identifier227> { new identifier105.identifier227 { Name = "x", Value = Int(5) } },
+			identifier242 = new List<identifier105.identifier227> { new identifier105.identifier227 { identifier228 = "x", identifier229 = Int(5) } },
 		};
 		var tree = new identifier105.identifier230
 		{
 			identifier231 = identifier105.identifier253.Obj,
 			identifier242 = new List<identifier105.identifier227>
 			{
-				new identifier105.identifier227 { Name = "name", Value = new identifier105.identifier230 { identifier232 = "ann" } },
-				new identifier105.identifier227 { Name = "when", Value = new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = 86400500 } },
-				new identifier105.identifier227 { Name = "list", Value = new identifier105.identifier230
+				new identifier105.identifier227 { identifier228 = "name", identifier229 = new identifier105.identifier230 { identifier232 = "ann" } },
+				new identifier105.identifier227 { identifier228 = "when", identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = 86400500 } },
+				new identifier105.identifier227 { identifier228 = "list", identifier229 = new identifier105.identifier230
 				{
 					identifier231 = identifier105.identifier253.Array,
-					identifier241 = new List<identifier105.identifier243> { new identifier105.identifier243 { Index = 2, Value = inner } },
+					identifier241 = new List<identifier105.identifier243> { new identifier105.identifier243 { identifier244 = 2, identifier245 = inner } },
 				} },
 			},
 		};

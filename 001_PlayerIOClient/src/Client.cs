@@ -13,9 +13,11 @@ namespace PlayerIOClient
 		public string ConnectUserId { get; private set; }
 		/// <summary>The session token sent with every call.</summary>
 		public string Token { get { return Channel.PlayerToken; } }
+		public BigDB BigDB { get; private set; }
 		public GameFS GameFS { get; private set; }
 		public PartnerPay PartnerPay { get; private set; }
 		public PlayerInsight PlayerInsight { get; private set; }
+		public Yahoo Yahoo { get; private set; }
 
 		internal Client(identifier105 channel, string gameId, identifier105.ConnectOutput connected)
 		{
@@ -23,9 +25,11 @@ namespace PlayerIOClient
 			if (connected.Token != null)
 				channel.PlayerToken = connected.Token;
 			ConnectUserId = connected.UserId;
+			BigDB = new identifier843(channel);
 			Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
 			GameFS = new Internal.GameFS(channel, gameId);
 			PartnerPay = new identifier80(channel, connected.PartnerId);
+			Yahoo = new identifier87(channel);
 			PlayerInsight = new identifier83(channel, connected.PlayerInsightState ?? new identifier105.identifier126());
 		}
 	}

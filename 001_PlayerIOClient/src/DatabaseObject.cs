@@ -12,6 +12,8 @@ namespace PlayerIOClient
 	{
 		internal DbBaseDictionary<string> core;
 		internal string version;
+		internal BigDB owner;
+		internal bool createIfMissing;
 
 		/// <summary>The key of the object in its table.</summary>
 		public string Key { get; protected internal set; }
@@ -77,6 +79,18 @@ namespace PlayerIOClient
 		public byte[] GetBytes(string propertyExpression) { var p = get(propertyExpression); return p == null ? null : p.GetBytes(); }
 		public DatabaseObject GetObject(string propertyExpression) { var p = get(propertyExpression); return p == null ? null : p.GetObject(); }
 		public DatabaseArray GetArray(string propertyExpression) { var p = get(propertyExpression); return p == null ? null : p.GetArray(); }
+
+		/// <summary>
+		/// Saves the changes made to this object since it was loaded or last saved.
+		/// </summary>
+		public void Save(bool useOptimisticLock, bool fullOverwrite, Callback successCallback, Callback<PlayerIOError> errorCallback)
+		{
+			if (owner == null)
+				throw new PlayerIOError(ErrorCode.GeneralError, "You can only save database objects that exists in the database");
+			owner.Save(this, useOptimisticLock, fullOverwrite, successCallback, errorCallback);
+		}
+
+		public void Save(Callback successCallback, Callback<PlayerIOError> errorCallback) { Save(false, false, successCallback, errorCallback); }
 
 		/// <summary>
 		/// JSON representation of the object.

@@ -22,6 +22,7 @@ namespace PlayerIOClient
 
 namespace PlayerIOClient.Internal
 {
+	using identifier102 = Conversions;
     internal class identifier93 : YahooPayments
     {
         internal identifier105 Channel;
@@ -84,10 +85,10 @@ namespace PlayerIOClient.Internal
             }, errorCallback);
         }
 
-        private List<identifier105.identifier357> convert(BuyItemInfo[] items)
+        private List<identifier105.Item> convert(BuyItemInfo[] items)
         {
             // Each item is sent as its key and its properties.
-            return identifier102.ConvertAll<BuyItemInfo, identifier105.identifier357>(items, delegate(BuyItemInfo i) { return new identifier105.identifier357 { identifier358 = i.ItemKey, identifier359 = identifier843.GetProperties(i) }; });
+            return identifier102.ConvertAll<BuyItemInfo, identifier105.Item>(items, delegate(BuyItemInfo i) { return new identifier105.Item { ItemKey = i.ItemKey, Payload = identifier843.GetProperties(i) }; });
         }
     }
 }

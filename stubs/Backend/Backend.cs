@@ -44,12 +44,8 @@ namespace Backend
 			Url = "http://127.0.0.1:" + port + "/api";
 			listener.Prefixes.Add(Url + "/");
 			AddConnect();
-			foreach (var part in parts)
-				part(this);
+			AddBigDB();
 		}
-
-		/// <summary>The areas in the other files of this folder add their calls here.</summary>
-		private static readonly List<Action<BackendServer>> parts = new List<Action<BackendServer>>();
 
 		public BackendServer Start()
 		{
@@ -76,7 +72,8 @@ namespace Backend
 		/// <summary>Answers a call: the handler gets the signed-in user id (or null) and the arguments.</summary>
 		protected void On<A>(int method, Func<string, A, ISerializable> handler) where A : ISerializable, new()
 		{
-			handlers[method] = (userId, body) => handler(userId, SerializationUtility.Deserialize<A>(new MemoryStream(body)));
+			// The client pads an empty message to one zero byte.
+			handlers[method] = (userId, body) => handler(userId, SerializationUtility.Deserialize<A>(new MemoryStream(body.Length == 1 && body[0] == 0 ? new byte[0] : body)));
 		}
 
 		/// <summary>The signed-in user id, or an error for a call that needs one.</summary>
@@ -119,12 +116,13 @@ namespace Backend
 						throw new BackendError(ErrorCode.GeneralError, "Unknown method " + method);
 					output = handler(userId, body.ToArray());
 				}
-				catch (BackendError e)
+				catch (Exception e)
 				{
 					output = null;
 					reply.WriteByte(0);
 					reply.WriteByte(0);
-					write(reply, new Msg.ErrorReply { ErrorCode = (int)e.Code, Message = e.Message });
+					var known = e as BackendError;
+					write(reply, new Msg.ErrorReply { ErrorCode = (int)(known == null ? ErrorCode.InternalError : known.Code), Message = e.Message });
 				}
 				if (output != null)
 				{

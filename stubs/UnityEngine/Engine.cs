@@ -84,13 +84,60 @@ namespace UnityEngine
 
 	public class GameObject
 	{
-		public GameObject(string name) { }
+		private static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
+		private readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
+
+		public GameObject(string name)
+		{
+			lock (named)
+				named[name] = this;
+		}
 
 		public T AddComponent<T>() where T : MonoBehaviour, new()
 		{
 			var component = new T();
+			lock (components)
+				components.Add(component);
 			PlayerLoop.Add(component);
 			return component;
+		}
+
+		/// <summary>
+		/// What the page does to answer the player: on the next frame, calls the method of that
+		/// name, with the message, on the components of the named object.
+		/// </summary>
+		internal static void SendMessage(string objectName, string methodName, string message)
+		{
+			PlayerLoop.Later(() =>
+			{
+				GameObject target;
+				lock (named)
+					named.TryGetValue(objectName, out target);
+				if (target == null)
+					return;
+				foreach (var component in target.components.ToArray())
+				{
+					var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (method != null)
+						method.Invoke(component, new object[] { message });
+				}
+			});
+		}
+	}
+
+	/// <summary>
+	/// The page that hosts the player. Its one function, PlayerIO.showDialog(dialog, arguments,
+	/// playerToken, objectName, callbackId), answers every dialog as closed with no changes, and
+	/// a buy dialog as not paid, by sending "callbackId|answer" to objectName's DialogResult.
+	/// </summary>
+	static class HostPage
+	{
+		internal static void Call(string functionName, object[] args)
+		{
+			if (functionName != "PlayerIO.showDialog")
+				return;
+			string answer = (string)args[0] == "buy" ? "error=" + Uri.EscapeDataString("The purchase was not paid") : "";
+			GameObject.SendMessage((string)args[3], "DialogResult", args[4] + "|" + answer);
 		}
 	}
 
@@ -101,7 +148,14 @@ namespace UnityEngine
 	static class PlayerLoop
 	{
 		private static readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
+		private static readonly List<Action> later = new List<Action>();
 		private static Thread thread;
+
+		internal static void Later(Action action)
+		{
+			lock (later)
+				later.Add(action);
+		}
 
 		internal static void Add(MonoBehaviour component)
 		{
@@ -120,6 +174,17 @@ namespace UnityEngine
 		{
 			while (true)
 			{
+				Action[] messages;
+				lock (later)
+				{
+					messages = later.ToArray();
+					later.Clear();
+				}
+				foreach (var message in messages)
+				{
+					try { message(); }
+					catch (Exception e) { Debug.LogError(e); }
+				}
 				MonoBehaviour[] frame;
 				lock (components)
 					frame = components.ToArray();

@@ -17,8 +17,7 @@ namespace PlayerIOClient.Internal
 		public const int LoadIndexRangeMethod = 706;
 		public const int DeleteIndexRangeMethod = 707;
 		public const int LoadMyPlayerObjectMethod = 708;
-		public const int SocialRefreshMethod = 709;
-		public const int PayVaultReadHistoryMethod = 710;
+		public const int PayVaultReadHistoryMethod = 709;
 		#endregion
 
 		#region Halves of messages held in other files
@@ -368,25 +367,25 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private int _index;
-			public int Index {
-				get { return _index; }
-				set { _index = value; }
+			private int _identifier244;
+			public int identifier244 {
+				get { return _identifier244; }
+				set { _identifier244 = value; }
 			}
-			private identifier230 _value;
-			public identifier230 Value {
-				get { return _value; }
-				set { _value = value; }
+			private identifier230 _identifier245;
+			public identifier230 identifier245 {
+				get { return _identifier245; }
+				set { _identifier245 = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (Index != 0) {
+				if (identifier244 != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteInt32(Index);
+					writer.WriteInt32(identifier244);
 				}
-				if (Value != null) {
+				if (identifier245 != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteMessage(Value, sizeCacheId);
+					writer.WriteMessage(identifier245, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -397,13 +396,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(1, "Index");
-						Index = reader.ReadInt32();
+							throw new InvalidWireTypeException(1, "identifier244");
+						identifier244 = reader.ReadInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "Value");
-						Value = reader.ReadMessage(new identifier230());
+							throw new InvalidWireTypeException(2, "identifier245");
+						identifier245 = reader.ReadMessage(new identifier230());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -416,10 +415,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (Index != 0)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(Index);
-				if (Value != null)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(Value, sizeCacheId);
+				if (identifier244 != 0)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(identifier244);
+				if (identifier245 != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(identifier245, sizeCacheId);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -5014,6 +5013,7 @@ namespace PlayerIOClient.Internal
 		public void PartnerPaySetTag(string partnerId, Callback onSuccess, Callback<PlayerIOError> onError) { Call<PartnerPaySetTagArgs, PartnerPaySetTagOutput, PlayerIOError>(203, new PartnerPaySetTagArgs() { PartnerId = partnerId }, onSuccess == null ? null : new Callback<PartnerPaySetTagOutput>(delegate(PartnerPaySetTagOutput result) { onSuccess(); }), onError); }
 		public void PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<Item> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) { Call<PayVaultPaymentInfoArgs, PayVaultPaymentInfoOutput, PlayerIOError>(181, new PayVaultPaymentInfoArgs() { Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items }, onSuccess == null ? null : new Callback<PayVaultPaymentInfoOutput>(delegate(PayVaultPaymentInfoOutput result) { onSuccess(Converter.Convert(result.ProviderArguments)); }), onError); }
 		public void SaveObjectChanges(identifier275 lockType, List<identifier267> changesets, bool createIfMissing, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError) { Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(SaveObjectChangesMethod, new SaveObjectChangesArgs() { LockType = (int)lockType, Changesets = changesets, CreateIfMissing = createIfMissing }, onSuccess == null ? null : new Callback<SaveObjectChangesOutput>(delegate(SaveObjectChangesOutput result) { onSuccess(result.Versions ?? new List<string>()); }), onError); }
+		public void SocialRefresh(Callback<MyProfileOutput> onSuccess, Callback<PlayerIOError> onError) { Call<MyProfileArgs, MyProfileOutput, PlayerIOError>(601, new MyProfileArgs(), onSuccess, onError); }
 		#endregion
 
 		#region BigDB callers

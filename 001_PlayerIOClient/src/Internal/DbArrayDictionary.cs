@@ -14,7 +14,7 @@ namespace PlayerIOClient.Internal {
 				foreach (var p in properties) {
 					// Indexes come from the data, not list position, so gaps are possible and a
 					// repeated index keeps its last value.
-					dict[p.Index] = new DbValue(p.Value);
+					dict[p.identifier244] = new DbValue(p.identifier245);
 				}
 			}
 		}

@@ -15,9 +15,9 @@ namespace PlayerIOClient.Internal {
 			if (properties != null) {
 				foreach (var p in properties) {
 					//Properties with key=null get a unique generated key
-					var key = p.Name ?? "property_key_not_found_" + Guid.NewGuid();
+					var key = p.identifier228 ?? "property_key_not_found_" + Guid.NewGuid();
 					// Indexer assignment means a repeated name keeps only its last value.
-					dict[key] = new DbValue(p.Value);
+					dict[key] = new DbValue(p.identifier229);
 				}
 			}
 		}

@@ -8,6 +8,7 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {   
+	using ConnectionDirect = identifier105;
     /// <summary>
     /// Holds the friend and blocked lists from the last refresh. Until Refreshed has run, the null
     /// fields make Friends, IsFriend and IsBlocked throw YahooNotLoaded.
@@ -26,11 +27,11 @@ namespace PlayerIOClient.Internal
             this.yahoo = yahoo;
         }
 
-        internal void Refreshed(ConnectionDirect.YahooRefreshStatus content)
+        internal void Refreshed(ConnectionDirect.MyProfileOutput content)
         {
             // ConvertToArray yields an empty array for a null list, so friends is never null after
             // a refresh.
-            friends = Conversions.ConvertToArray(content.friends, f => new YahooProfileImpl(f));
+            friends = Conversions.ConvertToArray(content.Friends, f => new YahooProfileImpl(f));
             var friendLookup = new Dictionary<string, bool>();
             // Dictionary.Add throws on a duplicate key, so a refresh whose friend list repeats a
             // user id fails here before any field is replaced.
@@ -44,9 +45,9 @@ namespace PlayerIOClient.Internal
             var blockedLookup = new Dictionary<string, bool>();
             // A null blocked list counts as "nothing blocked", so IsBlocked works after any
             // refresh.
-            if (content.blocked != null)
+            if (content.Blocked != null)
             {
-                foreach (var blocked in content.blocked)
+                foreach (var blocked in content.Blocked)
                     blockedLookup.Add(blocked, true);
             }
             this.blockedLookup = blockedLookup;
@@ -76,7 +77,7 @@ namespace PlayerIOClient.Internal
         {
             // Asking for friendship changes no local list until the other user accepts, so no
             // refresh is done here.
-            Yahoo.ShowDialog("requestfriendship", new Dictionary<string, string> { {"userId", userId } }, Channel, result => {
+            identifier87.ShowDialog("requestfriendship", new Dictionary<string, string> { {"userId", userId } }, Channel, result => {
                 if (closedCallback != null)
                     closedCallback();
             });
@@ -84,7 +85,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowRequestBlockUserDialog(string userId, Callback closedCallback)
         {
-            Yahoo.ShowDialog("requestblockuser", new Dictionary<string, string> {{"userId", userId}}, Channel, result =>
+            identifier87.ShowDialog("requestblockuser", new Dictionary<string, string> {{"userId", userId}}, Channel, result =>
                                                                                                                     {
                                                                                                                         // Blocking can change the blocked list, so it is
                                                                                                                         // reloaded before the caller is told the dialog
@@ -102,7 +103,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowFriendsManager(Callback closedCallback)
         {
-            Yahoo.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, result => {
+            identifier87.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, result => {
                 // Only reloads when the dialog reports "updated", saving a round trip when the
                 // user changed nothing.
                 if (result.ContainsKey("updated"))
@@ -114,7 +115,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowBlockedUsersManager(Callback closedCallback)
         {
-            Yahoo.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, result =>
+            identifier87.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, result =>
                                                                                                           {
                                                                                                               if (result.ContainsKey("updated"))
                                                                                                                   yahoo.Refresh(() => { if (closedCallback != null) closedCallback(); }, a => { if (closedCallback != null) closedCallback(); });

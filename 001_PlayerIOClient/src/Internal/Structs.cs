@@ -901,7 +901,7 @@ namespace PlayerIOClient.Internal
 
 			private string _Name;
 
-			public string Name
+			public string identifier228
 			{
 				get { return _Name; }
 				set { _Name = value; }
@@ -909,7 +909,7 @@ namespace PlayerIOClient.Internal
 
 			private Value _Value;
 
-			public Value Value
+			public Value identifier229
 			{
 				get { return _Value; }
 				set { _Value = value; }
@@ -917,17 +917,17 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (Name != null)
+				if (identifier228 != null)
 				{
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (Name);
+					writer.WriteString (identifier228);
 				}
 				// Value is nested as a length-delimited message and is written only when non-null;
 				// a missing value decodes as null.
-				if (Value != null)
+				if (identifier229 != null)
 				{
 					writer.WriteTag (2, WireType.LengthDelimited);
-					writer.WriteMessage (Value, sizeCacheId);
+					writer.WriteMessage (identifier229, sizeCacheId);
 				}
 			}
 
@@ -942,14 +942,14 @@ namespace PlayerIOClient.Internal
 						case 1:
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (1, "Name");
-							Name = reader.ReadString ();
+							identifier228 = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (2, "Value");
 							// A later field 2 record replaces the earlier Value rather than
 							// merging into it.
-							Value = reader.ReadMessage<Value> (new Value ());
+							identifier229 = reader.ReadMessage<Value> (new Value ());
 							break;
 						default:
 							reader.Skip (field, wireType);
@@ -964,12 +964,12 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 
 				int size = 0;
-				if (Name != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (Name);
+				if (identifier228 != null)
+					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (identifier228);
 				// The nested Value is sized with the same sizeCacheId, so its cached size is
 				// shared with the enclosing message's calculation.
-				if (Value != null)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetMessageSize (Value, sizeCacheId);
+				if (identifier229 != null)
+					size += MessageSize.GetTagSize (2) + MessageSize.GetMessageSize (identifier229, sizeCacheId);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;

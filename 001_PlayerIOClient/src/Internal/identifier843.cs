@@ -6,6 +6,9 @@ using System.Threading;
 
 namespace PlayerIOClient.Internal
 {
+	using identifier905 = DbValueType;
+	using identifier862 = DatabaseProperty;
+	using identifier102 = Conversions;
 	/// <summary>
 	/// Client-side object database backed by a channel. Saves of the same object go through a
 	/// shared queue so that at most one is in flight per object at a time.
@@ -34,7 +37,7 @@ namespace PlayerIOClient.Internal
 				Owner = this,
 				Table = table,
 				Properties = props,
-				Objects = new List<identifier105.identifier223>(1) { new identifier105.identifier223 { identifier224 = table, identifier225 = key, identifier226 = props } }
+				Objects = new List<identifier105.identifier223>(1) { new identifier105.identifier223 { Table = table, Key = key, Properties = props } }
 			};
 		}
 
@@ -69,7 +72,7 @@ namespace PlayerIOClient.Internal
 
 		private LoadKeysOrCreateRequest loadKeysOrCreate(string table, string[] keys)
 		{
-			return new LoadKeysOrCreateRequest { Owner = this, Channel = this.channel, LoadExisting = true, Table = table, Objects = identifier102.ConvertAll(keys, (k) => new identifier105.identifier223 { identifier225 = k, identifier224 = table }) };
+			return new LoadKeysOrCreateRequest { Owner = this, Channel = this.channel, LoadExisting = true, Table = table, Objects = identifier102.ConvertAll(keys, (k) => new identifier105.identifier223 { Key = k, Table = table }) };
 		}
 
 		public override void LoadSingle(string table, string index, object[] indexValue, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
@@ -269,24 +272,24 @@ namespace PlayerIOClient.Internal
 
 		private static string getVersion(DatabaseObject obj)
 		{
-			return identifier858<string>.GetVersion(obj);
+			return DbBaseDictionary<string>.GetVersion(obj);
 		}
 		private static void setVersion(DatabaseObject obj, string newVersion)
 		{
-			identifier858<string>.SetVersion(obj, newVersion);
+			DbBaseDictionary<string>.SetVersion(obj, newVersion);
 		}
-		private static identifier858<string> getCore(DatabaseObject obj)
+		private static DbBaseDictionary<string> getCore(DatabaseObject obj)
 		{
-			return identifier858<string>.GetCore(obj);
+			return DbBaseDictionary<string>.GetCore(obj);
 		}
-		private static identifier858<int> getCore(DatabaseArray arr)
+		private static DbBaseDictionary<int> getCore(DatabaseArray arr)
 		{
-			return identifier858<int>.GetCore(arr);
+			return DbBaseDictionary<int>.GetCore(arr);
 		}
 
 		internal static List<identifier105.identifier227> GetProperties(BuyItemInfo item)
 		{
-			return getAllProperties(identifier858<string>.GetCore(item));
+			return getAllProperties(DbBaseDictionary<string>.GetCore(item));
 		}
 
 		/// <summary>
@@ -498,11 +501,11 @@ namespace PlayerIOClient.Internal
 			return getAllProperties(getCore(obj));
 		}
 
-		private static List<identifier105.identifier227> getAllProperties(identifier858<string> core)
+		private static List<identifier105.identifier227> getAllProperties(DbBaseDictionary<string> core)
 		{
 			List<identifier105.identifier227> properties = new List<identifier105.identifier227>();
-			foreach (var kvp in core.identifier859)
-				switch (kvp.Value.identifier863)
+			foreach (var kvp in core.Properties)
+				switch (kvp.Value.ValueType)
 				{
 					case identifier905.Obj:
 						properties.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = getAllProperties(getCore(kvp.Value.GetObject())) } });
@@ -517,11 +520,11 @@ namespace PlayerIOClient.Internal
 			return properties;
 		}
 
-		private static List<identifier105.identifier243> getAllProperties(identifier858<int> core)
+		private static List<identifier105.identifier243> getAllProperties(DbBaseDictionary<int> core)
 		{
 			List<identifier105.identifier243> properties = new List<identifier105.identifier243>();
-			foreach (var kvp in core.identifier859)
-				switch (kvp.Value.identifier863)
+			foreach (var kvp in core.Properties)
+				switch (kvp.Value.ValueType)
 				{
 					case identifier905.Obj:
 						properties.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = getAllProperties(getCore(kvp.Value.GetObject())) } });
@@ -538,7 +541,7 @@ namespace PlayerIOClient.Internal
 
 		private static identifier105.identifier230 getValue(identifier862 value)
 		{
-			switch (value.identifier863)
+			switch (value.ValueType)
 			{
 				case identifier905.String:
 					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.String, identifier232 = value.GetString() };
@@ -567,18 +570,18 @@ namespace PlayerIOClient.Internal
 					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds };
 				case identifier905.Obj:
 					var objCore = getCore(value.GetObject());
-					var objProps = new List<identifier105.identifier227>(objCore.identifier859.Count);
-					foreach (var kvp in objCore.identifier859)
+					var objProps = new List<identifier105.identifier227>(objCore.Properties.Count);
+					foreach (var kvp in objCore.Properties)
 						objProps.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = getValue(kvp.Value) });
 					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = objProps };
 				case identifier905.Array:
 					var arrCore = getCore(value.GetArray());
-					var arrProps = new List<identifier105.identifier243>(arrCore.identifier859.Count);
-					foreach (var kvp in arrCore.identifier859)
+					var arrProps = new List<identifier105.identifier243>(arrCore.Properties.Count);
+					foreach (var kvp in arrCore.Properties)
 						arrProps.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = getValue(kvp.Value) });
 					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = arrProps };
 				default:
-					throw new Exception("Unexpected DbValueType:" + value.identifier863);
+					throw new Exception("Unexpected DbValueType:" + value.ValueType);
 			}
 		}
 
@@ -742,6 +745,7 @@ namespace PlayerIOClient.Internal
 			public void Execute()
 			{
 				var cModifiedProperties = new List<identifier105.identifier267>();
+				var sent = new List<int>();
 
 				for (int i = 0; i != TargetState.Count; i++)
 				{
@@ -750,6 +754,7 @@ namespace PlayerIOClient.Internal
 					var modifiedProps = (serverState == null || TargetState[i].identifier272 ? TargetState[i].identifier271 : getChanges(serverState, TargetState[i].identifier271));
 					if (modifiedProps.Count > 0 || TargetState[i].identifier272)
 					{
+						sent.Add(i);
 						cModifiedProperties.Add(new identifier105.identifier267
 						{
 							identifier271 = modifiedProps,
@@ -763,18 +768,17 @@ namespace PlayerIOClient.Internal
 
 				if (cModifiedProperties.Count > 0)
 				{
-					// The success handler reads newVersions by object position across all of
-					// Objects. This relies on the reply holding one version per object in that
-					// order.
-					Owner.channel.SaveObjectChanges(identifier105.identifier275.identifier276, cModifiedProperties, CreateIfMissing, new Callback<List<string>>(delegate (List<string> newVersions)
+					// The reply holds one version per sent changeset, in the order they were sent;
+					// sent maps each back to its object, since unchanged objects were left out.
+					Owner.channel.SaveObjectChanges(identifier105.identifier275.NoLocks, cModifiedProperties, CreateIfMissing, new Callback<List<string>>(delegate (List<string> newVersions)
 					{
-						for (int k = 0; k != Objects.Count; k++)
+						for (int k = 0; k != sent.Count; k++)
 						{
-							var obj = Objects[k];
+							var obj = Objects[sent[k]];
 							setVersion(obj, newVersions[k]);
 							// The sent target state becomes the new baseline, so the next save
 							// diffs against what this save wrote.
-							getCore(obj).ServerState = TargetState[k].identifier271;
+							getCore(obj).ServerState = TargetState[sent[k]].identifier271;
 						}
 						Done(null);
 					}), new Callback<PlayerIOError>(Done));

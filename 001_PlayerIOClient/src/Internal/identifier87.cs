@@ -2,6 +2,8 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
+	using identifier96 = YahooRelationsImpl;
+	using identifier899 = YahooProfileImpl;
     internal class identifier87 : Yahoo
     {
         internal identifier105 Channel;
@@ -31,9 +33,9 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Only profiles and relations take the refreshed content; payments keep no cached state.
         /// </summary>
-        private void refreshed(identifier105.identifier738 content)
+        private void refreshed(identifier105.MyProfileOutput content)
         {
-            profiles.Refreshed(new identifier899(content.identifier739));
+            profiles.Refreshed(new identifier899(content.MyProfile));
             relations.Refreshed(content);
         }
 
