@@ -16,6 +16,7 @@ namespace PlayerIOClient
 		public BigDB BigDB { get; private set; }
 		public GameFS GameFS { get; private set; }
 		public PartnerPay PartnerPay { get; private set; }
+		public PayVault PayVault { get; private set; }
 		public PlayerInsight PlayerInsight { get; private set; }
 		public Yahoo Yahoo { get; private set; }
 
@@ -28,6 +29,7 @@ namespace PlayerIOClient
 			BigDB = new identifier843(channel);
 			Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
 			GameFS = new Internal.GameFS(channel, gameId);
+			PayVault = new PayVaultImpl(channel);
 			PartnerPay = new identifier80(channel, connected.PartnerId);
 			Yahoo = new identifier87(channel);
 			PlayerInsight = new identifier83(channel, connected.PlayerInsightState ?? new identifier105.identifier126());

@@ -45,6 +45,7 @@ namespace Backend
 			listener.Prefixes.Add(Url + "/");
 			AddConnect();
 			AddBigDB();
+			AddPayVault();
 		}
 
 		public BackendServer Start()

@@ -2,6 +2,7 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
+	using Connection = identifier105;
 	internal class PayVaultHistoryEntryImpl : PayVaultHistoryEntry 
 	{
 		/// <summary>
