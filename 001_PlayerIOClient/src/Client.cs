@@ -15,6 +15,7 @@ namespace PlayerIOClient
 		public string Token { get { return Channel.PlayerToken; } }
 		public BigDB BigDB { get; private set; }
 		public GameFS GameFS { get; private set; }
+		public Multiplayer Multiplayer { get; private set; }
 		public PartnerPay PartnerPay { get; private set; }
 		public PayVault PayVault { get; private set; }
 		public PlayerInsight PlayerInsight { get; private set; }
@@ -29,6 +30,7 @@ namespace PlayerIOClient
 			BigDB = new identifier843(channel);
 			Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
 			GameFS = new Internal.GameFS(channel, gameId);
+			Multiplayer = new MultiplayerImpl(channel);
 			PayVault = new PayVaultImpl(channel);
 			PartnerPay = new identifier80(channel, connected.PartnerId);
 			Yahoo = new identifier87(channel);

@@ -46,6 +46,7 @@ namespace Backend
 			AddConnect();
 			AddBigDB();
 			AddPayVault();
+			AddRooms();
 		}
 
 		public BackendServer Start()
