@@ -14,8 +14,10 @@ namespace PlayerIOClient
 		/// <summary>The session token sent with every call.</summary>
 		public string Token { get { return Channel.PlayerToken; } }
 		public BigDB BigDB { get; private set; }
+		public ErrorLog ErrorLog { get; private set; }
 		public GameFS GameFS { get; private set; }
 		public Multiplayer Multiplayer { get; private set; }
+		public Notifications Notifications { get; private set; }
 		public PartnerPay PartnerPay { get; private set; }
 		public PayVault PayVault { get; private set; }
 		public PlayerInsight PlayerInsight { get; private set; }
@@ -28,9 +30,12 @@ namespace PlayerIOClient
 				channel.PlayerToken = connected.Token;
 			ConnectUserId = connected.UserId;
 			BigDB = new identifier843(channel);
-			Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
+			if (connected.GameFSRedirectMap != null)
+				Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
 			GameFS = new Internal.GameFS(channel, gameId);
+			ErrorLog = new ErrorLogImpl(channel);
 			Multiplayer = new MultiplayerImpl(channel);
+			Notifications = new identifier68(channel);
 			PayVault = new PayVaultImpl(channel);
 			PartnerPay = new identifier80(channel, connected.PartnerId);
 			Yahoo = new identifier87(channel);

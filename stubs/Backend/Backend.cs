@@ -47,6 +47,7 @@ namespace Backend
 			AddBigDB();
 			AddPayVault();
 			AddRooms();
+			AddServices();
 		}
 
 		public BackendServer Start()
@@ -264,7 +265,7 @@ namespace Backend
 		{
 			Dictionary<string, string> mine;
 			segments.TryGetValue(userId, out mine);
-			return new Msg.identifier126 { identifier127 = new HashSet<string>(sessions.Values).Count, identifier128 = Converter.Convert(mine) };
+			return new Msg.identifier126 { identifier127 = HidePlayersOnline ? -1 : new HashSet<string>(sessions.Values).Count, identifier128 = Converter.Convert(mine) };
 		}
 		#endregion
 	}

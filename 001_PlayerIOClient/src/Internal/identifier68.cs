@@ -1,5 +1,6 @@
 namespace PlayerIOClient.Internal
 {
+	using identifier29 = Converter;
     /// <summary>
     /// Caches the endpoint list with the version it came from; every change sends that version and
     /// reloads the list from the reply.
@@ -34,10 +35,10 @@ namespace PlayerIOClient.Internal
         {
             // The stored version goes out with the request; the reply's version and endpoints pass
             // to refreshed before the caller is told of success.
-            channel.NotificationsRefresh(version, (output) => { refreshed(output.identifier394, output.identifier395); if (successCallback != null) successCallback(); }, errorCallback);
+            channel.NotificationsRefresh(version, (output) => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
         }
 
-        private void refreshed(string version, System.Collections.Generic.List<identifier105.identifier396> endpoints)
+        private void refreshed(string version, System.Collections.Generic.List<identifier105.NotificationsEndpoint> endpoints)
         {
             // The list is replaced only when the version differs, so a reply with the same version
             // keeps the current array even if its endpoints differ.
@@ -46,7 +47,7 @@ namespace PlayerIOClient.Internal
                 this.version = version;
                 // A null endpoint list with a new version leaves an empty array, so MyEndpoints
                 // stops throwing.
-                myEndpoints = (endpoints ?? new System.Collections.Generic.List<identifier105.identifier396>())
+                myEndpoints = (endpoints ?? new System.Collections.Generic.List<identifier105.NotificationsEndpoint>())
                     .ConvertAll((ep) => { return new identifier75(ep); })
                     .ToArray();
             }
@@ -62,16 +63,16 @@ namespace PlayerIOClient.Internal
             {
                 // Before any refresh, get finds nothing, so this always sends, with a null
                 // version.
-                channel.NotificationsRegisterEndpoints(version, new System.Collections.Generic.List<identifier105.identifier396>
+                channel.NotificationsRegisterEndpoints(version, new System.Collections.Generic.List<identifier105.NotificationsEndpoint>
                     {
-                        new identifier105.identifier396
+                        new identifier105.NotificationsEndpoint
                         {
-                            identifier397 = endpointType,
-                            identifier398 = identifier,
-                            identifier399 = identifier29.Convert(configuration),
-                            identifier400 = enabled
+                            Type = endpointType,
+                            Identifier = identifier,
+                            Configuration = identifier29.Convert(configuration),
+                            Enabled = enabled
                         }
-                    }, output => { refreshed(output.identifier406, output.identifier407); if (successCallback != null) successCallback(); }, errorCallback);
+                    }, output => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
             }
             else if (successCallback != null)
             {
@@ -83,7 +84,7 @@ namespace PlayerIOClient.Internal
         {
             // A null or empty array gives an empty list, and success is then reported without a
             // server call.
-            System.Collections.Generic.List<identifier105.identifier411> nots = convert(notifications);
+            System.Collections.Generic.List<identifier105.Notification> nots = convert(notifications);
             if (nots.Count > 0)
             {
                 channel.NotificationsSend(nots, successCallback, errorCallback);
@@ -94,18 +95,18 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        private System.Collections.Generic.List<identifier105.identifier411> convert(Notification[] notifications)
+        private System.Collections.Generic.List<identifier105.Notification> convert(Notification[] notifications)
         {
-            System.Collections.Generic.List<identifier105.identifier411> nots = new System.Collections.Generic.List<identifier105.identifier411>();
+            System.Collections.Generic.List<identifier105.Notification> nots = new System.Collections.Generic.List<identifier105.Notification>();
             if (notifications != null)
             {
                 foreach (Notification not in notifications)
                 {
-                    nots.Add(new identifier105.identifier411
+                    nots.Add(new identifier105.Notification
                     {
-                        identifier412 = not.RecipientUserId,
-                        identifier413 = not.EndpointType,
-                        identifier414 = identifier29.Convert(not.Data)
+                        Recipient = not.RecipientUserId,
+                        EndpointType = not.EndpointType,
+                        Data = identifier29.Convert(not.Data)
                     });
                 }
             }
@@ -114,12 +115,12 @@ namespace PlayerIOClient.Internal
 
         public override void ToggleEndpoints(NotificationEndpoint[] endpoints, bool enable, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            System.Collections.Generic.List<identifier105.identifier421> eps = convert(endpoints);
+            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = convert(endpoints);
 
             // Nothing to toggle means no request and no version update, only the success callback.
             if (eps.Count > 0)
             {
-                channel.NotificationsToggleEndpoints(version, eps, enable, (output) => { refreshed(output.identifier425, output.identifier426); if (successCallback != null) successCallback(); }, errorCallback);
+                channel.NotificationsToggleEndpoints(version, eps, enable, (output) => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
             }
             else if (successCallback != null)
             {
@@ -129,13 +130,13 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteEndpoints(NotificationEndpoint[] endpoints, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            System.Collections.Generic.List<identifier105.identifier421> eps = convert(endpoints);
+            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = convert(endpoints);
 
             // As with toggling, an empty or null array skips the request and leaves the cached
             // list as it is.
             if (eps.Count > 0)
             {
-                channel.NotificationsDeleteEndpoints(version, eps, (output) => { refreshed(output.identifier432, output.identifier433); if (successCallback != null) successCallback(); }, errorCallback);
+                channel.NotificationsDeleteEndpoints(version, eps, (output) => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
             }
             else if (successCallback != null)
             {
@@ -150,17 +151,17 @@ namespace PlayerIOClient.Internal
             return myEndpoints == null ? null : System.Array.Find<identifier75>(myEndpoints, (e) => e.Type == endpointType && e.Identifier == identifier);
         }
 
-        private System.Collections.Generic.List<identifier105.identifier421> convert(NotificationEndpoint[] endpoints)
+        private System.Collections.Generic.List<identifier105.NotificationsEndpointId> convert(NotificationEndpoint[] endpoints)
         {
-            System.Collections.Generic.List<identifier105.identifier421> eps = new System.Collections.Generic.List<identifier105.identifier421>();
+            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = new System.Collections.Generic.List<identifier105.NotificationsEndpointId>();
             if (endpoints != null)
             {
                 foreach (NotificationEndpoint ep in endpoints)
                 {
-                    eps.Add(new identifier105.identifier421
+                    eps.Add(new identifier105.NotificationsEndpointId
                     {
-                        identifier422 = ep.Type,
-                        identifier423 = ep.Identifier
+                        Type = ep.Type,
+                        Identifier = ep.Identifier
                     });
                 }
             }

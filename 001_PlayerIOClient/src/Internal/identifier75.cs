@@ -1,5 +1,6 @@
 namespace PlayerIOClient.Internal
 {
+	using identifier29 = Converter;
     /// <summary>
     /// Immutable snapshot of one endpoint from a server reply; fields are set once in the
     /// constructor.
@@ -16,14 +17,14 @@ namespace PlayerIOClient.Internal
         public override System.Collections.Generic.Dictionary<string, string> Configuration { get { return configuration; } }
         public override bool Enabled { get { return enabled; } }
 
-        public identifier75(identifier105.identifier396 endpoint)
+        public identifier75(identifier105.NotificationsEndpoint endpoint)
         {
-            type = endpoint.identifier397;
-            identifier = endpoint.identifier398;
+            type = endpoint.Type;
+            identifier = endpoint.Identifier;
             // The configuration is rebuilt from the reply's form into a dictionary, so it matches
             // the form areEqual compares.
-            configuration = identifier29.Convert(endpoint.identifier399);
-            enabled = endpoint.identifier400;
+            configuration = identifier29.Convert(endpoint.Configuration);
+            enabled = endpoint.Enabled;
         }
     }
 }

@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace PlayerIOClient.Internal
+{
+	/// <summary>
+	/// Writes errors to the game's error log through the report-error call (50).
+	/// </summary>
+	class ErrorLogImpl : ErrorLog
+	{
+		private readonly identifier105 channel;
+
+		public ErrorLogImpl(identifier105 channel)
+		{
+			this.channel = channel;
+		}
+
+		public override void WriteError(string error, string details, string stacktrace, Dictionary<string, string> extraData)
+		{
+			new identifier105.ReportErrorCaller { Channel = channel, Source = "Client", Error = error, Details = details, Stacktrace = stacktrace, ExtraData = extraData }.CallAsync(null, null);
+		}
+	}
+}
