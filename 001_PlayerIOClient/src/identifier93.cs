@@ -22,7 +22,7 @@ namespace PlayerIOClient
 
 namespace PlayerIOClient.Internal
 {
-	using identifier102 = Conversions;
+    using identifier102 = Conversions;
     internal class identifier93 : YahooPayments
     {
         internal identifier105 Channel;

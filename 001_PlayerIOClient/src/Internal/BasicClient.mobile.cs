@@ -9,13 +9,13 @@ using PlayerIOClient.Internal;
 using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
-	using Service = identifier105;
-	using IMessage = ISerializable;
-	using Reader = MessageReader;
-	using Writer = MessageWriter;
-	using SizeCalculator = SerializationUtility;
-	using Serializer = SerializationUtility;
-	using Request = identifier105.MyProfileArgs;
+    using Service = identifier105;
+    using IMessage = ISerializable;
+    using Reader = MessageReader;
+    using Writer = MessageWriter;
+    using SizeCalculator = SerializationUtility;
+    using Serializer = SerializationUtility;
+    using Request = identifier105.MyProfileArgs;
     
     public abstract partial class identifier105 {
         #region MyProfileOutput

@@ -1,5 +1,5 @@
 namespace PlayerIOClient.Internal {
-	using PlayerIOChannel = identifier105;
+    using PlayerIOChannel = identifier105;
     using System;
     
     public abstract partial class identifier105 {

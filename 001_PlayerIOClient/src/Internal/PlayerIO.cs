@@ -8,7 +8,7 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {   
-	using ConnectionDirect = identifier105;
+    using ConnectionDirect = identifier105;
     /// <summary>
     /// Holds the friend and blocked lists from the last refresh. Until Refreshed has run, the null
     /// fields make Friends, IsFriend and IsBlocked throw YahooNotLoaded.

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-	using identifier29 = Converter;
+    using identifier29 = Converter;
     /// <summary>
     /// Caches the endpoint list with the version it came from; every change sends that version and
     /// reloads the list from the reply.

@@ -1,6 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-	using identifier29 = Converter;
+    using identifier29 = Converter;
     /// <summary>
     /// Immutable snapshot of one endpoint from a server reply; fields are set once in the
     /// constructor.

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using identifier96 = YahooRelationsImpl;
-	using identifier899 = YahooProfileImpl;
+    using identifier96 = YahooRelationsImpl;
+    using identifier899 = YahooProfileImpl;
     internal class identifier87 : Yahoo
     {
         internal identifier105 Channel;
