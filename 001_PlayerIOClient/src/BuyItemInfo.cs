@@ -5,7 +5,7 @@ namespace PlayerIOClient
 	/// </summary>
 	public class BuyItemInfo
 	{
-		internal Internal.DbBaseDictionary<string> core = new Internal.DbObjectCore();
+		internal Internal.DbBaseDictionary<string> core = new Internal.DbValueDictionary(null);
 
 		/// <summary>The key of the item in the PayVaultItems table.</summary>
 		public string ItemKey { get; private set; }

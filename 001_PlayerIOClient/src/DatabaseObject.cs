@@ -22,7 +22,10 @@ namespace PlayerIOClient
 		/// <summary>True once the object has been loaded from or created in the database.</summary>
 		public bool ExistsInDatabase { get; protected internal set; }
 
-		public DatabaseObject() : this(new DbObjectCore()) { }
+		public DatabaseObject() : this(new DbValueDictionary(null))
+		{
+			core.InObjectGraph = false;
+		}
 
 		protected internal DatabaseObject(DbBaseDictionary<string> core)
 		{
@@ -105,7 +108,10 @@ namespace PlayerIOClient
 	{
 		internal DbBaseDictionary<int> core;
 
-		public DatabaseArray() : this(new DbArrayCore()) { }
+		public DatabaseArray() : this(new DbArrayDictionary(null))
+		{
+			core.InObjectGraph = false;
+		}
 
 		protected internal DatabaseArray(DbBaseDictionary<int> core)
 		{

@@ -109,28 +109,6 @@ namespace PlayerIOClient.Internal
 		}
 	}
 
-	/// <summary>
-	/// The store of an object made by the caller, empty at first.
-	/// </summary>
-	class DbObjectCore : DbBaseDictionary<string>
-	{
-		public override void AddInitialValues(IDictionary<string, DatabaseProperty> dict) { }
-		public override string MakeKey(string value) { return value; }
-	}
-
-	/// <summary>
-	/// The store of an array made by the caller, empty at first. Text that is not an int maps to -1.
-	/// </summary>
-	class DbArrayCore : DbBaseDictionary<int>
-	{
-		public override void AddInitialValues(IDictionary<int, DatabaseProperty> dict) { }
-		public override int MakeKey(string value)
-		{
-			int v;
-			return int.TryParse(value, out v) ? v : -1;
-		}
-	}
-
 	class DbObject : DatabaseObject
 	{
 		public DbObject(DbBaseDictionary<string> core) : base(core) { }
