@@ -189,7 +189,11 @@ namespace PlayerIOClient.Internal
 		}
 
 		public static int GetTagSize(int field) { return GetVarintSize((ulong)((uint)field << 3)); }
-		public static int GetStringSize(string value) { return GetBytesSize(Encoding.UTF8.GetBytes(value)); }
+		public static int GetStringSize(string value)
+		{
+			int length = Encoding.UTF8.GetByteCount(value);
+			return GetVarintSize((ulong)length) + length;
+		}
 		public static int GetBytesSize(byte[] value) { return GetVarintSize((ulong)value.Length) + value.Length; }
 		public static int GetUInt32Size(uint value) { return GetVarintSize(value); }
 		public static int GetInt32Size(int value) { return GetVarintSize((ulong)(long)value); }
