@@ -58,6 +58,8 @@ namespace UnityEngine
 	public class MonoBehaviour
 	{
 		private readonly List<IEnumerator> coroutines = new List<IEnumerator>();
+		private MethodInfo update;
+		private bool updateLookedUp;
 
 		/// <summary>Runs the coroutine up to its first yield, and the rest on the player loop.</summary>
 		public void StartCoroutine(IEnumerator routine)
@@ -68,7 +70,11 @@ namespace UnityEngine
 
 		internal void Step()
 		{
-			var update = GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (!updateLookedUp)
+			{
+				update = GetType().GetMethod("Update", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				updateLookedUp = true;
+			}
 			if (update != null)
 				update.Invoke(this, null);
 			for (int i = coroutines.Count - 1; i >= 0; i--)
