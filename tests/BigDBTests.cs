@@ -101,8 +101,9 @@ public class BigDBTests
 
 		var mine = Load(first, table, "k");
 		var theirs = Load(second, table, "k");
+		Live.Wait((ok, error) => mine.Save(ok, error)); // unchanged: nothing is sent, the version stays
 		theirs.Set("b", "theirs");
-		Live.Wait((ok, error) => theirs.Save(ok, error));
+		Live.Wait((ok, error) => theirs.Save(true, false, ok, error));
 
 		mine.Set("a", 2).Set("gone", (string)null).Set("nested.change", 2);
 		mine.GetArray("list").Set(1, 20);

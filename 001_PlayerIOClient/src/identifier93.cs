@@ -50,11 +50,12 @@ namespace PlayerIOClient.Internal
             {
                 identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
-                    // If the result has an error key but no error callback was given, the else
-                    // branch passes that error result to the success callback.
-                    if (result.ContainsKey("error") && errorCallback != null)
+                    // A result with an error never reaches the success callback; with no error
+                    // callback it is dropped, as the channel drops other errors.
+                    if (result.ContainsKey("error"))
                     {
-                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                        if (errorCallback != null)
+                            errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
                     }
                     else if (successCallback != null)
                     {
@@ -71,11 +72,11 @@ namespace PlayerIOClient.Internal
             {
                 identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
-                    // As with coins, an error result reaches the success callback when no error
-                    // callback is set.
-                    if (result.ContainsKey("error") && errorCallback != null)
+                    // As with coins, an error result never reaches the success callback.
+                    if (result.ContainsKey("error"))
                     {
-                        errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
+                        if (errorCallback != null)
+                            errorCallback(new PlayerIOError(ErrorCode.GeneralError, result["error"]));
                     }
                     else if (successCallback != null)
                     {

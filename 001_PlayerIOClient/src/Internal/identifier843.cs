@@ -294,8 +294,8 @@ namespace PlayerIOClient.Internal
 
 		/// <summary>
 		/// Builds the property list to send. New properties, and properties whose value type
-		/// changed, are sent whole. Object and array properties recurse and are always included,
-		/// even when their child diff is empty. Scalars go only when their value differs. A
+		/// changed, are sent whole. Object and array properties recurse and are included only when
+		/// their child diff is not empty. Scalars go only when their value differs. A
 		/// property found in current but missing from target is sent with a null value, meaning
 		/// removal. Example: current {a:1,b:"x"}, target {a:2} gives [a:2, b:null].
 		/// </summary>
@@ -326,11 +326,13 @@ namespace PlayerIOClient.Internal
 				{
 					case identifier105.identifier253.Obj:
 						List<identifier105.identifier227> childProps = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Obj ? getChanges(oldValue.identifier242, prop.identifier229.identifier242) : prop.identifier229.identifier242);
-						removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
+						if (childProps.Count > 0)
+							removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
 						break;
 					case identifier105.identifier253.Array:
 						List<identifier105.identifier243> childProps2 = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Array ? getChanges(oldValue.identifier241, prop.identifier229.identifier241) : prop.identifier229.identifier241);
-						removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
+						if (childProps2.Count > 0)
+							removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
 						break;
 					case identifier105.identifier253.String:
 						if (oldValue.identifier232 != prop.identifier229.identifier232)
@@ -414,11 +416,13 @@ namespace PlayerIOClient.Internal
 				{
 					case identifier105.identifier253.Obj:
 						List<identifier105.identifier227> childProps = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Obj ? getChanges(oldValue.identifier242, prop.identifier245.identifier242) : prop.identifier245.identifier242);
-						removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
+						if (childProps.Count > 0)
+							removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
 						break;
 					case identifier105.identifier253.Array:
 						List<identifier105.identifier243> childProps2 = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Array ? getChanges(oldValue.identifier241, prop.identifier245.identifier241) : prop.identifier245.identifier241);
-						removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
+						if (childProps2.Count > 0)
+							removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
 						break;
 					case identifier105.identifier253.String:
 						if (oldValue.identifier232 != prop.identifier245.identifier232)
