@@ -34,6 +34,7 @@ public class ConnectTests
 		Live.NewUser(name);
 		var error = Live.Fails<Client, PlayerIORegistrationError>((ok, failed) => PlayerIO.SimpleRegister(Live.GameId, name, "pw", null, null, null, null, null, null, ok, failed));
 		Assert.Contains("taken", error.Message);
+		Live.Fails<Client, PlayerIORegistrationError>((ok, failed) => PlayerIO.SimpleRegister(Live.GameId, Live.NewName(), "pw", name + "@example.com", null, null, null, null, null, ok, failed));
 	}
 
 	[Fact]
@@ -43,6 +44,7 @@ public class ConnectTests
 		Live.NewUser(name);
 		var captcha = Live.Wait<SimpleCaptcha>((ok, error) => PlayerIO.SimpleGetCaptcha(Live.GameId, 100, 40, ok, error));
 		Assert.Contains(captcha.CaptchaKey, captcha.CaptchaImageUrl);
+		Live.Fails<Client, PlayerIORegistrationError>((ok, failed) => PlayerIO.SimpleRegister(Live.GameId, Live.NewName(), "pw", null, captcha.CaptchaKey, "wrong", null, null, null, ok, failed));
 		Live.Wait((ok, error) => PlayerIO.SimpleRecoverPassword(Live.GameId, name, ok, error));
 		Live.Fails<bool, PlayerIOError>((ok, failed) => PlayerIO.SimpleRecoverPassword(Live.GameId, "no-such-user", () => ok(true), failed));
 

@@ -3,6 +3,7 @@
 // channel's framing with the project's own message classes and keeps in memory what calls store.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -33,8 +34,10 @@ namespace Backend
 		private readonly Dictionary<int, Func<string, byte[], ISerializable>> handlers = new Dictionary<int, Func<string, byte[], ISerializable>>();
 		private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 		private readonly Dictionary<string, User> users = new Dictionary<string, User>();
+		private readonly Dictionary<string, string> captchas = new Dictionary<string, string>();
 		private readonly object sync = new object();
 		private int nextId;
+		private readonly Random random = new Random();
 
 		/// <summary>The API address to give the client: PlayerIO.ApiEndpoint.</summary>
 		public string Url { get; private set; }
@@ -95,12 +98,23 @@ namespace Backend
 				try { context = listener.GetContext(); }
 				catch (Exception) { return; }
 				try { answer(context); }
-				catch (Exception e) { Console.Error.WriteLine("Backend: " + e); }
+				catch (Exception e)
+				{
+					Console.Error.WriteLine("Backend: " + e);
+					try { fail(context, 500); }
+					catch (Exception) { context.Response.Abort(); }
+				}
 			}
 		}
 
 		private void answer(HttpListenerContext context)
 		{
+			var segments = context.Request.Url.Segments;
+			if (segments.Length > 1 && segments[segments.Length - 2] == "captcha/")
+			{
+				captcha(context, segments[segments.Length - 1]);
+				return;
+			}
 			var body = new MemoryStream();
 			context.Request.InputStream.CopyTo(body);
 			int method = int.Parse(context.Request.Url.Segments[context.Request.Url.Segments.Length - 1]);
@@ -151,6 +165,27 @@ namespace Backend
 			context.Response.Close();
 		}
 
+		private static void fail(HttpListenerContext context, int status)
+		{
+			context.Response.StatusCode = status;
+			context.Response.Close();
+		}
+
+		/// <summary>A captcha's image: its text, as plain text.</summary>
+		private void captcha(HttpListenerContext context, string key)
+		{
+			string text;
+			lock (sync)
+				captchas.TryGetValue(key, out text);
+			if (text == null)
+			{
+				fail(context, 404);
+				return;
+			}
+			context.Response.ContentType = "text/plain";
+			context.Response.Close(Encoding.UTF8.GetBytes(text), false);
+		}
+
 		private static void write(Stream stream, ISerializable message)
 		{
 			byte[] bytes = SerializationUtility.Serialize(message);
@@ -163,6 +198,8 @@ namespace Backend
 
 		private User findUser(string usernameOrEmail)
 		{
+			if (string.IsNullOrEmpty(usernameOrEmail))
+				return null;
 			foreach (var user in users.Values)
 				if (user.Username == usernameOrEmail || (user.Email != null && user.Email == usernameOrEmail))
 					return user;
@@ -205,8 +242,16 @@ namespace Backend
 			{
 				if (string.IsNullOrEmpty(args.Username) || string.IsNullOrEmpty(args.Password))
 					throw new BackendError(ErrorCode.GeneralError, "A username and a password are needed");
+				if (args.CaptchaKey != null)
+				{
+					string text;
+					if (!captchas.Remove(args.CaptchaKey, out text) || text != args.CaptchaValue)
+						throw new BackendError(ErrorCode.GeneralError, "Unknown captcha or wrong captcha value");
+				}
 				if (findUser(args.Username) != null)
 					throw new BackendError(ErrorCode.GeneralError, "The username is already taken");
+				if (findUser(args.Email) != null)
+					throw new BackendError(ErrorCode.GeneralError, "The e-mail address is already taken");
 				var user = new User { UserId = "simple" + (++nextId), Username = args.Username, Password = args.Password, Email = args.Email };
 				users[user.UserId] = user;
 				SetPartner(user.UserId, args.PartnerId);
@@ -222,11 +267,21 @@ namespace Backend
 			On<Msg.SimpleGetCaptchaArgs>(415, (me, args) =>
 			{
 				string key = Guid.NewGuid().ToString("N");
+				captchas[key] = random.Next(10000, 100000).ToString(CultureInfo.InvariantCulture);
 				return new Msg.SimpleGetCaptchaOutput { CaptchaKey = key, CaptchaImageUrl = Url + "/captcha/" + key + "?w=" + args.Width + "&h=" + args.Height };
 			});
-			On<Msg.KongregateConnectArgs>(412, (me, args) => session(userById("kong" + args.UserId)));
-			On<Msg.FacebookOAuthConnectArgs>(418, (me, args) => session(userById("fb" + args.AccessToken)));
-			On<Msg.SteamConnectArgs>(421, (me, args) => session(userById("steam" + args.SteamSessionTicket)));
+			On<Msg.KongregateConnectArgs>(412, (me, args) => external("kong" + args.UserId, null, args.PlayerInsightSegments));
+			On<Msg.FacebookOAuthConnectArgs>(418, (me, args) => external("fb" + args.AccessToken, args.PartnerId, args.PlayerInsightSegments));
+			On<Msg.SteamConnectArgs>(421, (me, args) => external("steam" + args.SteamSessionTicket, null, args.PlayerInsightSegments));
+		}
+
+		/// <summary>Signs in a user of another site, who has no username or password.</summary>
+		private Msg.ConnectOutput external(string userId, string partnerId, List<string> playerInsightSegments)
+		{
+			var user = userById(userId);
+			SetPartner(user.UserId, partnerId);
+			JoinSegments(user.UserId, playerInsightSegments);
+			return session(user);
 		}
 		#endregion
 

@@ -31,6 +31,7 @@ namespace Backend
 		private readonly Dictionary<string, Vault> vaults = new Dictionary<string, Vault>();
 		private readonly Dictionary<string, Purchase> purchases = new Dictionary<string, Purchase>();
 		private int nextItemId;
+		private int nextPurchase;
 
 		/// <summary>What a test's own call does when the provider has taken the money for a purchase.</summary>
 		public void MarkPaid(string purchaseId)
@@ -92,11 +93,12 @@ namespace Backend
 			On<Msg.GetPurchasedItemsInput>(166, (me, args) =>
 			{
 				var mine = vault(me);
-				foreach (var id in args.Ids ?? new List<string>())
+				var ids = args.Ids ?? new List<string>();
+				foreach (var id in ids)
 					if (mine.Items.FindIndex(i => i.Id == id) < 0)
 						throw new BackendError(ErrorCode.GeneralError, "The vault has no item " + id);
-				var consumed = mine.Items.FindAll(i => args.Ids.Contains(i.Id));
-				mine.Items.RemoveAll(i => args.Ids.Contains(i.Id));
+				var consumed = mine.Items.FindAll(i => ids.Contains(i.Id));
+				mine.Items.RemoveAll(i => ids.Contains(i.Id));
 				return new Msg.GetPurchasedItemsOutput { VaultContents = changed(mine, "consume", 0, null, consumed.ConvertAll(i => new Msg.Item { ItemKey = i.ItemKey })) };
 			});
 			On<Msg.GainCoinsInput>(169, (me, args) =>
@@ -142,7 +144,7 @@ namespace Backend
 			On<Msg.PayVaultPaymentInfoArgs>(181, (me, args) =>
 			{
 				var info = Converter.Convert(args.PurchaseArguments);
-				string purchaseId = "purchase" + (purchases.Count + 1);
+				string purchaseId = "purchase" + (++nextPurchase);
 				string coinAmount;
 				info.TryGetValue("coinamount", out coinAmount);
 				purchases[purchaseId] = new Purchase { UserId = Require(me), Coins = coinAmount == null ? 0 : int.Parse(coinAmount, CultureInfo.InvariantCulture), Items = args.Items };

@@ -30,6 +30,7 @@ namespace Backend
 		private readonly Dictionary<string, List<string>> blocked = new Dictionary<string, List<string>>();
 		private readonly Dictionary<string, Achievement> achievements = new Dictionary<string, Achievement>();
 		private readonly Dictionary<string, Dictionary<string, Msg.identifier465>> progress = new Dictionary<string, Dictionary<string, Msg.identifier465>>();
+		private readonly Dictionary<string, int> achievementVersions = new Dictionary<string, int>();
 		private readonly Dictionary<string, List<Msg.identifier447>> requests = new Dictionary<string, List<Msg.identifier447>>();
 		private int nextRequest;
 
@@ -47,8 +48,8 @@ namespace Backend
 				return new List<string>(list(tracked, userId));
 		}
 
-		public void AddFriend(string userId, string friendId) { lock (sync) list(friends, userId).Add(friendId); }
-		public void Block(string userId, string blockedId) { lock (sync) list(blocked, userId).Add(blockedId); }
+		public void AddFriend(string userId, string friendId) { lock (sync) addOnce(list(friends, userId), friendId); }
+		public void Block(string userId, string blockedId) { lock (sync) addOnce(list(blocked, userId), blockedId); }
 
 		/// <summary>Defines an achievement that users make progress on.</summary>
 		public void DefineAchievement(string id, string title, uint progressGoal)
@@ -63,6 +64,12 @@ namespace Backend
 			if (!lists.TryGetValue(userId, out found))
 				lists[userId] = found = new List<string>();
 			return found;
+		}
+
+		private static void addOnce(List<string> ids, string id)
+		{
+			if (!ids.Contains(id))
+				ids.Add(id);
 		}
 
 		private Endpoints endpointsOf(string userId)
@@ -89,13 +96,23 @@ namespace Backend
 			return record;
 		}
 
-		/// <summary>Sets the progress, capped at the goal; true when this completed the achievement.</summary>
-		private static bool setProgress(Msg.identifier465 record, long value)
+		/// <summary>Sets the progress, capped at the goal; true when this completed the achievement. A change moves the user's version.</summary>
+		private bool setProgress(string userId, Msg.identifier465 record, long value)
 		{
 			bool wasComplete = record.identifier471 >= record.identifier470;
+			uint old = record.identifier471;
 			record.identifier471 = (uint)Math.Max(0, Math.Min(value, record.identifier470));
+			if (record.identifier471 != old)
+				achievementVersions[userId] = achievementVersion(userId) + 1;
 			record.identifier472 = now();
 			return !wasComplete && record.identifier471 >= record.identifier470;
+		}
+
+		private int achievementVersion(string userId)
+		{
+			int version;
+			achievementVersions.TryGetValue(userId, out version);
+			return version;
 		}
 
 		private List<Msg.identifier465> achievementsOf(string userId)
@@ -206,30 +223,30 @@ namespace Backend
 			});
 			On<Msg.GetProfilesInput>(604, (me, args) => new Msg.GetProfilesOutput { Profiles = (args.UserIds ?? new List<string>()).FindAll(users.ContainsKey).ConvertAll(profile) });
 
-			On<Msg.identifier460>(271, (me, args) => new Msg.identifier462 { identifier463 = "1", identifier464 = achievementsOf(Require(me)) });
+			On<Msg.identifier460>(271, (me, args) => new Msg.identifier462 { identifier463 = achievementVersion(Require(me)).ToString(CultureInfo.InvariantCulture), identifier464 = achievementsOf(Require(me)) });
 			On<Msg.identifier474>(274, (me, args) => new Msg.identifier476
 			{
-				identifier477 = (args.identifier475 ?? new List<string>()).ConvertAll(id => new Msg.identifier478 { identifier479 = id, identifier480 = achievementsOf(id) })
+				identifier477 = (args.identifier475 ?? new List<string>()).FindAll(users.ContainsKey).ConvertAll(id => new Msg.identifier478 { identifier479 = id, identifier480 = achievementsOf(id) })
 			});
 			On<Msg.identifier482>(277, (me, args) =>
 			{
 				var record = achievement(me, args.identifier483);
-				return new Msg.identifier485 { identifier487 = setProgress(record, args.identifier484), identifier486 = record };
+				return new Msg.identifier485 { identifier487 = setProgress(me, record, args.identifier484), identifier486 = record };
 			});
 			On<Msg.identifier489>(280, (me, args) =>
 			{
 				var record = achievement(me, args.identifier490);
-				return new Msg.identifier492 { identifier494 = setProgress(record, (long)record.identifier471 + args.identifier491), identifier493 = record };
+				return new Msg.identifier492 { identifier494 = setProgress(me, record, (long)record.identifier471 + args.identifier491), identifier493 = record };
 			});
 			On<Msg.identifier496>(283, (me, args) =>
 			{
 				var record = achievement(me, args.identifier497);
-				return new Msg.identifier499 { identifier501 = setProgress(record, Math.Max(record.identifier471, args.identifier498)), identifier500 = record };
+				return new Msg.identifier499 { identifier501 = setProgress(me, record, Math.Max(record.identifier471, args.identifier498)), identifier500 = record };
 			});
 			On<Msg.AchievementCompleteProgressArgs>(286, (me, args) =>
 			{
 				var record = achievement(me, args.AchievementId);
-				return new Msg.AchievementCompleteProgressOutput { CompletedNow = setProgress(record, record.identifier470), Achievement = record };
+				return new Msg.AchievementCompleteProgressOutput { CompletedNow = setProgress(me, record, record.identifier470), Achievement = record };
 			});
 
 			On<Msg.identifier435>(241, (me, args) =>
