@@ -117,7 +117,7 @@ namespace Backend
 			}
 			var body = new MemoryStream();
 			context.Request.InputStream.CopyTo(body);
-			int method = int.Parse(context.Request.Url.Segments[context.Request.Url.Segments.Length - 1]);
+			int method = int.Parse(segments[segments.Length - 1]);
 			string token = context.Request.Headers["playertoken"];
 			var reply = new MemoryStream();
 			lock (sync)
