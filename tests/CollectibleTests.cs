@@ -60,6 +60,8 @@ public class CollectibleTests
 		Assert.Equal(21, rules.ScoreGroup(full));
 		var partial = new CollectibleGroupState { groupType = CollectibleType.Green, groupCollectibleCount = 3, idsCollected = new List<int> { 0 } };
 		Assert.Equal(2, rules.ScoreGroup(partial));
+		rules.perTypeRules[0].wholeSetScoreArray = rules.perTypeRules[0].allInOneBonusArray = new int[0];
+		Assert.Equal(6, rules.ScoreGroup(full)); // empty bonus arrays give no bonus
 		rules.perTypeRules = new PerTypeCollectibleRules[0];
 		Assert.Equal(0, rules.ScoreGroup(full));
 	}

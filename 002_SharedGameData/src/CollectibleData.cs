@@ -429,8 +429,8 @@ namespace SharedGameData
 				collectedCount += groups[i].idsCollected.Count;
 			}
 
-			// With no groups this is 0 divided by 0 and returns NaN.
-			return (float)collectedCount / (float)collectibleCount;
+			// With no groups nothing is collected, so the share is 0.
+			return collectibleCount == 0 ? 0f : (float)collectedCount / (float)collectibleCount;
 		}
 
 		public int GetNumCollected()

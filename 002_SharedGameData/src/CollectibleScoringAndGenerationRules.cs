@@ -203,13 +203,13 @@ namespace SharedGameData {
 				// Full set
 				
 				// Bonus
-				if(rules.wholeSetScoreArray != null) {
+				if(rules.wholeSetScoreArray != null && rules.wholeSetScoreArray.Length > 0) {
 					// The index is the group size, clamped to the array's last entry.
 					score += rules.wholeSetScoreArray[Math.Min(group.groupCollectibleCount,rules.wholeSetScoreArray.Length-1)];
 				}
 
 				// Special
-				if(group.allInOneBonus && rules.allInOneBonusArray != null) {
+				if(group.allInOneBonus && rules.allInOneBonusArray != null && rules.allInOneBonusArray.Length > 0) {
 					score += rules.allInOneBonusArray[Math.Min(group.groupCollectibleCount,rules.allInOneBonusArray.Length-1)];
 				}
 			}

@@ -23,8 +23,11 @@ namespace PlayerIOClient.Internal
 		public override string GetUrl(string path, bool secure) {
 			ValidatePath(path);
 
-			UrlMap map;
-			if (urlMaps != null && urlMaps.TryGetValue(gameId, out map))
+			UrlMap map = null;
+			lock (typeof(GameFS))
+				if (urlMaps != null)
+					urlMaps.TryGetValue(gameId, out map);
+			if (map != null)
 				return map.GetUrl(path, secure);
 			else
 				return (secure ? "https" : "http") +  "://r.playerio.com/r/" + gameId + path;

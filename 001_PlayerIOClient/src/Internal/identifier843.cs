@@ -147,8 +147,10 @@ namespace PlayerIOClient.Internal
 			// everything after it wait until a Done call runs this again.
 			lock (queuedSaves)
 			{
-				for (var node = queuedSaves.First; node != null; node = node.Next)
+				// next is taken first, because removing a node clears its Next.
+				for (LinkedListNode<SaveRequest> node = queuedSaves.First, next; node != null; node = next)
 				{
+					next = node.Next;
 					var req = node.Value;
 					bool anyOtherSave = true;
 					// if it's saving right now, stop here
