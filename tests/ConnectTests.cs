@@ -59,7 +59,7 @@ public class ConnectTests
 	[Fact]
 	public void ASynchronousCallThrows()
 	{
-		var channel = new PlayerIOClient.Internal.identifier105.HTTPEndpointClient(Live.Server.Url);
+		var channel = new PlayerIOClient.Internal.PlayerIOChannel.HTTPEndpointClient(Live.Server.Url);
 		var error = Assert.Throws<PlayerIOError>(() => channel.SimpleConnect(Live.GameId, "a", "b", null, "csharp", null));
 		Assert.Equal(ErrorCode.GeneralError, error.ErrorCode);
 	}

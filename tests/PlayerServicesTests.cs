@@ -54,7 +54,7 @@ public class PlayerServicesTests
 		var client = Live.NewUser();
 		string marker = System.Guid.NewGuid().ToString("N");
 		client.ErrorLog.WriteError(marker, "details", "stack", new Dictionary<string, string> { { "level", "3" } });
-		var entry = Live.Wait<PlayerIOClient.Internal.identifier105.ReportErrorInput>((ok, error) =>
+		var entry = Live.Wait<PlayerIOClient.Internal.PlayerIOChannel.ReportErrorInput>((ok, error) =>
 			System.Threading.Tasks.Task.Run(() =>
 			{
 				for (int i = 0; i < 400; i++)

@@ -8,9 +8,9 @@ using Xunit;
 public class PortalAndChannelCallsTests
 {
 	/// <summary>A channel of the client's own session, as a caller of the public channel calls makes it.</summary>
-	static identifier105 ChannelOf(Client client)
+	static PlayerIOChannel ChannelOf(Client client)
 	{
-		return new identifier105.HTTPEndpointClient(PlayerIO.ApiEndpoint) { PlayerToken = client.Token };
+		return new PlayerIOChannel.HTTPEndpointClient(PlayerIO.ApiEndpoint) { PlayerToken = client.Token };
 	}
 
 	[Fact]
@@ -59,11 +59,11 @@ public class PortalAndChannelCallsTests
 		string id = "ach" + Guid.NewGuid().ToString("N");
 		Live.Server.DefineAchievement(id, "Collector", 10);
 		var channel = ChannelOf(client);
-		Live.Wait<identifier105.identifier492>((ok, error) => channel.AchievementsProgressAdd(id, 4, ok, error));
-		var refreshed = Live.Wait<identifier105.identifier462>((ok, error) => channel.AchievementsRefresh(null, ok, error));
-		Assert.Equal(4u, refreshed.identifier464.Find(a => a.identifier466 == id).identifier471);
-		var loaded = Live.Wait<List<identifier105.identifier478>>((ok, error) => channel.AchievementsLoad(new List<string> { client.ConnectUserId }, ok, error));
-		Assert.Equal(4u, loaded[0].identifier480.Find(a => a.identifier466 == id).identifier471);
+		Live.Wait<PlayerIOChannel.AchievementAddProgressOutput>((ok, error) => channel.AchievementsProgressAdd(id, 4, ok, error));
+		var refreshed = Live.Wait<PlayerIOChannel.AchievementRefreshOutput>((ok, error) => channel.AchievementsRefresh(null, ok, error));
+		Assert.Equal(4u, refreshed.Achievements.Find(a => a.Identifier == id).Progress);
+		var loaded = Live.Wait<List<PlayerIOChannel.AchievementsOfUser>>((ok, error) => channel.AchievementsLoad(new List<string> { client.ConnectUserId }, ok, error));
+		Assert.Equal(4u, loaded[0].Achievements.Find(a => a.Identifier == id).Progress);
 	}
 
 	[Fact]
@@ -73,19 +73,19 @@ public class PortalAndChannelCallsTests
 		var recipient = Live.NewUser();
 		Live.Wait((ok, error) => sender.GameRequestsSend("invite", new Dictionary<string, string> { { "room", "r1" } }, new List<string> { recipient.ConnectUserId }, ok, error));
 		var theirs = ChannelOf(recipient);
-		var requests = Live.Wait<identifier105.identifier443>((ok, error) => theirs.GameRequestsRefresh(null, ok, error)).identifier444;
-		Assert.Equal("invite", requests[0].identifier449);
-		Assert.Equal("r1", Converter.Convert(requests[0].identifier452)["room"]);
-		var left = Live.Wait<identifier105.identifier456>((ok, error) => theirs.GameRequestsDelete(new List<string> { requests[0].identifier448 }, ok, error));
-		Assert.True(left.identifier457 == null || left.identifier457.Count == 0); // an empty list is not on the wire
+		var requests = Live.Wait<PlayerIOChannel.GameRequestsRefreshOutput>((ok, error) => theirs.GameRequestsRefresh(null, ok, error)).Requests;
+		Assert.Equal("invite", requests[0].Type);
+		Assert.Equal("r1", Converter.Convert(requests[0].Data)["room"]);
+		var left = Live.Wait<PlayerIOChannel.GameRequestsDeleteOutput>((ok, error) => theirs.GameRequestsDelete(new List<string> { requests[0].Id }, ok, error));
+		Assert.True(left.Requests == null || left.Requests.Count == 0); // an empty list is not on the wire
 	}
 
 	[Fact]
 	public void ManagementCalls()
 	{
 		var channel = ChannelOf(Live.NewUser());
-		Live.Wait<identifier105.JoinClusterOutput>((ok, error) => channel.JoinCluster("key", true, new List<int> { 8184 }, "m", "1", "id", "linux", "x64", 2, 2, 64, 3000, 24000, 3200, ok, error));
-		Live.Wait<identifier105.ServerHeartbeatOutput>((ok, error) => channel.ServerHeartbeat("s1", 1, 1, 5, 5, 100, 200, 100, new List<identifier105.RunningRoom>(), new List<identifier105.Metric>(), 1, 0, 0, 0, 0, 1, 0, ok, error));
+		Live.Wait<PlayerIOChannel.JoinClusterOutput>((ok, error) => channel.JoinCluster("key", true, new List<int> { 8184 }, "m", "1", "id", "linux", "x64", 2, 2, 64, 3000, 24000, 3200, ok, error));
+		Live.Wait<PlayerIOChannel.ServerHeartbeatOutput>((ok, error) => channel.ServerHeartbeat("s1", 1, 1, 5, 5, 100, 200, 100, new List<PlayerIOChannel.RunningRoom>(), new List<PlayerIOChannel.Metric>(), 1, 0, 0, 0, 0, 1, 0, ok, error));
 		Live.Wait<List<string>>((ok, error) => channel.GetGameAssemblyUrl("key", "code7", "id", ok, error));
 	}
 

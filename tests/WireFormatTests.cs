@@ -6,9 +6,9 @@ using Xunit;
 
 public class WireFormatTests
 {
-	static identifier105.ListRoomsInput Sample()
+	static PlayerIOChannel.ListRoomsInput Sample()
 	{
-		return new identifier105.ListRoomsInput
+		return new PlayerIOChannel.ListRoomsInput
 		{
 			RoomType = "lobby",
 			SearchCriteria = Converter.Convert(new Dictionary<string, string> { { "mode", "duel" }, { "map", "alps" } }),
@@ -25,7 +25,7 @@ public class WireFormatTests
 		byte[] bytes = SerializationUtility.Serialize(message);
 		Assert.Equal(bytes.Length, message.CalculateSize(new object()));
 
-		var read = SerializationUtility.Deserialize<identifier105.ListRoomsInput>(new MemoryStream(bytes));
+		var read = SerializationUtility.Deserialize<PlayerIOChannel.ListRoomsInput>(new MemoryStream(bytes));
 		Assert.Equal("lobby", read.RoomType);
 		Assert.Equal(300, read.ResultLimit);
 		Assert.Equal(-2, read.ResultOffset);
@@ -51,7 +51,7 @@ public class WireFormatTests
 			w.WriteTag(93, WireType.LengthDelimited); w.WriteString("ignored");
 			w.WriteTag(1, WireType.LengthDelimited); w.WriteString("lobby");
 		});
-		var read = SerializationUtility.Deserialize<identifier105.ListRoomsInput>(new MemoryStream(bytes));
+		var read = SerializationUtility.Deserialize<PlayerIOChannel.ListRoomsInput>(new MemoryStream(bytes));
 		Assert.Equal("lobby", read.RoomType);
 	}
 
@@ -59,37 +59,37 @@ public class WireFormatTests
 	public void AKnownFieldWithTheWrongWireTypeThrows()
 	{
 		byte[] bytes = Write(w => { w.WriteTag(1, WireType.Varint); w.WriteInt32(3); });
-		Assert.Throws<InvalidWireTypeException>(() => SerializationUtility.Deserialize<identifier105.ListRoomsInput>(new MemoryStream(bytes)));
+		Assert.Throws<InvalidWireTypeException>(() => SerializationUtility.Deserialize<PlayerIOChannel.ListRoomsInput>(new MemoryStream(bytes)));
 	}
 
-	static identifier105.identifier230 Int(int value)
+	static PlayerIOChannel.ValueObject Int(int value)
 	{
-		return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Int, identifier233 = value };
+		return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Int, IntValue = value };
 	}
 
 	[Fact]
 	public void ADatabaseValueTreeReadsAsADatabaseObject()
 	{
-		var inner = new identifier105.identifier230
+		var inner = new PlayerIOChannel.ValueObject
 		{
-			identifier231 = identifier105.identifier253.Obj,
-			identifier242 = new List<identifier105.identifier227> { new identifier105.identifier227 { identifier228 = "x", identifier229 = Int(5) } },
+			Type = PlayerIOChannel.ValueType.Obj,
+			ObjectValue = new List<PlayerIOChannel.ObjectProperty> { new PlayerIOChannel.ObjectProperty { Name = "x", Value = Int(5) } },
 		};
-		var tree = new identifier105.identifier230
+		var tree = new PlayerIOChannel.ValueObject
 		{
-			identifier231 = identifier105.identifier253.Obj,
-			identifier242 = new List<identifier105.identifier227>
+			Type = PlayerIOChannel.ValueType.Obj,
+			ObjectValue = new List<PlayerIOChannel.ObjectProperty>
 			{
-				new identifier105.identifier227 { identifier228 = "name", identifier229 = new identifier105.identifier230 { identifier232 = "ann" } },
-				new identifier105.identifier227 { identifier228 = "when", identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = 86400500 } },
-				new identifier105.identifier227 { identifier228 = "list", identifier229 = new identifier105.identifier230
+				new PlayerIOChannel.ObjectProperty { Name = "name", Value = new PlayerIOChannel.ValueObject { StringValue = "ann" } },
+				new PlayerIOChannel.ObjectProperty { Name = "when", Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.DateTime, DateTimeValue = 86400500 } },
+				new PlayerIOChannel.ObjectProperty { Name = "list", Value = new PlayerIOChannel.ValueObject
 				{
-					identifier231 = identifier105.identifier253.Array,
-					identifier241 = new List<identifier105.identifier243> { new identifier105.identifier243 { identifier244 = 2, identifier245 = inner } },
+					Type = PlayerIOChannel.ValueType.Array,
+					ArrayValue = new List<PlayerIOChannel.ArrayProperty> { new PlayerIOChannel.ArrayProperty { Index = 2, Value = inner } },
 				} },
 			},
 		};
-		var wire = SerializationUtility.Deserialize<identifier105.identifier230>(new MemoryStream(SerializationUtility.Serialize(tree)));
+		var wire = SerializationUtility.Deserialize<PlayerIOChannel.ValueObject>(new MemoryStream(SerializationUtility.Serialize(tree)));
 		DatabaseObject read = new DbValue(wire).GetObject();
 
 		var expected = new DatabaseObject();

@@ -7,7 +7,7 @@ namespace PlayerIOClient
 	/// </summary>
 	public class Client
 	{
-		internal readonly identifier105 Channel;
+		internal readonly PlayerIOChannel Channel;
 
 		/// <summary>The id of the signed-in user.</summary>
 		public string ConnectUserId { get; private set; }
@@ -23,23 +23,23 @@ namespace PlayerIOClient
 		public PlayerInsight PlayerInsight { get; private set; }
 		public Yahoo Yahoo { get; private set; }
 
-		internal Client(identifier105 channel, string gameId, identifier105.ConnectOutput connected)
+		internal Client(PlayerIOChannel channel, string gameId, PlayerIOChannel.ConnectOutput connected)
 		{
 			Channel = channel;
 			if (connected.Token != null)
 				channel.PlayerToken = connected.Token;
 			ConnectUserId = connected.UserId;
-			BigDB = new identifier843(channel);
+			BigDB = new BigDBImpl(channel);
 			if (connected.GameFSRedirectMap != null)
 				Internal.GameFS.SetMap(gameId, connected.GameFSRedirectMap);
 			GameFS = new Internal.GameFS(channel, gameId);
 			ErrorLog = new ErrorLogImpl(channel);
 			Multiplayer = new MultiplayerImpl(channel);
-			Notifications = new identifier68(channel);
+			Notifications = new NotificationsImpl(channel);
 			PayVault = new PayVaultImpl(channel);
-			PartnerPay = new identifier80(channel, connected.PartnerId);
-			Yahoo = new identifier87(channel);
-			PlayerInsight = new identifier83(channel, connected.PlayerInsightState ?? new identifier105.identifier126());
+			PartnerPay = new PartnerPayImpl(channel, connected.PartnerId);
+			Yahoo = new YahooImpl(channel);
+			PlayerInsight = new PlayerInsightImpl(channel, connected.PlayerInsightState ?? new PlayerIOChannel.PlayerInsightCoreState());
 		}
 	}
 }

@@ -13,13 +13,13 @@ namespace PlayerIOClient
 
 		private const string ClientAPI = "csharp";
 
-		private static identifier105 createChannel()
+		private static PlayerIOChannel createChannel()
 		{
 			QueuedCallRunner.Ensure();
-			return new identifier105.HTTPEndpointClient(ApiEndpoint);
+			return new PlayerIOChannel.HTTPEndpointClient(ApiEndpoint);
 		}
 
-		private static Callback<identifier105.ConnectOutput> connected(identifier105 channel, string gameId, Callback<Client> successCallback)
+		private static Callback<PlayerIOChannel.ConnectOutput> connected(PlayerIOChannel channel, string gameId, Callback<Client> successCallback)
 		{
 			return output => { if (successCallback != null) successCallback(new Client(channel, gameId, output)); };
 		}
@@ -28,14 +28,14 @@ namespace PlayerIOClient
 		public static void SimpleConnect(string gameId, string usernameOrEmail, string password, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			var channel = createChannel();
-			channel.SimpleConnect(gameId, usernameOrEmail, password, identifier83.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
+			channel.SimpleConnect(gameId, usernameOrEmail, password, PlayerInsightImpl.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
 		}
 
 		/// <summary>Registers a user and signs in as that user; what is wrong with the input comes as a PlayerIORegistrationError.</summary>
 		public static void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string, string> extraData, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIORegistrationError> errorCallback)
 		{
 			var channel = createChannel();
-			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, identifier83.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
+			channel.SimpleRegister(gameId, username, password, email, captchaKey, captchaValue, extraData, partnerId, PlayerInsightImpl.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
 		}
 
 		/// <summary>Asks for a mail to the user with a way to choose a new password.</summary>
@@ -54,21 +54,21 @@ namespace PlayerIOClient
 		public static void KongregateConnect(string gameId, string userId, string gameAuthToken, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			var channel = createChannel();
-			channel.KongregateConnect(gameId, userId, gameAuthToken, identifier83.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
+			channel.KongregateConnect(gameId, userId, gameAuthToken, PlayerInsightImpl.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
 		}
 
 		/// <summary>Signs in a Facebook user with an OAuth access token.</summary>
 		public static void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			var channel = createChannel();
-			channel.FacebookOAuthConnect(gameId, accessToken, partnerId, identifier83.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
+			channel.FacebookOAuthConnect(gameId, accessToken, partnerId, PlayerInsightImpl.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
 		}
 
 		/// <summary>Signs in a Steam user with a session ticket.</summary>
 		public static void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, string[] playerInsightSegments, Callback<Client> successCallback, Callback<PlayerIOError> errorCallback)
 		{
 			var channel = createChannel();
-			channel.SteamConnect(gameId, steamAppId, steamSessionTicket, identifier83.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
+			channel.SteamConnect(gameId, steamAppId, steamSessionTicket, PlayerInsightImpl.GetSegments(playerInsightSegments), ClientAPI, null, connected(channel, gameId, successCallback), errorCallback);
 		}
 	}
 

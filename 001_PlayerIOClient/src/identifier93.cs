@@ -22,13 +22,12 @@ namespace PlayerIOClient
 
 namespace PlayerIOClient.Internal
 {
-    using identifier102 = Conversions;
-    internal class identifier93 : YahooPayments
+    internal class YahooPaymentsImpl : YahooPayments
     {
-        internal identifier105 Channel;
-        private identifier87 yahoo;
+        internal PlayerIOChannel Channel;
+        private YahooImpl yahoo;
 
-        public identifier93(identifier105 channel, identifier87 yahoo)
+        public YahooPaymentsImpl(PlayerIOChannel channel, YahooImpl yahoo)
         {
             this.Channel = channel;
             this.yahoo = yahoo;
@@ -48,7 +47,7 @@ namespace PlayerIOClient.Internal
             // dialog shown with it.
             Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, null, delegate(Dictionary<string, string> info)
             {
-                identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                YahooImpl.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
                     // A result with an error never reaches the success callback; with no error
                     // callback it is dropped, as the channel drops other errors.
@@ -70,7 +69,7 @@ namespace PlayerIOClient.Internal
             // Unlike the coin dialog, purchaseArguments go through unchanged, even when null.
             Channel.PayVaultPaymentInfo("yahoo", purchaseArguments, convert(items), delegate(Dictionary<string, string> info)
             {
-                identifier87.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
+                YahooImpl.ShowDialog("buy", info, Channel, delegate(Dictionary<string, string> result)
                 {
                     // As with coins, an error result never reaches the success callback.
                     if (result.ContainsKey("error"))
@@ -86,10 +85,10 @@ namespace PlayerIOClient.Internal
             }, errorCallback);
         }
 
-        private List<identifier105.Item> convert(BuyItemInfo[] items)
+        private List<PlayerIOChannel.Item> convert(BuyItemInfo[] items)
         {
             // Each item is sent as its key and its properties.
-            return identifier102.ConvertAll<BuyItemInfo, identifier105.Item>(items, delegate(BuyItemInfo i) { return new identifier105.Item { ItemKey = i.ItemKey, Payload = identifier843.GetProperties(i) }; });
+            return Conversions.ConvertAll<BuyItemInfo, PlayerIOChannel.Item>(items, delegate(BuyItemInfo i) { return new PlayerIOChannel.Item { ItemKey = i.ItemKey, Payload = BigDBImpl.GetProperties(i) }; });
         }
     }
 }

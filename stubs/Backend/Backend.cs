@@ -10,7 +10,7 @@ using System.Text;
 using System.Threading;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Msg = PlayerIOClient.Internal.identifier105;
+using Msg = PlayerIOClient.Internal.PlayerIOChannel;
 
 namespace Backend
 {
@@ -316,11 +316,11 @@ namespace Backend
 				}
 		}
 
-		private Msg.identifier126 InsightOf(string userId)
+		private Msg.PlayerInsightCoreState InsightOf(string userId)
 		{
 			Dictionary<string, string> mine;
 			segments.TryGetValue(userId, out mine);
-			return new Msg.identifier126 { identifier127 = HidePlayersOnline ? -1 : new HashSet<string>(sessions.Values).Count, identifier128 = Converter.Convert(mine) };
+			return new Msg.PlayerInsightCoreState { PlayersOnline = HidePlayersOnline ? -1 : new HashSet<string>(sessions.Values).Count, Segments = Converter.Convert(mine) };
 		}
 		#endregion
 	}

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Msg = PlayerIOClient.Internal.identifier105;
+using Msg = PlayerIOClient.Internal.PlayerIOChannel;
 
 namespace Backend
 {
@@ -15,11 +15,11 @@ namespace Backend
 		{
 			public string Key;
 			public int Version;
-			public List<Msg.identifier227> Properties = new List<Msg.identifier227>();
+			public List<Msg.ObjectProperty> Properties = new List<Msg.ObjectProperty>();
 
-			public Msg.identifier248 ToWire()
+			public Msg.BigDBObject ToWire()
 			{
-				return new Msg.identifier248 { identifier249 = Key, identifier250 = Version.ToString(CultureInfo.InvariantCulture), identifier251 = Properties };
+				return new Msg.BigDBObject { Key = Key, Version = Version.ToString(CultureInfo.InvariantCulture), Properties = Properties };
 			}
 		}
 
@@ -57,55 +57,55 @@ namespace Backend
 			return objects;
 		}
 
-		private Stored create(string tableName, string key, List<Msg.identifier227> properties)
+		private Stored create(string tableName, string key, List<Msg.ObjectProperty> properties)
 		{
-			var stored = new Stored { Key = key ?? "generated" + (++generatedKeys), Version = 1, Properties = properties ?? new List<Msg.identifier227>() };
+			var stored = new Stored { Key = key ?? "generated" + (++generatedKeys), Version = 1, Properties = properties ?? new List<Msg.ObjectProperty>() };
 			table(tableName)[stored.Key] = stored;
 			return stored;
 		}
 
 		#region Applying changes
-		private static List<Msg.identifier227> apply(List<Msg.identifier227> current, List<Msg.identifier227> changes)
+		private static List<Msg.ObjectProperty> apply(List<Msg.ObjectProperty> current, List<Msg.ObjectProperty> changes)
 		{
-			var result = new List<Msg.identifier227>(current ?? new List<Msg.identifier227>());
-			foreach (var change in changes ?? new List<Msg.identifier227>())
+			var result = new List<Msg.ObjectProperty>(current ?? new List<Msg.ObjectProperty>());
+			foreach (var change in changes ?? new List<Msg.ObjectProperty>())
 			{
-				int at = result.FindIndex(p => p.identifier228 == change.identifier228);
-				var old = at < 0 ? null : result[at].identifier229;
-				var value = merge(old, change.identifier229);
+				int at = result.FindIndex(p => p.Name == change.Name);
+				var old = at < 0 ? null : result[at].Value;
+				var value = merge(old, change.Value);
 				if (at >= 0)
 					result.RemoveAt(at);
 				if (value != null)
-					result.Insert(at < 0 ? result.Count : at, new Msg.identifier227 { identifier228 = change.identifier228, identifier229 = value });
+					result.Insert(at < 0 ? result.Count : at, new Msg.ObjectProperty { Name = change.Name, Value = value });
 			}
 			return result;
 		}
 
-		private static List<Msg.identifier243> apply(List<Msg.identifier243> current, List<Msg.identifier243> changes)
+		private static List<Msg.ArrayProperty> apply(List<Msg.ArrayProperty> current, List<Msg.ArrayProperty> changes)
 		{
-			var result = new List<Msg.identifier243>(current ?? new List<Msg.identifier243>());
-			foreach (var change in changes ?? new List<Msg.identifier243>())
+			var result = new List<Msg.ArrayProperty>(current ?? new List<Msg.ArrayProperty>());
+			foreach (var change in changes ?? new List<Msg.ArrayProperty>())
 			{
-				int at = result.FindIndex(p => p.identifier244 == change.identifier244);
-				var old = at < 0 ? null : result[at].identifier245;
-				var value = merge(old, change.identifier245);
+				int at = result.FindIndex(p => p.Index == change.Index);
+				var old = at < 0 ? null : result[at].Value;
+				var value = merge(old, change.Value);
 				if (at >= 0)
 					result.RemoveAt(at);
 				if (value != null)
-					result.Add(new Msg.identifier243 { identifier244 = change.identifier244, identifier245 = value });
+					result.Add(new Msg.ArrayProperty { Index = change.Index, Value = value });
 			}
 			return result;
 		}
 
 		/// <summary>A nested object or array change holds only its own changes; anything else replaces the value.</summary>
-		private static Msg.identifier230 merge(Msg.identifier230 old, Msg.identifier230 change)
+		private static Msg.ValueObject merge(Msg.ValueObject old, Msg.ValueObject change)
 		{
-			if (change == null || old == null || old.identifier231 != change.identifier231)
+			if (change == null || old == null || old.Type != change.Type)
 				return change;
-			if (change.identifier231 == Msg.identifier253.Obj)
-				return new Msg.identifier230 { identifier231 = Msg.identifier253.Obj, identifier242 = apply(old.identifier242, change.identifier242) };
-			if (change.identifier231 == Msg.identifier253.Array)
-				return new Msg.identifier230 { identifier231 = Msg.identifier253.Array, identifier241 = apply(old.identifier241, change.identifier241) };
+			if (change.Type == Msg.ValueType.Obj)
+				return new Msg.ValueObject { Type = Msg.ValueType.Obj, ObjectValue = apply(old.ObjectValue, change.ObjectValue) };
+			if (change.Type == Msg.ValueType.Array)
+				return new Msg.ValueObject { Type = Msg.ValueType.Array, ArrayValue = apply(old.ArrayValue, change.ArrayValue) };
 			return change;
 		}
 		#endregion
@@ -119,29 +119,29 @@ namespace Backend
 			return parts;
 		}
 
-		private static Msg.identifier230 find(List<Msg.identifier227> properties, string path)
+		private static Msg.ValueObject find(List<Msg.ObjectProperty> properties, string path)
 		{
 			int dot = path.IndexOf('.');
 			string name = dot < 0 ? path : path.Substring(0, dot);
-			var found = properties == null ? null : properties.Find(p => p.identifier228 == name);
+			var found = properties == null ? null : properties.Find(p => p.Name == name);
 			if (found == null || dot < 0)
-				return found == null ? null : found.identifier229;
-			return found.identifier229.identifier231 == Msg.identifier253.Obj ? find(found.identifier229.identifier242, path.Substring(dot + 1)) : null;
+				return found == null ? null : found.Value;
+			return found.Value.Type == Msg.ValueType.Obj ? find(found.Value.ObjectValue, path.Substring(dot + 1)) : null;
 		}
 
-		private static IComparable comparable(Msg.identifier230 value)
+		private static IComparable comparable(Msg.ValueObject value)
 		{
-			switch (value.identifier231)
+			switch (value.Type)
 			{
-				case Msg.identifier253.String: return value.identifier232 ?? "";
-				case Msg.identifier253.Int: return (double)value.identifier233;
-				case Msg.identifier253.UInt: return (double)value.identifier234;
-				case Msg.identifier253.Long: return (double)value.identifier235;
-				case Msg.identifier253.Float: return (double)value.identifier237;
-				case Msg.identifier253.Double: return value.identifier238;
-				case Msg.identifier253.DateTime: return (double)value.identifier240;
-				case Msg.identifier253.Bool: return value.identifier236 ? 1d : 0d;
-				default: throw new BackendError(ErrorCode.GeneralError, "An index value cannot be of type " + value.identifier231);
+				case Msg.ValueType.String: return value.StringValue ?? "";
+				case Msg.ValueType.Int: return (double)value.IntValue;
+				case Msg.ValueType.UInt: return (double)value.UIntValue;
+				case Msg.ValueType.Long: return (double)value.LongValue;
+				case Msg.ValueType.Float: return (double)value.FloatValue;
+				case Msg.ValueType.Double: return value.DoubleValue;
+				case Msg.ValueType.DateTime: return (double)value.DateTimeValue;
+				case Msg.ValueType.Bool: return value.BooleanValue ? 1d : 0d;
+				default: throw new BackendError(ErrorCode.GeneralError, "An index value cannot be of type " + value.Type);
 			}
 		}
 
@@ -178,11 +178,11 @@ namespace Backend
 			return entries;
 		}
 
-		private List<Stored> range(string tableName, string indexName, List<Msg.identifier230> start, List<Msg.identifier230> stop, int limit)
+		private List<Stored> range(string tableName, string indexName, List<Msg.ValueObject> start, List<Msg.ValueObject> stop, int limit)
 		{
 			var parts = index(tableName, indexName);
-			var from = (start ?? new List<Msg.identifier230>()).ConvertAll(comparable);
-			var to = (stop ?? new List<Msg.identifier230>()).ConvertAll(comparable);
+			var from = (start ?? new List<Msg.ValueObject>()).ConvertAll(comparable);
+			var to = (stop ?? new List<Msg.ValueObject>()).ConvertAll(comparable);
 			var found = new List<Stored>();
 			foreach (var entry in ordered(tableName, parts))
 				if (compare(entry.Value, from, parts) >= 0 && compare(entry.Value, to, parts) <= 0 && (limit <= 0 || found.Count < limit))
@@ -191,9 +191,9 @@ namespace Backend
 		}
 		#endregion
 
-		private static List<Msg.identifier248> wire(IEnumerable<Stored> objects)
+		private static List<Msg.BigDBObject> wire(IEnumerable<Stored> objects)
 		{
-			var list = new List<Msg.identifier248>();
+			var list = new List<Msg.BigDBObject>();
 			foreach (var stored in objects)
 				list.Add(stored.ToWire());
 			return list;
@@ -204,7 +204,7 @@ namespace Backend
 			On<Msg.BigDBLoadInput>(Msg.CreateObjectsMethod, (me, args) =>
 			{
 				var created = new List<Stored>();
-				foreach (var request in args.Objects ?? new List<Msg.identifier223>())
+				foreach (var request in args.Objects ?? new List<Msg.NewBigDBObject>())
 				{
 					Stored existing = null;
 					if (request.Key != null)
@@ -213,25 +213,25 @@ namespace Backend
 						throw new BackendError(ErrorCode.GeneralError, "An object with the key " + request.Key + " already exists in " + request.Table);
 					created.Add(existing ?? create(request.Table, request.Key, request.Properties));
 				}
-				return new Msg.identifier246 { identifier247 = wire(created) };
+				return new Msg.CreateObjectsOutput { Objects = wire(created) };
 			});
 			On<Msg.LoadObjectsArgs>(Msg.LoadObjectsMethod, (me, args) =>
 			{
 				var found = new List<Stored>();
-				foreach (var ids in args.ObjectIds ?? new List<Msg.identifier257>())
-					foreach (var key in ids.identifier259 ?? new List<string>())
+				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectId>())
+					foreach (var key in ids.Keys ?? new List<string>())
 					{
 						Stored stored;
-						if (table(ids.identifier258).TryGetValue(key, out stored))
+						if (table(ids.Table).TryGetValue(key, out stored))
 							found.Add(stored);
 					}
-				return new Msg.identifier260 { identifier261 = wire(found) };
+				return new Msg.LoadObjectsOutput { Objects = wire(found) };
 			});
 			On<Msg.DeleteObjectsArgs>(Msg.DeleteObjectsMethod, (me, args) =>
 			{
-				foreach (var ids in args.ObjectIds ?? new List<Msg.identifier257>())
-					foreach (var key in ids.identifier259 ?? new List<string>())
-						table(ids.identifier258).Remove(key);
+				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectId>())
+					foreach (var key in ids.Keys ?? new List<string>())
+						table(ids.Table).Remove(key);
 				return new Msg.DeleteObjectsOutput();
 			});
 			On<Msg.LoadMyPlayerObjectArgs>(Msg.LoadMyPlayerObjectMethod, (me, args) =>
@@ -239,36 +239,36 @@ namespace Backend
 				Stored stored;
 				if (!table("PlayerObjects").TryGetValue(Require(me), out stored))
 					stored = create("PlayerObjects", me, null);
-				return new Msg.identifier306 { identifier307 = stored.ToWire() };
+				return new Msg.LoadMyPlayerObjectOutput { PlayerObject = stored.ToWire() };
 			});
 			On<Msg.SaveObjectChangesArgs>(Msg.SaveObjectChangesMethod, (me, args) =>
 			{
-				var changesets = args.Changesets ?? new List<Msg.identifier267>();
+				var changesets = args.Changesets ?? new List<Msg.BigDBChangeset>();
 				foreach (var changes in changesets)
 				{
 					Stored stored;
-					if (!table(changes.identifier268).TryGetValue(changes.identifier269, out stored) && !args.CreateIfMissing)
-						throw new BackendError(ErrorCode.GeneralError, "The object " + changes.identifier269 + " does not exist in " + changes.identifier268);
-					if (stored != null && changes.identifier270 != null && changes.identifier270 != stored.Version.ToString(CultureInfo.InvariantCulture))
-						throw new BackendError(ErrorCode.GeneralError, "The object " + changes.identifier269 + " was changed since it was loaded");
+					if (!table(changes.Table).TryGetValue(changes.Key, out stored) && !args.CreateIfMissing)
+						throw new BackendError(ErrorCode.GeneralError, "The object " + changes.Key + " does not exist in " + changes.Table);
+					if (stored != null && changes.OnlyIfVersion != null && changes.OnlyIfVersion != stored.Version.ToString(CultureInfo.InvariantCulture))
+						throw new BackendError(ErrorCode.GeneralError, "The object " + changes.Key + " was changed since it was loaded");
 				}
 				var versions = new List<string>();
 				foreach (var changes in changesets)
 				{
 					Stored stored;
-					if (!table(changes.identifier268).TryGetValue(changes.identifier269, out stored))
-						stored = create(changes.identifier268, changes.identifier269, null);
+					if (!table(changes.Table).TryGetValue(changes.Key, out stored))
+						stored = create(changes.Table, changes.Key, null);
 					else
 						stored.Version++;
-					stored.Properties = changes.identifier272 ? apply(null, changes.identifier271) : apply(stored.Properties, changes.identifier271);
+					stored.Properties = changes.FullOverwrite ? apply(null, changes.Changes) : apply(stored.Properties, changes.Changes);
 					versions.Add(stored.Version.ToString(CultureInfo.InvariantCulture));
 				}
 				return new Msg.SaveObjectChangesOutput { Versions = versions };
 			});
 			On<Msg.LoadMatchingObjectsArgs>(Msg.LoadMatchingObjectsMethod, (me, args) =>
-				new Msg.identifier286 { identifier287 = wire(range(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit)) });
+				new Msg.LoadMatchingObjectsOutput { Objects = wire(range(args.Table, args.Index, args.IndexValue, args.IndexValue, args.Limit)) });
 			On<Msg.LoadIndexRangeArgs>(Msg.LoadIndexRangeMethod, (me, args) =>
-				new Msg.identifier295 { identifier296 = wire(range(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit)) });
+				new Msg.LoadIndexRangeOutput { Objects = wire(range(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, args.Limit)) });
 			On<Msg.DeleteIndexRangeArgs>(Msg.DeleteIndexRangeMethod, (me, args) =>
 			{
 				foreach (var stored in range(args.Table, args.Index, args.StartIndexValue, args.StopIndexValue, 0))

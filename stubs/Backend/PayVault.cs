@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Msg = PlayerIOClient.Internal.identifier105;
+using Msg = PlayerIOClient.Internal.PlayerIOChannel;
 
 namespace Backend
 {
@@ -73,7 +73,7 @@ namespace Backend
 			if (!table("PayVaultItems").TryGetValue(itemKey ?? "", out item))
 				throw new BackendError(ErrorCode.GeneralError, "Unknown item " + itemKey);
 			var price = find(item.Properties, "PriceCoins");
-			return price == null ? 0 : price.identifier233;
+			return price == null ? 0 : price.IntValue;
 		}
 
 		/// <summary>An item goes into the vault with the properties of its PayVaultItems object and its own payload.</summary>

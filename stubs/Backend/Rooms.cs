@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Msg = PlayerIOClient.Internal.identifier105;
+using Msg = PlayerIOClient.Internal.PlayerIOChannel;
 
 namespace Backend
 {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using PlayerIOClient;
 using PlayerIOClient.Internal;
-using Msg = PlayerIOClient.Internal.identifier105;
+using Msg = PlayerIOClient.Internal.PlayerIOChannel;
 
 namespace Backend
 {
@@ -29,9 +29,9 @@ namespace Backend
 		private readonly Dictionary<string, List<string>> friends = new Dictionary<string, List<string>>();
 		private readonly Dictionary<string, List<string>> blocked = new Dictionary<string, List<string>>();
 		private readonly Dictionary<string, Achievement> achievements = new Dictionary<string, Achievement>();
-		private readonly Dictionary<string, Dictionary<string, Msg.identifier465>> progress = new Dictionary<string, Dictionary<string, Msg.identifier465>>();
+		private readonly Dictionary<string, Dictionary<string, Msg.Achievement>> progress = new Dictionary<string, Dictionary<string, Msg.Achievement>>();
 		private readonly Dictionary<string, int> achievementVersions = new Dictionary<string, int>();
-		private readonly Dictionary<string, List<Msg.identifier447>> requests = new Dictionary<string, List<Msg.identifier447>>();
+		private readonly Dictionary<string, List<Msg.WaitingGameRequest>> requests = new Dictionary<string, List<Msg.WaitingGameRequest>>();
 		private int nextRequest;
 
 		/// <summary>The notifications sent, in order.</summary>
@@ -82,30 +82,30 @@ namespace Backend
 
 		private static bool same(Msg.NotificationsEndpoint e, string type, string identifier) { return e.Type == type && e.Identifier == identifier; }
 
-		private Msg.identifier465 achievement(string userId, string id)
+		private Msg.Achievement achievement(string userId, string id)
 		{
 			Achievement definition;
 			if (!achievements.TryGetValue(id ?? "", out definition))
 				throw new BackendError(ErrorCode.GeneralError, "Unknown achievement " + id);
-			Dictionary<string, Msg.identifier465> mine;
+			Dictionary<string, Msg.Achievement> mine;
 			if (!progress.TryGetValue(Require(userId), out mine))
-				progress[userId] = mine = new Dictionary<string, Msg.identifier465>();
-			Msg.identifier465 record;
+				progress[userId] = mine = new Dictionary<string, Msg.Achievement>();
+			Msg.Achievement record;
 			if (!mine.TryGetValue(id, out record))
-				mine[id] = record = new Msg.identifier465 { identifier466 = id, identifier467 = definition.Title, identifier470 = definition.Goal };
+				mine[id] = record = new Msg.Achievement { Identifier = id, Title = definition.Title, ProgressGoal = definition.Goal };
 			return record;
 		}
 
 		/// <summary>Sets the progress, capped at the goal; true when this completed the achievement. A change moves the user's version.</summary>
-		private bool setProgress(string userId, Msg.identifier465 record, long value)
+		private bool setProgress(string userId, Msg.Achievement record, long value)
 		{
-			bool wasComplete = record.identifier471 >= record.identifier470;
-			uint old = record.identifier471;
-			record.identifier471 = (uint)Math.Max(0, Math.Min(value, record.identifier470));
-			if (record.identifier471 != old)
+			bool wasComplete = record.Progress >= record.ProgressGoal;
+			uint old = record.Progress;
+			record.Progress = (uint)Math.Max(0, Math.Min(value, record.ProgressGoal));
+			if (record.Progress != old)
 				achievementVersions[userId] = achievementVersion(userId) + 1;
-			record.identifier472 = now();
-			return !wasComplete && record.identifier471 >= record.identifier470;
+			record.LastUpdated = now();
+			return !wasComplete && record.Progress >= record.ProgressGoal;
 		}
 
 		private int achievementVersion(string userId)
@@ -115,9 +115,9 @@ namespace Backend
 			return version;
 		}
 
-		private List<Msg.identifier465> achievementsOf(string userId)
+		private List<Msg.Achievement> achievementsOf(string userId)
 		{
-			var all = new List<Msg.identifier465>();
+			var all = new List<Msg.Achievement>();
 			foreach (var id in achievements.Keys)
 				all.Add(achievement(userId, id));
 			return all;
@@ -185,8 +185,8 @@ namespace Backend
 			});
 			On<Msg.PlayerInsightTrackEventsArgs>(311, (me, args) =>
 			{
-				foreach (var e in args.Events ?? new List<Msg.identifier525>())
-					list(tracked, Require(me)).Add("event:" + e.identifier526 + "=" + e.identifier527);
+				foreach (var e in args.Events ?? new List<Msg.Event>())
+					list(tracked, Require(me)).Add("event:" + e.Type + "=" + e.Value);
 				return new Msg.PlayerInsightTrackEventsOutput();
 			});
 			On<Msg.PlayerInsightTrackExternalPaymentArgs>(314, (me, args) =>
@@ -223,55 +223,55 @@ namespace Backend
 			});
 			On<Msg.GetProfilesInput>(604, (me, args) => new Msg.GetProfilesOutput { Profiles = (args.UserIds ?? new List<string>()).FindAll(users.ContainsKey).ConvertAll(profile) });
 
-			On<Msg.identifier460>(271, (me, args) => new Msg.identifier462 { identifier463 = achievementVersion(Require(me)).ToString(CultureInfo.InvariantCulture), identifier464 = achievementsOf(Require(me)) });
-			On<Msg.identifier474>(274, (me, args) => new Msg.identifier476
+			On<Msg.AchievementRefreshArgs>(271, (me, args) => new Msg.AchievementRefreshOutput { Version = achievementVersion(Require(me)).ToString(CultureInfo.InvariantCulture), Achievements = achievementsOf(Require(me)) });
+			On<Msg.AchievementsLoadArgs>(274, (me, args) => new Msg.AchievementsLoadOutput
 			{
-				identifier477 = (args.identifier475 ?? new List<string>()).FindAll(users.ContainsKey).ConvertAll(id => new Msg.identifier478 { identifier479 = id, identifier480 = achievementsOf(id) })
+				UserAchievements = (args.UserIds ?? new List<string>()).FindAll(users.ContainsKey).ConvertAll(id => new Msg.AchievementsOfUser { UserId = id, Achievements = achievementsOf(id) })
 			});
-			On<Msg.identifier482>(277, (me, args) =>
+			On<Msg.AchievementSetProgressArgs>(277, (me, args) =>
 			{
-				var record = achievement(me, args.identifier483);
-				return new Msg.identifier485 { identifier487 = setProgress(me, record, args.identifier484), identifier486 = record };
+				var record = achievement(me, args.AchievementId);
+				return new Msg.AchievementSetProgressOutput { CompletedNow = setProgress(me, record, args.Progress), Achievement = record };
 			});
-			On<Msg.identifier489>(280, (me, args) =>
+			On<Msg.AchievementAddProgressArgs>(280, (me, args) =>
 			{
-				var record = achievement(me, args.identifier490);
-				return new Msg.identifier492 { identifier494 = setProgress(me, record, (long)record.identifier471 + args.identifier491), identifier493 = record };
+				var record = achievement(me, args.AchievementId);
+				return new Msg.AchievementAddProgressOutput { CompletedNow = setProgress(me, record, (long)record.Progress + args.ProgressDelta), Achievement = record };
 			});
-			On<Msg.identifier496>(283, (me, args) =>
+			On<Msg.AchievementSetMaxProgressArgs>(283, (me, args) =>
 			{
-				var record = achievement(me, args.identifier497);
-				return new Msg.identifier499 { identifier501 = setProgress(me, record, Math.Max(record.identifier471, args.identifier498)), identifier500 = record };
+				var record = achievement(me, args.AchievementId);
+				return new Msg.AchievementSetMaxProgressOutput { CompletedNow = setProgress(me, record, Math.Max(record.Progress, args.Progress)), Achievement = record };
 			});
 			On<Msg.AchievementCompleteProgressArgs>(286, (me, args) =>
 			{
 				var record = achievement(me, args.AchievementId);
-				return new Msg.AchievementCompleteProgressOutput { CompletedNow = setProgress(me, record, record.identifier470), Achievement = record };
+				return new Msg.AchievementCompleteProgressOutput { CompletedNow = setProgress(me, record, record.ProgressGoal), Achievement = record };
 			});
 
-			On<Msg.identifier435>(241, (me, args) =>
+			On<Msg.GameRequestsSendArgs>(241, (me, args) =>
 			{
-				foreach (var recipient in args.identifier438 ?? new List<string>())
+				foreach (var recipient in args.RequestRecipients ?? new List<string>())
 				{
-					List<Msg.identifier447> theirs;
+					List<Msg.WaitingGameRequest> theirs;
 					if (!requests.TryGetValue(recipient, out theirs))
-						requests[recipient] = theirs = new List<Msg.identifier447>();
-					theirs.Add(new Msg.identifier447 { identifier448 = "request" + (++nextRequest), identifier449 = args.identifier436, identifier450 = Require(me), identifier451 = now(), identifier452 = args.identifier437 });
+						requests[recipient] = theirs = new List<Msg.WaitingGameRequest>();
+					theirs.Add(new Msg.WaitingGameRequest { Id = "request" + (++nextRequest), Type = args.RequestType, SenderUserId = Require(me), Created = now(), Data = args.RequestData });
 				}
-				return new Msg.identifier439();
+				return new Msg.GameRequestsSendOutput();
 			});
-			On<Msg.identifier441>(244, (me, args) =>
+			On<Msg.GameRequestsRefreshArgs>(244, (me, args) =>
 			{
-				List<Msg.identifier447> mine;
+				List<Msg.WaitingGameRequest> mine;
 				requests.TryGetValue(Require(me), out mine);
-				return new Msg.identifier443 { identifier444 = mine ?? new List<Msg.identifier447>() };
+				return new Msg.GameRequestsRefreshOutput { Requests = mine ?? new List<Msg.WaitingGameRequest>() };
 			});
-			On<Msg.identifier454>(247, (me, args) =>
+			On<Msg.GameRequestsDeleteArgs>(247, (me, args) =>
 			{
-				List<Msg.identifier447> mine;
+				List<Msg.WaitingGameRequest> mine;
 				if (requests.TryGetValue(Require(me), out mine))
-					mine.RemoveAll(r => args.identifier455 != null && args.identifier455.Contains(r.identifier448));
-				return new Msg.identifier456 { identifier457 = mine ?? new List<Msg.identifier447>() };
+					mine.RemoveAll(r => args.RequestIds != null && args.RequestIds.Contains(r.Id));
+				return new Msg.GameRequestsDeleteOutput { Requests = mine ?? new List<Msg.WaitingGameRequest>() };
 			});
 
 			On<Msg.JoinClusterArgs>(504, (me, args) => new Msg.JoinClusterOutput());

@@ -3,35 +3,7 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {
-	using SimpleConnectOutput = identifier105.ConnectOutput;
-	using SimpleRegisterOutput = identifier105.ConnectOutput;
-	using KongregateConnectOutput = identifier105.ConnectOutput;
-	using FacebookOAuthConnectOutput = identifier105.ConnectOutput;
-	using SteamConnectOutput = identifier105.ConnectOutput;
-	using IPCObject = ISerializable;
-	using ArrayPair = Converter;
-	using Endpoint = identifier105.NotificationsEndpoint;
-	using EndpointIdentifier = identifier105.NotificationsEndpointId;
-	using GameRequestsSendArgs = identifier105.identifier435;
-	using GameRequestsSendOutput = identifier105.identifier439;
-	using GameRequestsRefreshArgs = identifier105.identifier441;
-	using GameRequestsRefreshOutput = identifier105.identifier443;
-	using GameRequestsDeleteArgs = identifier105.identifier454;
-	using GameRequestsDeleteOutput = identifier105.identifier456;
-	using AchievementRefreshArgs = identifier105.identifier460;
-	using AchievementRefreshOutput = identifier105.identifier462;
-	using AchievementsLoadArgs = identifier105.identifier474;
-	using AchievementsLoadOutput = identifier105.identifier476;
-	using Achievement = identifier105.identifier478;
-	using AchievementSetProgressArgs = identifier105.identifier482;
-	using AchievementSetProgressOutput = identifier105.identifier485;
-	using AchievementAddProgressArgs = identifier105.identifier489;
-	using AchievementAddProgressOutput = identifier105.identifier492;
-	using AchievementSetMaxProgressArgs = identifier105.identifier496;
-	using AchievementSetMaxProgressOutput = identifier105.identifier499;
-	using PlayerInsightCoreState = identifier105.identifier126;
-	using Event = identifier105.identifier525;
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		/// <summary>
 		/// This blocking form returns the deserialized output. A and O need public parameterless
@@ -39,8 +11,8 @@ namespace PlayerIOClient.Internal
 		/// the exception type tied to the call and must derive from System.Exception.
 		/// </summary>
 		public abstract O Call<A, O, E>(int methodId, A args)
-			where A : IPCObject, new()
-			where O : IPCObject, new()
+			where A : ISerializable, new()
+			where O : ISerializable, new()
 			where E : System.Exception;
 
 		/// <summary>
@@ -50,8 +22,8 @@ namespace PlayerIOClient.Internal
 		/// than a PlayerIOError.
 		/// </summary>
 		public abstract void Call<A, O, E>(int methodId, A args, Callback<O> success, Callback<E> error)
-			where A : IPCObject, new()
-			where O : IPCObject, new()
+			where A : ISerializable, new()
+			where O : ISerializable, new()
 			where E : System.Exception;
 
 		#region NotificationService
@@ -60,7 +32,7 @@ namespace PlayerIOClient.Internal
 		/// delegate would invoke a null delegate when the call succeeds. Every callback overload in
 		/// this class follows the same null check.
 		/// </summary>
-		public void NotificationsRegisterEndpoints(string lastVersion, List<Endpoint> endpoints, Callback<NotificationsRegisterEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsRegisterEndpointsArgs, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }, onSuccess == null ? null : new Callback<NotificationsRegisterEndpointsOutput>(delegate(NotificationsRegisterEndpointsOutput result) { onSuccess(result); }), onError); }
+		public void NotificationsRegisterEndpoints(string lastVersion, List<NotificationsEndpoint> endpoints, Callback<NotificationsRegisterEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsRegisterEndpointsArgs, NotificationsRegisterEndpointsOutput, PlayerIOError>(216, new NotificationsRegisterEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }, onSuccess == null ? null : new Callback<NotificationsRegisterEndpointsOutput>(delegate(NotificationsRegisterEndpointsOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Each synchronous and callback pair must pass the same method id, 219 here. The numbers
 		/// are sent as they are and must match what the remote side expects, so renumbering one
@@ -76,60 +48,60 @@ namespace PlayerIOClient.Internal
 		/// The blocking form returns the full output, while the callback form below forwards the
 		/// same object unchanged. lastVersion is passed through as given.
 		/// </summary>
-		public NotificationsToggleEndpointsOutput NotificationsToggleEndpoints(string lastVersion, List<EndpointIdentifier> endpoints, bool enabled) { NotificationsToggleEndpointsOutput output = Call<NotificationsToggleEndpointsArgs, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }); return output; }
-		public void NotificationsToggleEndpoints(string lastVersion, List<EndpointIdentifier> endpoints, bool enabled, Callback<NotificationsToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsToggleEndpointsArgs, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }, onSuccess == null ? null : new Callback<NotificationsToggleEndpointsOutput>(delegate(NotificationsToggleEndpointsOutput result) { onSuccess(result); }), onError); }
-		public NotificationsDeleteEndpointsOutput NotificationsDeleteEndpoints(string lastVersion, List<EndpointIdentifier> endpoints) { NotificationsDeleteEndpointsOutput output = Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }); return output; }
-		public void NotificationsDeleteEndpoints(string lastVersion, List<EndpointIdentifier> endpoints, Callback<NotificationsDeleteEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }, onSuccess == null ? null : new Callback<NotificationsDeleteEndpointsOutput>(delegate(NotificationsDeleteEndpointsOutput result) { onSuccess(result); }), onError); }
+		public NotificationsToggleEndpointsOutput NotificationsToggleEndpoints(string lastVersion, List<NotificationsEndpointId> endpoints, bool enabled) { NotificationsToggleEndpointsOutput output = Call<NotificationsToggleEndpointsArgs, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }); return output; }
+		public void NotificationsToggleEndpoints(string lastVersion, List<NotificationsEndpointId> endpoints, bool enabled, Callback<NotificationsToggleEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsToggleEndpointsArgs, NotificationsToggleEndpointsOutput, PlayerIOError>(222, new NotificationsToggleEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints, Enabled = enabled }, onSuccess == null ? null : new Callback<NotificationsToggleEndpointsOutput>(delegate(NotificationsToggleEndpointsOutput result) { onSuccess(result); }), onError); }
+		public NotificationsDeleteEndpointsOutput NotificationsDeleteEndpoints(string lastVersion, List<NotificationsEndpointId> endpoints) { NotificationsDeleteEndpointsOutput output = Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }); return output; }
+		public void NotificationsDeleteEndpoints(string lastVersion, List<NotificationsEndpointId> endpoints, Callback<NotificationsDeleteEndpointsOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs() { LastVersion = lastVersion, Endpoints = endpoints }, onSuccess == null ? null : new Callback<NotificationsDeleteEndpointsOutput>(delegate(NotificationsDeleteEndpointsOutput result) { onSuccess(result); }), onError); }
 		#endregion
 		#region GameRequestService
 		/// <summary>
 		/// The dictionary is turned into the wire form by ArrayPair.Convert before sending. The
 		/// caller keeps a Dictionary while the args object holds the converted value.
 		/// </summary>
-		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { identifier436 = requestType, identifier437 = ArrayPair.Convert(requestData), identifier438 = requestRecipients }); }
-		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { identifier436 = requestType, identifier437 = ArrayPair.Convert(requestData), identifier438 = requestRecipients }, onSuccess == null ? null : new Callback<GameRequestsSendOutput>(delegate(GameRequestsSendOutput result) { onSuccess(); }), onError); }
-		public GameRequestsRefreshOutput GameRequestsRefresh(List<string > playCodes) { GameRequestsRefreshOutput output = Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { identifier442 = playCodes }); return output; }
-		public void GameRequestsRefresh(List<string > playCodes, Callback<GameRequestsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { identifier442 = playCodes }, onSuccess == null ? null : new Callback<GameRequestsRefreshOutput>(delegate(GameRequestsRefreshOutput result) { onSuccess(result); }), onError); }
-		public GameRequestsDeleteOutput GameRequestsDelete(List<string > requestIds) { GameRequestsDeleteOutput output = Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { identifier455 = requestIds }); return output; }
-		public void GameRequestsDelete(List<string > requestIds, Callback<GameRequestsDeleteOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { identifier455 = requestIds }, onSuccess == null ? null : new Callback<GameRequestsDeleteOutput>(delegate(GameRequestsDeleteOutput result) { onSuccess(result); }), onError); }
+		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients }); }
+		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients, Callback onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients }, onSuccess == null ? null : new Callback<GameRequestsSendOutput>(delegate(GameRequestsSendOutput result) { onSuccess(); }), onError); }
+		public GameRequestsRefreshOutput GameRequestsRefresh(List<string > playCodes) { GameRequestsRefreshOutput output = Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { PlayCodes = playCodes }); return output; }
+		public void GameRequestsRefresh(List<string > playCodes, Callback<GameRequestsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs() { PlayCodes = playCodes }, onSuccess == null ? null : new Callback<GameRequestsRefreshOutput>(delegate(GameRequestsRefreshOutput result) { onSuccess(result); }), onError); }
+		public GameRequestsDeleteOutput GameRequestsDelete(List<string > requestIds) { GameRequestsDeleteOutput output = Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { RequestIds = requestIds }); return output; }
+		public void GameRequestsDelete(List<string > requestIds, Callback<GameRequestsDeleteOutput> onSuccess, Callback<PlayerIOError> onError) { Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs() { RequestIds = requestIds }, onSuccess == null ? null : new Callback<GameRequestsDeleteOutput>(delegate(GameRequestsDeleteOutput result) { onSuccess(result); }), onError); }
 		#endregion
 		#region AchievementsService
 		/// <summary>
 		/// lastVersion is forwarded as is, and the whole AchievementRefreshOutput is returned to
 		/// the caller.
 		/// </summary>
-		public AchievementRefreshOutput AchievementsRefresh(string lastVersion) { AchievementRefreshOutput output = Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { identifier461 = lastVersion }); return output; }
-		public void AchievementsRefresh(string lastVersion, Callback<AchievementRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { identifier461 = lastVersion }, onSuccess == null ? null : new Callback<AchievementRefreshOutput>(delegate(AchievementRefreshOutput result) { onSuccess(result); }), onError); }
+		public AchievementRefreshOutput AchievementsRefresh(string lastVersion) { AchievementRefreshOutput output = Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { LastVersion = lastVersion }); return output; }
+		public void AchievementsRefresh(string lastVersion, Callback<AchievementRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError>(271, new AchievementRefreshArgs() { LastVersion = lastVersion }, onSuccess == null ? null : new Callback<AchievementRefreshOutput>(delegate(AchievementRefreshOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Unlike most blocking calls here, this one unwraps the output and returns only its
 		/// Achievements list. The callback overload below does the same, so both forms hand back
 		/// the same shape.
 		/// </summary>
-		public List<Achievement> AchievementsLoad(List<string> userIds) { AchievementsLoadOutput output = Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { identifier475 = userIds }); return output.identifier477; }
+		public List<AchievementsOfUser> AchievementsLoad(List<string> userIds) { AchievementsLoadOutput output = Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { UserIds = userIds }); return output.UserAchievements; }
 		/// <summary>
 		/// The wrapper passes result.Achievements to onSuccess, not the whole
 		/// AchievementsLoadOutput. This keeps the callback type identical to the blocking return
 		/// type.
 		/// </summary>
-		public void AchievementsLoad(List<string> userIds, Callback<List<Achievement>> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { identifier475 = userIds }, onSuccess == null ? null : new Callback<AchievementsLoadOutput>(delegate(AchievementsLoadOutput result) { onSuccess(result.identifier477); }), onError); }
+		public void AchievementsLoad(List<string> userIds, Callback<List<AchievementsOfUser>> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError>(274, new AchievementsLoadArgs() { UserIds = userIds }, onSuccess == null ? null : new Callback<AchievementsLoadOutput>(delegate(AchievementsLoadOutput result) { onSuccess(result.UserAchievements); }), onError); }
 		/// <summary>
 		/// Progress is sent as an absolute value here. AchievementsProgressAdd below sends a delta
 		/// in a separate args type with its own method id.
 		/// </summary>
-		public AchievementSetProgressOutput AchievementsProgressSet(string achievementId, int progress) { AchievementSetProgressOutput output = Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { identifier483 = achievementId, identifier484 = progress }); return output; }
-		public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementSetProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { identifier483 = achievementId, identifier484 = progress }, onSuccess == null ? null : new Callback<AchievementSetProgressOutput>(delegate(AchievementSetProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementSetProgressOutput AchievementsProgressSet(string achievementId, int progress) { AchievementSetProgressOutput output = Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { AchievementId = achievementId, Progress = progress }); return output; }
+		public void AchievementsProgressSet(string achievementId, int progress, Callback<AchievementSetProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError>(277, new AchievementSetProgressArgs() { AchievementId = achievementId, Progress = progress }, onSuccess == null ? null : new Callback<AchievementSetProgressOutput>(delegate(AchievementSetProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// progressDelta is an int, so callers can pass a negative delta. What the remote side does
 		/// with it is up to the remote side.
 		/// </summary>
-		public AchievementAddProgressOutput AchievementsProgressAdd(string achievementId, int progressDelta) { AchievementAddProgressOutput output = Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { identifier490 = achievementId, identifier491 = progressDelta }); return output; }
-		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementAddProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { identifier490 = achievementId, identifier491 = progressDelta }, onSuccess == null ? null : new Callback<AchievementAddProgressOutput>(delegate(AchievementAddProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementAddProgressOutput AchievementsProgressAdd(string achievementId, int progressDelta) { AchievementAddProgressOutput output = Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { AchievementId = achievementId, ProgressDelta = progressDelta }); return output; }
+		public void AchievementsProgressAdd(string achievementId, int progressDelta, Callback<AchievementAddProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError>(280, new AchievementAddProgressArgs() { AchievementId = achievementId, ProgressDelta = progressDelta }, onSuccess == null ? null : new Callback<AchievementAddProgressOutput>(delegate(AchievementAddProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// This uses its own args type and method id, 283, separate from the set call (277), even
 		/// though both send an id and a progress value.
 		/// </summary>
-		public AchievementSetMaxProgressOutput AchievementsProgressMax(string achievementId, int progress) { AchievementSetMaxProgressOutput output = Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { identifier497 = achievementId, identifier498 = progress }); return output; }
-		public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementSetMaxProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { identifier497 = achievementId, identifier498 = progress }, onSuccess == null ? null : new Callback<AchievementSetMaxProgressOutput>(delegate(AchievementSetMaxProgressOutput result) { onSuccess(result); }), onError); }
+		public AchievementSetMaxProgressOutput AchievementsProgressMax(string achievementId, int progress) { AchievementSetMaxProgressOutput output = Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { AchievementId = achievementId, Progress = progress }); return output; }
+		public void AchievementsProgressMax(string achievementId, int progress, Callback<AchievementSetMaxProgressOutput> onSuccess, Callback<PlayerIOError> onError) { Call<AchievementSetMaxProgressArgs, AchievementSetMaxProgressOutput, PlayerIOError>(283, new AchievementSetMaxProgressArgs() { AchievementId = achievementId, Progress = progress }, onSuccess == null ? null : new Callback<AchievementSetMaxProgressOutput>(delegate(AchievementSetMaxProgressOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Only the achievement id is sent, with no progress value.
 		/// </summary>
@@ -166,30 +138,30 @@ namespace PlayerIOClient.Internal
 		/// assigned as the same List reference. The output object is returned whole, so the caller
 		/// reads any session data from it.
 		/// </summary>
-		public SimpleConnectOutput SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { SimpleConnectOutput output = Call<SimpleConnectArgs, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }); return output; }
-		public void SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<SimpleConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<SimpleConnectArgs, SimpleConnectOutput, PlayerIOError>(400, new SimpleConnectArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }, onSuccess == null ? null : new Callback<SimpleConnectOutput>(delegate(SimpleConnectOutput result) { onSuccess(result); }), onError); }
+		public ConnectOutput SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { ConnectOutput output = Call<SimpleConnectArgs, ConnectOutput, PlayerIOError>(400, new SimpleConnectArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }); return output; }
+		public void SimpleConnect(string gameId, string usernameOrEmail, string password, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<SimpleConnectArgs, ConnectOutput, PlayerIOError>(400, new SimpleConnectArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail, Password = password, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess == null ? null : new Callback<ConnectOutput>(delegate(ConnectOutput result) { onSuccess(result); }), onError); }
 		/// <summary>
 		/// Registration is the one call in this class whose error type is PlayerIORegistrationError
 		/// instead of PlayerIOError. Keep the third type argument in step with the callback
 		/// overload below.
 		/// </summary>
-		public SimpleRegisterOutput SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string,string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { SimpleRegisterOutput output = Call<SimpleRegisterArgs, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterArgs() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = ArrayPair.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }); return output; }
+		public ConnectOutput SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string,string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { ConnectOutput output = Call<SimpleRegisterArgs, ConnectOutput, PlayerIORegistrationError>(403, new SimpleRegisterArgs() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }); return output; }
 		/// <summary>
 		/// The onError parameter type has to stay Callback&lt;PlayerIORegistrationError&gt; to
 		/// match E in the Call below. Changing only one of the two no longer compiles against
 		/// Call's signature.
 		/// </summary>
-		public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string,string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<SimpleRegisterOutput > onSuccess, Callback<PlayerIORegistrationError > onError) { Call<SimpleRegisterArgs, SimpleRegisterOutput, PlayerIORegistrationError>(403, new SimpleRegisterArgs() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = ArrayPair.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }, onSuccess == null ? null : new Callback<SimpleRegisterOutput>(delegate(SimpleRegisterOutput result) { onSuccess(result); }), onError); }
+		public void SimpleRegister(string gameId, string username, string password, string email, string captchaKey, string captchaValue, Dictionary<string,string> extraData, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<ConnectOutput > onSuccess, Callback<PlayerIORegistrationError > onError) { Call<SimpleRegisterArgs, ConnectOutput, PlayerIORegistrationError>(403, new SimpleRegisterArgs() { GameId = gameId, Username = username, Password = password, Email = email, CaptchaKey = captchaKey, CaptchaValue = captchaValue, ExtraData = Converter.Convert(extraData), PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess == null ? null : new Callback<ConnectOutput>(delegate(ConnectOutput result) { onSuccess(result); }), onError); }
 		public void SimpleRecoverPassword(string gameId, string usernameOrEmail) { Call<SimpleRecoverPasswordArgs, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail }); }
 		public void SimpleRecoverPassword(string gameId, string usernameOrEmail, Callback onSuccess, Callback<PlayerIOError> onError) { Call<SimpleRecoverPasswordArgs, SimpleRecoverPasswordOutput, PlayerIOError>(406, new SimpleRecoverPasswordArgs() { GameId = gameId, UsernameOrEmail = usernameOrEmail }, onSuccess == null ? null : new Callback<SimpleRecoverPasswordOutput>(delegate(SimpleRecoverPasswordOutput result) { onSuccess(); }), onError); }
-		public KongregateConnectOutput KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { KongregateConnectOutput output = Call<KongregateConnectArgs, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectArgs() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }); return output; }
-		public void KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<KongregateConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<KongregateConnectArgs, KongregateConnectOutput, PlayerIOError>(412, new KongregateConnectArgs() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }, onSuccess == null ? null : new Callback<KongregateConnectOutput>(delegate(KongregateConnectOutput result) { onSuccess(result); }), onError); }
+		public ConnectOutput KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { ConnectOutput output = Call<KongregateConnectArgs, ConnectOutput, PlayerIOError>(412, new KongregateConnectArgs() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }); return output; }
+		public void KongregateConnect(string gameId, string userId, string gameAuthToken, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<KongregateConnectArgs, ConnectOutput, PlayerIOError>(412, new KongregateConnectArgs() { GameId = gameId, UserId = userId, GameAuthToken = gameAuthToken, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess == null ? null : new Callback<ConnectOutput>(delegate(ConnectOutput result) { onSuccess(result); }), onError); }
 		public SimpleGetCaptchaOutput SimpleGetCaptcha(string gameId, int width, int height) { SimpleGetCaptchaOutput output = Call<SimpleGetCaptchaArgs, SimpleGetCaptchaOutput, PlayerIOError>(415, new SimpleGetCaptchaArgs() { GameId = gameId, Width = width, Height = height }); return output; }
 		public void SimpleGetCaptcha(string gameId, int width, int height, Callback<SimpleGetCaptchaOutput> onSuccess, Callback<PlayerIOError> onError) { Call<SimpleGetCaptchaArgs, SimpleGetCaptchaOutput, PlayerIOError>(415, new SimpleGetCaptchaArgs() { GameId = gameId, Width = width, Height = height }, onSuccess == null ? null : new Callback<SimpleGetCaptchaOutput>(delegate(SimpleGetCaptchaOutput result) { onSuccess(result); }), onError); }
-		public FacebookOAuthConnectOutput FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { FacebookOAuthConnectOutput output = Call<FacebookOAuthConnectArgs, FacebookOAuthConnectOutput, PlayerIOError>(418, new FacebookOAuthConnectArgs() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }); return output; }
-		public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<FacebookOAuthConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<FacebookOAuthConnectArgs, FacebookOAuthConnectOutput, PlayerIOError>(418, new FacebookOAuthConnectArgs() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }, onSuccess == null ? null : new Callback<FacebookOAuthConnectOutput>(delegate(FacebookOAuthConnectOutput result) { onSuccess(result); }), onError); }
-		public SteamConnectOutput SteamConnect(string gameId, string steamAppId, string steamSessionTicket, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { SteamConnectOutput output = Call<SteamConnectArgs, SteamConnectOutput, PlayerIOError>(421, new SteamConnectArgs() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }); return output; }
-		public void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<SteamConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<SteamConnectArgs, SteamConnectOutput, PlayerIOError>(421, new SteamConnectArgs() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = ArrayPair.Convert(clientInfo) }, onSuccess == null ? null : new Callback<SteamConnectOutput>(delegate(SteamConnectOutput result) { onSuccess(result); }), onError); }
+		public ConnectOutput FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { ConnectOutput output = Call<FacebookOAuthConnectArgs, ConnectOutput, PlayerIOError>(418, new FacebookOAuthConnectArgs() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }); return output; }
+		public void FacebookOAuthConnect(string gameId, string accessToken, string partnerId, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<FacebookOAuthConnectArgs, ConnectOutput, PlayerIOError>(418, new FacebookOAuthConnectArgs() { GameId = gameId, AccessToken = accessToken, PartnerId = partnerId, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess == null ? null : new Callback<ConnectOutput>(delegate(ConnectOutput result) { onSuccess(result); }), onError); }
+		public ConnectOutput SteamConnect(string gameId, string steamAppId, string steamSessionTicket, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo) { ConnectOutput output = Call<SteamConnectArgs, ConnectOutput, PlayerIOError>(421, new SteamConnectArgs() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }); return output; }
+		public void SteamConnect(string gameId, string steamAppId, string steamSessionTicket, List<string> playerInsightSegments, string clientAPI, Dictionary<string,string> clientInfo, Callback<ConnectOutput> onSuccess, Callback<PlayerIOError> onError) { Call<SteamConnectArgs, ConnectOutput, PlayerIOError>(421, new SteamConnectArgs() { GameId = gameId, SteamAppId = steamAppId, SteamSessionTicket = steamSessionTicket, PlayerInsightSegments = playerInsightSegments, ClientAPI = clientAPI, ClientInfo = Converter.Convert(clientInfo) }, onSuccess == null ? null : new Callback<ConnectOutput>(delegate(ConnectOutput result) { onSuccess(result); }), onError); }
 		#endregion
 		#region ManagementService
 		/// <summary>

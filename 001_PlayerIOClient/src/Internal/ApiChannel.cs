@@ -1,14 +1,8 @@
 using UnityEngine;
 using PlayerIOClient;
 namespace PlayerIOClient.Internal {
-	using ApiChannel = identifier105;
-	using IMessage = ISerializable;
-	using IMessageReader = MessageReader;
-	using IMessageWriter = MessageWriter;
-	using StreamUtil = SerializationUtility;
-	using DataEntry = identifier105.KeyValuePairEntry;
-	public abstract partial class identifier105 {
-		public partial class NotificationsEndpoint : IMessage {
+	public abstract partial class PlayerIOChannel {
+		public partial class NotificationsEndpoint : ISerializable {
 			/// <summary>
 			/// Size must match Serialize byte for byte, since length-delimited framing uses it as
 			/// the length prefix; a field skipped here but written there corrupts the stream.
@@ -22,28 +16,28 @@ namespace PlayerIOClient.Internal {
 				// A null string is omitted entirely, while an empty string still costs a tag plus
 				// a zero length prefix.
 				if (Type != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(Type);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(Type);
 				}
 				if (Identifier != null) {
-					int tagSize = StreamUtil.GetTagSize(2);
-					size += tagSize + StreamUtil.GetStringSize(Identifier);
+					int tagSize = SerializationUtility.GetTagSize(2);
+					size += tagSize + SerializationUtility.GetStringSize(Identifier);
 				}
 				// Null entries inside the list are skipped, so they add no size and are never
 				// written; the list's count is not the number of encoded entries.
 				if (Configuration != null && Configuration.Count > 0) {
-					foreach (ApiChannel.KeyValuePairEntry entry0 in Configuration) {
+					foreach (PlayerIOChannel.KeyValuePairEntry entry0 in Configuration) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(3);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(3);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
 				// False is the default and is not sent, so a reader that sees no field 4 leaves
 				// Enabled false; only true costs bytes.
 				if (Enabled != false) {
-					int tagSize = StreamUtil.GetTagSize(4);
-					size += tagSize + StreamUtil.GetBoolSize(Enabled);
+					int tagSize = SerializationUtility.GetTagSize(4);
+					size += tagSize + SerializationUtility.GetBoolSize(Enabled);
 				}
 				// The id and the size are stored together so a later call with the same id returns
 				// without walking the fields again.
@@ -58,7 +52,7 @@ namespace PlayerIOClient.Internal {
 		/// subclasses supply.
 		/// </summary>
 		public abstract class NotificationsRefreshCaller<T> {
-			public ApiChannel Channel;
+			public PlayerIOChannel Channel;
 			/// <summary>
 			/// Set on the first CallAsync and never cleared in this class, so each instance
 			/// supports one asynchronous call; Call ignores it.
@@ -116,7 +110,7 @@ namespace PlayerIOClient.Internal {
 		/// Request sent with method 216; LastVersion is the version the client last saw, sent
 		/// alongside the endpoints to register.
 		/// </summary>
-		public class NotificationsRegisterEndpointsArgs : IMessage {
+		public class NotificationsRegisterEndpointsArgs : ISerializable {
 			string _LastVersion;
 			System.Collections.Generic.List<NotificationsEndpoint> _Endpoints;
 			object cachedSizeId;
@@ -133,14 +127,14 @@ namespace PlayerIOClient.Internal {
 			/// Field order here must match CalculateSize, which walks the same fields in the same
 			/// order.
 			/// </summary>
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(LastVersion);
 				}
 				// An empty list and a null list produce identical output: no field 2 at all.
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -152,7 +146,7 @@ namespace PlayerIOClient.Internal {
 			/// Reads until the reader reports no more headers; unknown field numbers are skipped so
 			/// newer senders stay readable.
 			/// </summary>
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -175,9 +169,9 @@ namespace PlayerIOClient.Internal {
 								// decoding into a reused object adds to any endpoints already
 								// present.
 								if (Endpoints == null) {
-									Endpoints = new System.Collections.Generic.List<ApiChannel.NotificationsEndpoint>();
+									Endpoints = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
 								}
-								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
+								Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpoint>(new PlayerIOChannel.NotificationsEndpoint()));
 							} else {
 								throw new InvalidWireTypeException(2, "Endpoints");
 							}
@@ -194,14 +188,14 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (LastVersion != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(LastVersion);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(LastVersion);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(2);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(2);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -214,7 +208,7 @@ namespace PlayerIOClient.Internal {
 		/// <summary>
 		/// Reply to register: the new version string and the endpoint list the server now holds.
 		/// </summary>
-		public class NotificationsRegisterEndpointsOutput : IMessage {
+		public class NotificationsRegisterEndpointsOutput : ISerializable {
 			string _Version;
 			System.Collections.Generic.List<NotificationsEndpoint> _Endpoints;
 			object cachedSizeId;
@@ -227,13 +221,13 @@ namespace PlayerIOClient.Internal {
 				get { return _Endpoints; }
 				set { this._Endpoints = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Version);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -241,7 +235,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -259,9 +253,9 @@ namespace PlayerIOClient.Internal {
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Endpoints == null) {
-									Endpoints = new System.Collections.Generic.List<ApiChannel.NotificationsEndpoint>();
+									Endpoints = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
 								}
-								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
+								Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpoint>(new PlayerIOChannel.NotificationsEndpoint()));
 							} else {
 								throw new InvalidWireTypeException(2, "Endpoints");
 							}
@@ -276,14 +270,14 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (Version != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(Version);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(Version);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(2);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(2);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -298,7 +292,7 @@ namespace PlayerIOClient.Internal {
 		/// Endpoints list is passed by reference, not copied.
 		/// </summary>
 		public abstract class NotificationsRegisterEndpointsCaller<T> {
-			public ApiChannel Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback<T> onSuccess;
 			public string LastVersion;
@@ -340,17 +334,17 @@ namespace PlayerIOClient.Internal {
 		/// Request for method 219; holds only the notifications, each written as one field-1
 		/// record.
 		/// </summary>
-		public class NotificationsSendArgs : IMessage {
-			System.Collections.Generic.List<ApiChannel.Notification> _Notifications;
+		public class NotificationsSendArgs : ISerializable {
+			System.Collections.Generic.List<PlayerIOChannel.Notification> _Notifications;
 			object cachedSizeId;
 			int cachedSize;
-			public System.Collections.Generic.List<ApiChannel.Notification> Notifications {
+			public System.Collections.Generic.List<PlayerIOChannel.Notification> Notifications {
 				get { return _Notifications; }
 				set { this._Notifications = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Notifications != null && Notifications.Count > 0) {
-					foreach (ApiChannel.Notification entry0 in Notifications) {
+					foreach (PlayerIOChannel.Notification entry0 in Notifications) {
 						if (entry0 != null) {
 							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -358,7 +352,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -368,9 +362,9 @@ namespace PlayerIOClient.Internal {
 					if(field == 1) {
 						if (wt == WireType.LengthDelimited) {
 							if (Notifications == null) {
-								Notifications = new System.Collections.Generic.List<ApiChannel.Notification>();
+								Notifications = new System.Collections.Generic.List<PlayerIOChannel.Notification>();
 							}
-							Notifications.Add(reader.ReadMessage<ApiChannel.Notification>(new ApiChannel.Notification()));
+							Notifications.Add(reader.ReadMessage<PlayerIOChannel.Notification>(new PlayerIOChannel.Notification()));
 						} else {
 							throw new InvalidWireTypeException(1, "Notifications");
 						}
@@ -385,10 +379,10 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (Notifications != null && Notifications.Count > 0) {
-					foreach (ApiChannel.Notification entry0 in Notifications) {
+					foreach (PlayerIOChannel.Notification entry0 in Notifications) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(1);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(1);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -402,10 +396,10 @@ namespace PlayerIOClient.Internal {
 		/// One outgoing notification: who receives it, which endpoint type to use, and key/value
 		/// data entries.
 		/// </summary>
-		public class Notification : IMessage {
+		public class Notification : ISerializable {
 			string _Recipient;
 			string _EndpointType;
-			System.Collections.Generic.List<DataEntry> _Data;
+			System.Collections.Generic.List<KeyValuePairEntry> _Data;
 			object cachedSizeId;
 			int cachedSize;
 			public string Recipient {
@@ -416,11 +410,11 @@ namespace PlayerIOClient.Internal {
 				get { return _EndpointType; }
 				set { this._EndpointType = value; }
 			}
-			public System.Collections.Generic.List<DataEntry> Data {
+			public System.Collections.Generic.List<KeyValuePairEntry> Data {
 				get { return _Data; }
 				set { this._Data = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Recipient != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Recipient);
@@ -432,7 +426,7 @@ namespace PlayerIOClient.Internal {
 				// Data entries are written in list order; the reader appends them in that same
 				// order.
 				if (Data != null && Data.Count > 0) {
-					foreach (ApiChannel.KeyValuePairEntry entry0 in Data) {
+					foreach (PlayerIOChannel.KeyValuePairEntry entry0 in Data) {
 						if (entry0 != null) {
 							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -440,7 +434,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -466,9 +460,9 @@ namespace PlayerIOClient.Internal {
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Data == null) {
-									Data = new System.Collections.Generic.List<ApiChannel.KeyValuePairEntry>();
+									Data = new System.Collections.Generic.List<PlayerIOChannel.KeyValuePairEntry>();
 								}
-								Data.Add(reader.ReadMessage<ApiChannel.KeyValuePairEntry>(new ApiChannel.KeyValuePairEntry()));
+								Data.Add(reader.ReadMessage<PlayerIOChannel.KeyValuePairEntry>(new PlayerIOChannel.KeyValuePairEntry()));
 							} else {
 								throw new InvalidWireTypeException(3, "Data");
 							}
@@ -483,18 +477,18 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (Recipient != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(Recipient);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(Recipient);
 				}
 				if (EndpointType != null) {
-					int tagSize = StreamUtil.GetTagSize(2);
-					size += tagSize + StreamUtil.GetStringSize(EndpointType);
+					int tagSize = SerializationUtility.GetTagSize(2);
+					size += tagSize + SerializationUtility.GetStringSize(EndpointType);
 				}
 				if (Data != null && Data.Count > 0) {
-					foreach (ApiChannel.KeyValuePairEntry entry0 in Data) {
+					foreach (PlayerIOChannel.KeyValuePairEntry entry0 in Data) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(3);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(3);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -508,12 +502,12 @@ namespace PlayerIOClient.Internal {
 		/// The send reply carries no fields; Deserialize still drains the stream so unknown fields
 		/// sent by the server are consumed.
 		/// </summary>
-		public class NotificationsSendOutput : IMessage {
+		public class NotificationsSendOutput : ISerializable {
 			object cachedSizeId;
 			int cachedSize;
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -535,10 +529,10 @@ namespace PlayerIOClient.Internal {
 		/// takes no arguments.
 		/// </summary>
 		public class NotificationsSendCaller {
-			public ApiChannel Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback onSuccess;
-			public System.Collections.Generic.List<ApiChannel.Notification> Notifications;
+			public System.Collections.Generic.List<PlayerIOChannel.Notification> Notifications;
 			/// <summary>
 			/// The reply is discarded; only an error thrown by the channel tells the caller the
 			/// send failed.
@@ -579,7 +573,7 @@ namespace PlayerIOClient.Internal {
 		/// Request for method 222; identifies endpoints by type and identifier only and applies one
 		/// Enabled value to all of them.
 		/// </summary>
-		public class NotificationsToggleEndpointsArgs : IMessage {
+		public class NotificationsToggleEndpointsArgs : ISerializable {
 			string _LastVersion;
 			System.Collections.Generic.List<NotificationsEndpointId> _Endpoints;
 			bool _Enabled;
@@ -597,13 +591,13 @@ namespace PlayerIOClient.Internal {
 				get { return _Enabled; }
 				set { this._Enabled = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(LastVersion);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpointId entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpointId entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -619,7 +613,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteBool(Enabled);
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -637,9 +631,9 @@ namespace PlayerIOClient.Internal {
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Endpoints == null) {
-									Endpoints = new System.Collections.Generic.List<ApiChannel.NotificationsEndpointId>();
+									Endpoints = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId>();
 								}
-								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpointId>(new ApiChannel.NotificationsEndpointId()));
+								Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpointId>(new PlayerIOChannel.NotificationsEndpointId()));
 							} else {
 								throw new InvalidWireTypeException(2, "Endpoints");
 							}
@@ -664,20 +658,20 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (LastVersion != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(LastVersion);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(LastVersion);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpointId entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpointId entry0 in Endpoints) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(2);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(2);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
 				if (Enabled != false) {
-					int tagSize = StreamUtil.GetTagSize(3);
-					size += tagSize + StreamUtil.GetBoolSize(Enabled);
+					int tagSize = SerializationUtility.GetTagSize(3);
+					size += tagSize + SerializationUtility.GetBoolSize(Enabled);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -689,7 +683,7 @@ namespace PlayerIOClient.Internal {
 		/// Key of an endpoint without its configuration or state, used by toggle and delete
 		/// requests.
 		/// </summary>
-		public class NotificationsEndpointId : IMessage {
+		public class NotificationsEndpointId : ISerializable {
 			string _Type;
 			string _Identifier;
 			object cachedSizeId;
@@ -702,7 +696,7 @@ namespace PlayerIOClient.Internal {
 				get { return _Identifier; }
 				set { this._Identifier = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Type != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Type);
@@ -712,7 +706,7 @@ namespace PlayerIOClient.Internal {
 					writer.WriteString(Identifier);
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -744,12 +738,12 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (Type != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(Type);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(Type);
 				}
 				if (Identifier != null) {
-					int tagSize = StreamUtil.GetTagSize(2);
-					size += tagSize + StreamUtil.GetStringSize(Identifier);
+					int tagSize = SerializationUtility.GetTagSize(2);
+					size += tagSize + SerializationUtility.GetStringSize(Identifier);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -761,7 +755,7 @@ namespace PlayerIOClient.Internal {
 		/// Reply to toggle: the version after the change and the full endpoint list as the server
 		/// returns it.
 		/// </summary>
-		public class NotificationsToggleEndpointsOutput : IMessage {
+		public class NotificationsToggleEndpointsOutput : ISerializable {
 			string _Version;
 			System.Collections.Generic.List<NotificationsEndpoint> _Endpoints;
 			object cachedSizeId;
@@ -774,13 +768,13 @@ namespace PlayerIOClient.Internal {
 				get { return _Endpoints; }
 				set { this._Endpoints = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Version);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -788,7 +782,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -806,9 +800,9 @@ namespace PlayerIOClient.Internal {
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Endpoints == null) {
-									Endpoints = new System.Collections.Generic.List<ApiChannel.NotificationsEndpoint>();
+									Endpoints = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>();
 								}
-								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpoint>(new ApiChannel.NotificationsEndpoint()));
+								Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpoint>(new PlayerIOChannel.NotificationsEndpoint()));
 							} else {
 								throw new InvalidWireTypeException(2, "Endpoints");
 							}
@@ -823,14 +817,14 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (Version != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(Version);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(Version);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(2);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(2);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -845,7 +839,7 @@ namespace PlayerIOClient.Internal {
 		/// disable request.
 		/// </summary>
 		public abstract class NotificationsToggleEndpointsCaller<T> {
-			public ApiChannel Channel;
+			public PlayerIOChannel Channel;
 			bool inUse;
 			Callback<T> onSuccess;
 			public string LastVersion;
@@ -892,7 +886,7 @@ namespace PlayerIOClient.Internal {
 		/// Request for method 225-style deletion by id; the ids are the same
 		/// NotificationsEndpointId records used by toggle.
 		/// </summary>
-		public class NotificationsDeleteEndpointsArgs : IMessage {
+		public class NotificationsDeleteEndpointsArgs : ISerializable {
 			string _LastVersion;
 			System.Collections.Generic.List<NotificationsEndpointId> _Endpoints;
 			object cachedSizeId;
@@ -905,13 +899,13 @@ namespace PlayerIOClient.Internal {
 				get { return _Endpoints; }
 				set { this._Endpoints = value; }
 			}
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (LastVersion != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(LastVersion);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpointId entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpointId entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);
@@ -919,7 +913,7 @@ namespace PlayerIOClient.Internal {
 					}
 				}
 			}
-			public void Deserialize (IMessageReader reader) {
+			public void Deserialize (MessageReader reader) {
 				int tag;
 				WireType wt;
 				while (reader.ReadHeader(out tag, out wt)) {
@@ -937,9 +931,9 @@ namespace PlayerIOClient.Internal {
 						{
 							if (wt == WireType.LengthDelimited) {
 								if (Endpoints == null) {
-									Endpoints = new System.Collections.Generic.List<ApiChannel.NotificationsEndpointId>();
+									Endpoints = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId>();
 								}
-								Endpoints.Add(reader.ReadMessage<ApiChannel.NotificationsEndpointId>(new ApiChannel.NotificationsEndpointId()));
+								Endpoints.Add(reader.ReadMessage<PlayerIOChannel.NotificationsEndpointId>(new PlayerIOChannel.NotificationsEndpointId()));
 							} else {
 								throw new InvalidWireTypeException(2, "Endpoints");
 							}
@@ -954,14 +948,14 @@ namespace PlayerIOClient.Internal {
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 				int size = 0;
 				if (LastVersion != null) {
-					int tagSize = StreamUtil.GetTagSize(1);
-					size += tagSize + StreamUtil.GetStringSize(LastVersion);
+					int tagSize = SerializationUtility.GetTagSize(1);
+					size += tagSize + SerializationUtility.GetStringSize(LastVersion);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpointId entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpointId entry0 in Endpoints) {
 						if (entry0 != null) {
-							int tagSize = StreamUtil.GetTagSize(2);
-							size += tagSize + StreamUtil.GetMessageSize(entry0, sizeCacheId);
+							int tagSize = SerializationUtility.GetTagSize(2);
+							size += tagSize + SerializationUtility.GetMessageSize(entry0, sizeCacheId);
 						}
 					}
 				}
@@ -971,7 +965,7 @@ namespace PlayerIOClient.Internal {
 			}
 		}
 
-		public partial class NotificationsDeleteEndpointsOutput : IMessage {
+		public partial class NotificationsDeleteEndpointsOutput : ISerializable {
 			string _Version;
 			System.Collections.Generic.List<NotificationsEndpoint> _Endpoints;
 			object cachedSizeId;
@@ -988,13 +982,13 @@ namespace PlayerIOClient.Internal {
 			/// Each non-null endpoint becomes its own field-2 record; CalculateSize must skip the
 			/// same null entries to keep lengths in step.
 			/// </summary>
-			public void Serialize (IMessageWriter writer, object sizeCacheId) {
+			public void Serialize (MessageWriter writer, object sizeCacheId) {
 				if (Version != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
 					writer.WriteString(Version);
 				}
 				if (Endpoints != null && Endpoints.Count > 0) {
-					foreach (ApiChannel.NotificationsEndpoint entry0 in Endpoints) {
+					foreach (PlayerIOChannel.NotificationsEndpoint entry0 in Endpoints) {
 						if (entry0 != null) {
 							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(entry0, sizeCacheId);

@@ -9,24 +9,17 @@ using PlayerIOClient.Internal;
 using PlayerIOClient;
 
 namespace PlayerIOClient.Internal {
-    using Service = identifier105;
-    using IMessage = ISerializable;
-    using Reader = MessageReader;
-    using Writer = MessageWriter;
-    using SizeCalculator = SerializationUtility;
-    using Serializer = SerializationUtility;
-    using Request = identifier105.MyProfileArgs;
     
-    public abstract partial class identifier105 {
+    public abstract partial class PlayerIOChannel {
         #region MyProfileOutput
-        public partial class MyProfileOutput : IMessage {
+        public partial class MyProfileOutput : ISerializable {
 
 		/// <summary>
 		/// Fields are read until the reader reports no more headers. Repeated tag 2 and tag 3
 		/// entries append to Friends and Blocked, while a repeated tag 1 replaces MyProfile with
 		/// the last one read. Unknown tags are skipped so newer servers stay compatible.
 		/// </summary>
-		public void Deserialize(Reader reader) {
+		public void Deserialize(MessageReader reader) {
             int tag;
             WireType wireType;
             while (reader.ReadHeader(out tag, out wireType)) {
@@ -87,21 +80,21 @@ namespace PlayerIOClient.Internal {
 
             int size = 0;
             if (MyProfile != null) {
-                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(MyProfile, sizeCacheId);
+                size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(MyProfile, sizeCacheId);
             }
             // Null entries are left out of the size. Serialization must skip them the same way, or
             // the length prefix will disagree with the written bytes.
             if (Friends != null && Friends.Count > 0) {
                 foreach (var friend in Friends) {
                     if (friend != null) {
-                        size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetMessageSize(friend, sizeCacheId);
+                        size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(friend, sizeCacheId);
                     }
                 }
             }
             if (Blocked != null && Blocked.Count > 0) {
                 foreach (var blocked in Blocked) {
                     if (blocked != null) {
-                        size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(blocked);
+                        size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(blocked);
                     }
                 }
             }
@@ -116,7 +109,7 @@ namespace PlayerIOClient.Internal {
         #endregion
 
         #region Profile
-        public class Profile : IMessage {
+        public class Profile : ISerializable {
         private object cachedSizeId;
         private int cachedSize;
 
@@ -131,7 +124,7 @@ namespace PlayerIOClient.Internal {
         /// Deserialize. A null string or a zero LastOnline is omitted entirely, so it reads back as
         /// null or 0.
         /// </summary>
-        public void Serialize(Writer writer, object sizeCacheId) {
+        public void Serialize(MessageWriter writer, object sizeCacheId) {
             if (UserId != null) {
                 writer.WriteTag(1, WireType.LengthDelimited);
                 writer.WriteString(UserId);
@@ -156,7 +149,7 @@ namespace PlayerIOClient.Internal {
             }
         }
 
-		public void Deserialize(Reader reader) {
+		public void Deserialize(MessageReader reader) {
             int tag;
             WireType wireType;
             while (reader.ReadHeader(out tag, out wireType)) {
@@ -221,19 +214,19 @@ namespace PlayerIOClient.Internal {
 
             int size = 0;
             if (UserId != null) {
-                size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(UserId);
+                size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(UserId);
             }
             if (DisplayName != null) {
-                size += SizeCalculator.GetTagSize(2) + SizeCalculator.GetStringSize(DisplayName);
+                size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(DisplayName);
             }
             if (AvatarUrl != null) {
-                size += SizeCalculator.GetTagSize(3) + SizeCalculator.GetStringSize(AvatarUrl);
+                size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(AvatarUrl);
             }
             if (LastOnline != 0) {
-                size += SizeCalculator.GetTagSize(4) + SizeCalculator.GetInt64Size(LastOnline);
+                size += SerializationUtility.GetTagSize(4) + SerializationUtility.GetInt64Size(LastOnline);
             }
             if (CountryCode != null) {
-                size += SizeCalculator.GetTagSize(5) + SizeCalculator.GetStringSize(CountryCode);
+                size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetStringSize(CountryCode);
             }
             cachedSizeId = sizeCacheId;
             cachedSize = size;
@@ -247,7 +240,7 @@ namespace PlayerIOClient.Internal {
 
         #region GetProfile
         public abstract class GetProfile<O> {
-            public Service Channel;
+            public PlayerIOChannel Channel;
             bool inUse;
             Callback<O> onSuccess;
 
@@ -256,7 +249,7 @@ namespace PlayerIOClient.Internal {
             public O Call() {
                 // Method id 601 selects the own-profile request on the endpoint and must match the
                 // server.
-                MyProfileOutput output = Channel.Call<Request, MyProfileOutput, PlayerIOError>(601, new Request()
+                MyProfileOutput output = Channel.Call<MyProfileArgs, MyProfileOutput, PlayerIOError>(601, new MyProfileArgs()
                 );
                 return Convert(output);
             }
@@ -274,8 +267,8 @@ namespace PlayerIOClient.Internal {
                 
                 inUse = true;
                 this.onSuccess = onSuccess;
-                Channel.Call<Request, MyProfileOutput, PlayerIOError>(
-                    601, new Request(),
+                Channel.Call<MyProfileArgs, MyProfileOutput, PlayerIOError>(
+                    601, new MyProfileArgs(),
                     new Callback<MyProfileOutput>(success),
                     onError
                 );
@@ -291,13 +284,13 @@ namespace PlayerIOClient.Internal {
         #endregion
 
         #region GetProfiles
-        public class GetProfilesInput : IMessage {
+        public class GetProfilesInput : ISerializable {
             private object cachedSizeId;
             private int cachedSize;
 
             public List<System.String> UserIds { get; set; }
 
-            public void Serialize(Writer writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 // Null ids are dropped rather than sent. A list holding only nulls serializes to
                 // zero bytes, which getRequest then pads to one byte.
                 if (UserIds != null && UserIds.Count > 0) {
@@ -313,7 +306,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// Each tag 1 field appends one id, so duplicates are kept in order.
             /// </summary>
-            public void Deserialize(Reader reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
                 WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
@@ -347,7 +340,7 @@ namespace PlayerIOClient.Internal {
                 if (UserIds != null && UserIds.Count > 0) {
                     foreach (var userId in UserIds) {
                         if (userId != null) {
-                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetStringSize(userId);
+                            size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(userId);
                         }
                     }
                 }
@@ -360,13 +353,13 @@ namespace PlayerIOClient.Internal {
             }
         }
 
-        public class GetProfilesOutput : IMessage {
+        public class GetProfilesOutput : ISerializable {
             private object cachedSizeId;
             private int cachedSize;
 
             public List<Profile> Profiles { get; set; }
 
-            public void Serialize(Writer writer, object sizeCacheId) {
+            public void Serialize(MessageWriter writer, object sizeCacheId) {
                 if (Profiles != null && Profiles.Count > 0) {
                     foreach (var profile in Profiles) {
                         if (profile != null) {
@@ -381,7 +374,7 @@ namespace PlayerIOClient.Internal {
             /// Profiles keep the order in which the server sent them. The list stays null if none
             /// arrive.
             /// </summary>
-            public void Deserialize(Reader reader) {
+            public void Deserialize(MessageReader reader) {
                 int tag;
                 WireType wireType;
                 while (reader.ReadHeader(out tag, out wireType)) {
@@ -415,7 +408,7 @@ namespace PlayerIOClient.Internal {
                 if (Profiles != null && Profiles.Count > 0) {
                     foreach (var profile in Profiles) {
                         if (profile != null) {
-                            size += SizeCalculator.GetTagSize(1) + SizeCalculator.GetMessageSize(profile, sizeCacheId);
+                            size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(profile, sizeCacheId);
                         }
                     }
                 }
@@ -429,7 +422,7 @@ namespace PlayerIOClient.Internal {
         }
 
         public abstract class GetProfiles<O> {
-            public Service Channel;
+            public PlayerIOChannel Channel;
             bool inUse;
             Callback<O> onSuccess;
 
@@ -474,7 +467,7 @@ namespace PlayerIOClient.Internal {
         #endregion
 
         #region HTTPEndpointClient
-        public class HTTPEndpointClient : Service {
+        public class HTTPEndpointClient : PlayerIOChannel {
             string endpointUrl;      
             Hashtable headers = new Hashtable();
             
@@ -499,9 +492,9 @@ namespace PlayerIOClient.Internal {
             // Send a request to the endpoint. It doesn't seem like it is allowed to have
             // synchronous HTTP calls with browser sockets. Due to that we will have to enqueue all calls and
             // do them on callback.
-            WWW getRequest<A>(int method, IMessage args) {
+            WWW getRequest<A>(int method, ISerializable args) {
                 try {
-                    byte[] data = Serializer.Serialize(args);                                          
+                    byte[] data = SerializationUtility.Serialize(args);                                          
                     return new WWW(
                         endpointUrl + "/" + method, 
                         data.Length > 0 ? data : new byte[1], 
@@ -536,7 +529,7 @@ namespace PlayerIOClient.Internal {
             }
             
             IEnumerator call<A, O, E>(int method, A args, Callback<O> success, Callback<E> error) 
-            where A : IMessage, new() where O : IMessage, new() where E : System.Exception {
+            where A : ISerializable, new() where O : ISerializable, new() where E : System.Exception {
                 WWW req = getRequest<A>(method, args);
                 
                 // Yielding the WWW suspends the coroutine until the download finishes, so
@@ -548,7 +541,7 @@ namespace PlayerIOClient.Internal {
                         using (MemoryStream responseStream = new MemoryStream(req.bytes)) {
                             if (readHeader(responseStream)) {
                                 if (success != null)
-                                    success(Serializer.Deserialize<O>(responseStream));
+                                    success(SerializationUtility.Deserialize<O>(responseStream));
                             }
                             else if (error != null) {
                                 error(GetError<E>(responseStream));

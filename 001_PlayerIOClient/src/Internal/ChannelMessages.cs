@@ -6,7 +6,7 @@ namespace PlayerIOClient.Internal
 	/// The messages, halves of messages and calls of the API channel that no other file holds,
 	/// in the shape of the generated ones.
 	/// </summary>
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		#region Method ids that no other file gives
 		public const int CreateObjectsMethod = 701;
@@ -24,76 +24,76 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The wire form of a database value: its type, and the field of that type.
 		/// </summary>
-		public partial class identifier230
+		public partial class ValueObject
 		{
-			public byte[] identifier239 {
+			public byte[] ByteArrayValue {
 				get { return _ByteArrayValue; }
 				set { _ByteArrayValue = value; }
 			}
 			/// <summary>Milliseconds since 1970.</summary>
-			public long identifier240 {
+			public long DateTimeValue {
 				get { return _DateTimeValue; }
 				set { _DateTimeValue = value; }
 			}
-			public List<identifier243> identifier241 {
+			public List<ArrayProperty> ArrayValue {
 				get { return _ArrayValue; }
 				set { _ArrayValue = value; }
 			}
-			public List<identifier227> identifier242 {
+			public List<ObjectProperty> ObjectValue {
 				get { return _ObjectValue; }
 				set { _ObjectValue = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier231 != 0) {
+				if (Type != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteInt32((int)identifier231);
+					writer.WriteInt32((int)Type);
 				}
-				if (identifier232 != null) {
+				if (StringValue != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier232);
+					writer.WriteString(StringValue);
 				}
-				if (identifier233 != 0) {
+				if (IntValue != 0) {
 					writer.WriteTag(3, WireType.Varint);
-					writer.WriteInt32(identifier233);
+					writer.WriteInt32(IntValue);
 				}
-				if (identifier234 != 0u) {
+				if (UIntValue != 0u) {
 					writer.WriteTag(4, WireType.Varint);
-					writer.WriteUInt32(identifier234);
+					writer.WriteUInt32(UIntValue);
 				}
-				if (identifier235 != 0L) {
+				if (LongValue != 0L) {
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteInt64(identifier235);
+					writer.WriteInt64(LongValue);
 				}
-				if (identifier236) {
+				if (BooleanValue) {
 					writer.WriteTag(6, WireType.Varint);
-					writer.WriteBool(identifier236);
+					writer.WriteBool(BooleanValue);
 				}
-				if (identifier237 != 0f) {
+				if (FloatValue != 0f) {
 					writer.WriteTag(7, WireType.Fixed32);
-					writer.WriteFloat(identifier237);
+					writer.WriteFloat(FloatValue);
 				}
-				if (identifier238 != 0d) {
+				if (DoubleValue != 0d) {
 					writer.WriteTag(8, WireType.Fixed64);
-					writer.WriteDouble(identifier238);
+					writer.WriteDouble(DoubleValue);
 				}
-				if (identifier239 != null) {
+				if (ByteArrayValue != null) {
 					writer.WriteTag(9, WireType.LengthDelimited);
-					writer.WriteBytes(identifier239);
+					writer.WriteBytes(ByteArrayValue);
 				}
-				if (identifier240 != 0L) {
+				if (DateTimeValue != 0L) {
 					writer.WriteTag(10, WireType.Varint);
-					writer.WriteInt64(identifier240);
+					writer.WriteInt64(DateTimeValue);
 				}
-				if (identifier241 != null) {
-					foreach (var item in identifier241) {
+				if (ArrayValue != null) {
+					foreach (var item in ArrayValue) {
 						if (item == null) continue;
 						writer.WriteTag(11, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
 					}
 				}
-				if (identifier242 != null) {
-					foreach (var item in identifier242) {
+				if (ObjectValue != null) {
+					foreach (var item in ObjectValue) {
 						if (item == null) continue;
 						writer.WriteTag(12, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -109,66 +109,66 @@ namespace PlayerIOClient.Internal
 					case 1:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(1, "ValueType");
-						identifier231 = (identifier253)reader.ReadInt32();
+						Type = (ValueType)reader.ReadInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(2, "String");
-						identifier232 = reader.ReadString();
+						StringValue = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(3, "Int");
-						identifier233 = reader.ReadInt32();
+						IntValue = reader.ReadInt32();
 						break;
 					case 4:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(4, "UInt");
-						identifier234 = reader.ReadUInt32();
+						UIntValue = reader.ReadUInt32();
 						break;
 					case 5:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(5, "Long");
-						identifier235 = reader.ReadInt64();
+						LongValue = reader.ReadInt64();
 						break;
 					case 6:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(6, "Bool");
-						identifier236 = reader.ReadBool();
+						BooleanValue = reader.ReadBool();
 						break;
 					case 7:
 						if (wireType != WireType.Fixed32)
 							throw new InvalidWireTypeException(7, "Float");
-						identifier237 = reader.ReadFloat();
+						FloatValue = reader.ReadFloat();
 						break;
 					case 8:
 						if (wireType != WireType.Fixed64)
 							throw new InvalidWireTypeException(8, "Double");
-						identifier238 = reader.ReadDouble();
+						DoubleValue = reader.ReadDouble();
 						break;
 					case 9:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(9, "ByteArray");
-						identifier239 = reader.ReadBytes();
+						ByteArrayValue = reader.ReadBytes();
 						break;
 					case 10:
 						if (wireType != WireType.Varint)
 							throw new InvalidWireTypeException(10, "DateTime");
-						identifier240 = reader.ReadInt64();
+						DateTimeValue = reader.ReadInt64();
 						break;
 					case 11:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(11, "ArrayProperties");
-						if (identifier241 == null)
-							identifier241 = new List<identifier243>();
-						identifier241.Add(reader.ReadMessage(new identifier243()));
+						if (ArrayValue == null)
+							ArrayValue = new List<ArrayProperty>();
+						ArrayValue.Add(reader.ReadMessage(new ArrayProperty()));
 						break;
 					case 12:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(12, "ObjectProperties");
-						if (identifier242 == null)
-							identifier242 = new List<identifier227>();
-						identifier242.Add(reader.ReadMessage(new identifier227()));
+						if (ObjectValue == null)
+							ObjectValue = new List<ObjectProperty>();
+						ObjectValue.Add(reader.ReadMessage(new ObjectProperty()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -181,34 +181,34 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier231 != 0)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size((int)identifier231);
-				if (identifier232 != null)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(identifier232);
-				if (identifier233 != 0)
-					size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetInt32Size(identifier233);
-				if (identifier234 != 0u)
-					size += SerializationUtility.GetTagSize(4) + SerializationUtility.GetUInt32Size(identifier234);
-				if (identifier235 != 0L)
-					size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetInt64Size(identifier235);
-				if (identifier236)
-					size += SerializationUtility.GetTagSize(6) + SerializationUtility.GetBoolSize(identifier236);
-				if (identifier237 != 0f)
+				if (Type != 0)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size((int)Type);
+				if (StringValue != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(StringValue);
+				if (IntValue != 0)
+					size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetInt32Size(IntValue);
+				if (UIntValue != 0u)
+					size += SerializationUtility.GetTagSize(4) + SerializationUtility.GetUInt32Size(UIntValue);
+				if (LongValue != 0L)
+					size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetInt64Size(LongValue);
+				if (BooleanValue)
+					size += SerializationUtility.GetTagSize(6) + SerializationUtility.GetBoolSize(BooleanValue);
+				if (FloatValue != 0f)
 					size += SerializationUtility.GetTagSize(7) + 4;
-				if (identifier238 != 0d)
+				if (DoubleValue != 0d)
 					size += SerializationUtility.GetTagSize(8) + 8;
-				if (identifier239 != null)
-					size += SerializationUtility.GetTagSize(9) + SerializationUtility.GetBytesSize(identifier239);
-				if (identifier240 != 0L)
-					size += SerializationUtility.GetTagSize(10) + SerializationUtility.GetInt64Size(identifier240);
-				if (identifier241 != null) {
-					foreach (var item in identifier241) {
+				if (ByteArrayValue != null)
+					size += SerializationUtility.GetTagSize(9) + SerializationUtility.GetBytesSize(ByteArrayValue);
+				if (DateTimeValue != 0L)
+					size += SerializationUtility.GetTagSize(10) + SerializationUtility.GetInt64Size(DateTimeValue);
+				if (ArrayValue != null) {
+					foreach (var item in ArrayValue) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(11) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
 				}
-				if (identifier242 != null) {
-					foreach (var item in identifier242) {
+				if (ObjectValue != null) {
+					foreach (var item in ObjectValue) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(12) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -229,7 +229,7 @@ namespace PlayerIOClient.Internal
 			public string Id { get; set; }
 			public string ItemKey { get; set; }
 			public long PurchaseDate { get; set; }
-			public List<identifier227> Properties { get; set; }
+			public List<ObjectProperty> Properties { get; set; }
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 				if (Id != null) {
@@ -363,29 +363,29 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// One value of a database array, at its index.
 		/// </summary>
-		public class identifier243 : ISerializable
+		public class ArrayProperty : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private int _identifier244;
-			public int identifier244 {
-				get { return _identifier244; }
-				set { _identifier244 = value; }
+			private int _index;
+			public int Index {
+				get { return _index; }
+				set { _index = value; }
 			}
-			private identifier230 _identifier245;
-			public identifier230 identifier245 {
-				get { return _identifier245; }
-				set { _identifier245 = value; }
+			private ValueObject _value;
+			public ValueObject Value {
+				get { return _value; }
+				set { _value = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier244 != 0) {
+				if (Index != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteInt32(identifier244);
+					writer.WriteInt32(Index);
 				}
-				if (identifier245 != null) {
+				if (Value != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteMessage(identifier245, sizeCacheId);
+					writer.WriteMessage(Value, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -396,13 +396,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(1, "identifier244");
-						identifier244 = reader.ReadInt32();
+							throw new InvalidWireTypeException(1, "Index");
+						Index = reader.ReadInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "identifier245");
-						identifier245 = reader.ReadMessage(new identifier230());
+							throw new InvalidWireTypeException(2, "Value");
+						Value = reader.ReadMessage(new ValueObject());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -415,10 +415,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier244 != 0)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(identifier244);
-				if (identifier245 != null)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(identifier245, sizeCacheId);
+				if (Index != 0)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(Index);
+				if (Value != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(Value, sizeCacheId);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -429,37 +429,37 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// A database object as stored: its key, version and properties.
 		/// </summary>
-		public class identifier248 : ISerializable
+		public class BigDBObject : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string _identifier249;
-			public string identifier249 {
-				get { return _identifier249; }
-				set { _identifier249 = value; }
+			private string _key;
+			public string Key {
+				get { return _key; }
+				set { _key = value; }
 			}
-			private string _identifier250;
-			public string identifier250 {
-				get { return _identifier250; }
-				set { _identifier250 = value; }
+			private string _version;
+			public string Version {
+				get { return _version; }
+				set { _version = value; }
 			}
-			private List<identifier227> _identifier251;
-			public List<identifier227> identifier251 {
-				get { return _identifier251; }
-				set { _identifier251 = value; }
+			private List<ObjectProperty> _properties;
+			public List<ObjectProperty> Properties {
+				get { return _properties; }
+				set { _properties = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier249 != null) {
+				if (Key != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier249);
+					writer.WriteString(Key);
 				}
-				if (identifier250 != null) {
+				if (Version != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier250);
+					writer.WriteString(Version);
 				}
-				if (identifier251 != null) {
-					foreach (var item in identifier251) {
+				if (Properties != null) {
+					foreach (var item in Properties) {
 						if (item == null) continue;
 						writer.WriteTag(3, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -474,20 +474,20 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier249");
-						identifier249 = reader.ReadString();
+							throw new InvalidWireTypeException(1, "Key");
+						Key = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "identifier250");
-						identifier250 = reader.ReadString();
+							throw new InvalidWireTypeException(2, "Version");
+						Version = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(3, "identifier251");
-						if (identifier251 == null)
-							identifier251 = new List<identifier227>();
-						identifier251.Add(reader.ReadMessage(new identifier227()));
+							throw new InvalidWireTypeException(3, "Properties");
+						if (Properties == null)
+							Properties = new List<ObjectProperty>();
+						Properties.Add(reader.ReadMessage(new ObjectProperty()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -500,12 +500,12 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier249 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(identifier249);
-				if (identifier250 != null)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(identifier250);
-				if (identifier251 != null) {
-					foreach (var item in identifier251) {
+				if (Key != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Key);
+				if (Version != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(Version);
+				if (Properties != null) {
+					foreach (var item in Properties) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -518,19 +518,19 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The objects created or loaded by a create call.
 		/// </summary>
-		public class identifier246 : ISerializable
+		public class CreateObjectsOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier248> _identifier247;
-			public List<identifier248> identifier247 {
-				get { return _identifier247; }
-				set { _identifier247 = value; }
+			private List<BigDBObject> _objects;
+			public List<BigDBObject> Objects {
+				get { return _objects; }
+				set { _objects = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier247 != null) {
-					foreach (var item in identifier247) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -545,10 +545,10 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier247");
-						if (identifier247 == null)
-							identifier247 = new List<identifier248>();
-						identifier247.Add(reader.ReadMessage(new identifier248()));
+							throw new InvalidWireTypeException(1, "Objects");
+						if (Objects == null)
+							Objects = new List<BigDBObject>();
+						Objects.Add(reader.ReadMessage(new BigDBObject()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -561,8 +561,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier247 != null) {
-					foreach (var item in identifier247) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -575,28 +575,28 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The keys of the objects to load or delete in one table.
 		/// </summary>
-		public class identifier257 : ISerializable
+		public class BigDBObjectId : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string _identifier258;
-			public string identifier258 {
-				get { return _identifier258; }
-				set { _identifier258 = value; }
+			private string _table;
+			public string Table {
+				get { return _table; }
+				set { _table = value; }
 			}
-			private List<string> _identifier259;
-			public List<string> identifier259 {
-				get { return _identifier259; }
-				set { _identifier259 = value; }
+			private List<string> _keys;
+			public List<string> Keys {
+				get { return _keys; }
+				set { _keys = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier258 != null) {
+				if (Table != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier258);
+					writer.WriteString(Table);
 				}
-				if (identifier259 != null) {
-					foreach (var item in identifier259) {
+				if (Keys != null) {
+					foreach (var item in Keys) {
 						if (item == null) continue;
 						writer.WriteTag(2, WireType.LengthDelimited);
 						writer.WriteString(item);
@@ -611,15 +611,15 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier258");
-						identifier258 = reader.ReadString();
+							throw new InvalidWireTypeException(1, "Table");
+						Table = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "identifier259");
-						if (identifier259 == null)
-							identifier259 = new List<string>();
-						identifier259.Add(reader.ReadString());
+							throw new InvalidWireTypeException(2, "Keys");
+						if (Keys == null)
+							Keys = new List<string>();
+						Keys.Add(reader.ReadString());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -632,10 +632,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier258 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(identifier258);
-				if (identifier259 != null) {
-					foreach (var item in identifier259) {
+				if (Table != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Table);
+				if (Keys != null) {
+					foreach (var item in Keys) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(item);
 					}
@@ -649,8 +649,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier257> _objectIds;
-			public List<identifier257> ObjectIds {
+			private List<BigDBObjectId> _objectIds;
+			public List<BigDBObjectId> ObjectIds {
 				get { return _objectIds; }
 				set { _objectIds = value; }
 			}
@@ -674,8 +674,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "ObjectIds");
 						if (ObjectIds == null)
-							ObjectIds = new List<identifier257>();
-						ObjectIds.Add(reader.ReadMessage(new identifier257()));
+							ObjectIds = new List<BigDBObjectId>();
+						ObjectIds.Add(reader.ReadMessage(new BigDBObjectId()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -702,19 +702,19 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The objects found for the keys; missing keys have no entry.
 		/// </summary>
-		public class identifier260 : ISerializable
+		public class LoadObjectsOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier248> _identifier261;
-			public List<identifier248> identifier261 {
-				get { return _identifier261; }
-				set { _identifier261 = value; }
+			private List<BigDBObject> _objects;
+			public List<BigDBObject> Objects {
+				get { return _objects; }
+				set { _objects = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier261 != null) {
-					foreach (var item in identifier261) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -729,10 +729,10 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier261");
-						if (identifier261 == null)
-							identifier261 = new List<identifier248>();
-						identifier261.Add(reader.ReadMessage(new identifier248()));
+							throw new InvalidWireTypeException(1, "Objects");
+						if (Objects == null)
+							Objects = new List<BigDBObject>();
+						Objects.Add(reader.ReadMessage(new BigDBObject()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -745,8 +745,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier261 != null) {
-					foreach (var item in identifier261) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -760,8 +760,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier257> _objectIds;
-			public List<identifier257> ObjectIds {
+			private List<BigDBObjectId> _objectIds;
+			public List<BigDBObjectId> ObjectIds {
 				get { return _objectIds; }
 				set { _objectIds = value; }
 			}
@@ -785,8 +785,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "ObjectIds");
 						if (ObjectIds == null)
-							ObjectIds = new List<identifier257>();
-						ObjectIds.Add(reader.ReadMessage(new identifier257()));
+							ObjectIds = new List<BigDBObjectId>();
+						ObjectIds.Add(reader.ReadMessage(new BigDBObjectId()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -853,8 +853,8 @@ namespace PlayerIOClient.Internal
 				get { return _index; }
 				set { _index = value; }
 			}
-			private List<identifier230> _indexValue;
-			public List<identifier230> IndexValue {
+			private List<ValueObject> _indexValue;
+			public List<ValueObject> IndexValue {
 				get { return _indexValue; }
 				set { _indexValue = value; }
 			}
@@ -905,8 +905,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(3, "IndexValue");
 						if (IndexValue == null)
-							IndexValue = new List<identifier230>();
-						IndexValue.Add(reader.ReadMessage(new identifier230()));
+							IndexValue = new List<ValueObject>();
+						IndexValue.Add(reader.ReadMessage(new ValueObject()));
 						break;
 					case 4:
 						if (wireType != WireType.Varint)
@@ -944,19 +944,19 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The objects whose index value matches.
 		/// </summary>
-		public class identifier286 : ISerializable
+		public class LoadMatchingObjectsOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier248> _identifier287;
-			public List<identifier248> identifier287 {
-				get { return _identifier287; }
-				set { _identifier287 = value; }
+			private List<BigDBObject> _objects;
+			public List<BigDBObject> Objects {
+				get { return _objects; }
+				set { _objects = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier287 != null) {
-					foreach (var item in identifier287) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -971,10 +971,10 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier287");
-						if (identifier287 == null)
-							identifier287 = new List<identifier248>();
-						identifier287.Add(reader.ReadMessage(new identifier248()));
+							throw new InvalidWireTypeException(1, "Objects");
+						if (Objects == null)
+							Objects = new List<BigDBObject>();
+						Objects.Add(reader.ReadMessage(new BigDBObject()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -987,8 +987,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier287 != null) {
-					foreach (var item in identifier287) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -1015,13 +1015,13 @@ namespace PlayerIOClient.Internal
 				get { return _index; }
 				set { _index = value; }
 			}
-			private List<identifier230> _startIndexValue;
-			public List<identifier230> StartIndexValue {
+			private List<ValueObject> _startIndexValue;
+			public List<ValueObject> StartIndexValue {
 				get { return _startIndexValue; }
 				set { _startIndexValue = value; }
 			}
-			private List<identifier230> _stopIndexValue;
-			public List<identifier230> StopIndexValue {
+			private List<ValueObject> _stopIndexValue;
+			public List<ValueObject> StopIndexValue {
 				get { return _stopIndexValue; }
 				set { _stopIndexValue = value; }
 			}
@@ -1079,15 +1079,15 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(3, "StartIndexValue");
 						if (StartIndexValue == null)
-							StartIndexValue = new List<identifier230>();
-						StartIndexValue.Add(reader.ReadMessage(new identifier230()));
+							StartIndexValue = new List<ValueObject>();
+						StartIndexValue.Add(reader.ReadMessage(new ValueObject()));
 						break;
 					case 4:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(4, "StopIndexValue");
 						if (StopIndexValue == null)
-							StopIndexValue = new List<identifier230>();
-						StopIndexValue.Add(reader.ReadMessage(new identifier230()));
+							StopIndexValue = new List<ValueObject>();
+						StopIndexValue.Add(reader.ReadMessage(new ValueObject()));
 						break;
 					case 5:
 						if (wireType != WireType.Varint)
@@ -1131,19 +1131,19 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The objects in an index range, in index order.
 		/// </summary>
-		public class identifier295 : ISerializable
+		public class LoadIndexRangeOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier248> _identifier296;
-			public List<identifier248> identifier296 {
-				get { return _identifier296; }
-				set { _identifier296 = value; }
+			private List<BigDBObject> _objects;
+			public List<BigDBObject> Objects {
+				get { return _objects; }
+				set { _objects = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier296 != null) {
-					foreach (var item in identifier296) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						writer.WriteTag(1, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -1158,10 +1158,10 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier296");
-						if (identifier296 == null)
-							identifier296 = new List<identifier248>();
-						identifier296.Add(reader.ReadMessage(new identifier248()));
+							throw new InvalidWireTypeException(1, "Objects");
+						if (Objects == null)
+							Objects = new List<BigDBObject>();
+						Objects.Add(reader.ReadMessage(new BigDBObject()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1174,8 +1174,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier296 != null) {
-					foreach (var item in identifier296) {
+				if (Objects != null) {
+					foreach (var item in Objects) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -1199,13 +1199,13 @@ namespace PlayerIOClient.Internal
 				get { return _index; }
 				set { _index = value; }
 			}
-			private List<identifier230> _startIndexValue;
-			public List<identifier230> StartIndexValue {
+			private List<ValueObject> _startIndexValue;
+			public List<ValueObject> StartIndexValue {
 				get { return _startIndexValue; }
 				set { _startIndexValue = value; }
 			}
-			private List<identifier230> _stopIndexValue;
-			public List<identifier230> StopIndexValue {
+			private List<ValueObject> _stopIndexValue;
+			public List<ValueObject> StopIndexValue {
 				get { return _stopIndexValue; }
 				set { _stopIndexValue = value; }
 			}
@@ -1254,15 +1254,15 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(3, "StartIndexValue");
 						if (StartIndexValue == null)
-							StartIndexValue = new List<identifier230>();
-						StartIndexValue.Add(reader.ReadMessage(new identifier230()));
+							StartIndexValue = new List<ValueObject>();
+						StartIndexValue.Add(reader.ReadMessage(new ValueObject()));
 						break;
 					case 4:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(4, "StopIndexValue");
 						if (StopIndexValue == null)
-							StopIndexValue = new List<identifier230>();
-						StopIndexValue.Add(reader.ReadMessage(new identifier230()));
+							StopIndexValue = new List<ValueObject>();
+						StopIndexValue.Add(reader.ReadMessage(new ValueObject()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1357,20 +1357,20 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The player object of the signed-in user.
 		/// </summary>
-		public class identifier306 : ISerializable
+		public class LoadMyPlayerObjectOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier248 _identifier307;
-			public identifier248 identifier307 {
-				get { return _identifier307; }
-				set { _identifier307 = value; }
+			private BigDBObject _playerObject;
+			public BigDBObject PlayerObject {
+				get { return _playerObject; }
+				set { _playerObject = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier307 != null) {
+				if (PlayerObject != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier307, sizeCacheId);
+					writer.WriteMessage(PlayerObject, sizeCacheId);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -1381,8 +1381,8 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier307");
-						identifier307 = reader.ReadMessage(new identifier248());
+							throw new InvalidWireTypeException(1, "PlayerObject");
+						PlayerObject = reader.ReadMessage(new BigDBObject());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1395,8 +1395,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier307 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(identifier307, sizeCacheId);
+				if (PlayerObject != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(PlayerObject, sizeCacheId);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -1405,59 +1405,59 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The changes to one object; OnlyIfVersion is set when optimistic locks are used, and a change with no value removes the property.
 		/// </summary>
-		public class identifier267 : ISerializable
+		public class BigDBChangeset : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string _identifier268;
-			public string identifier268 {
-				get { return _identifier268; }
-				set { _identifier268 = value; }
+			private string _table;
+			public string Table {
+				get { return _table; }
+				set { _table = value; }
 			}
-			private string _identifier269;
-			public string identifier269 {
-				get { return _identifier269; }
-				set { _identifier269 = value; }
+			private string _key;
+			public string Key {
+				get { return _key; }
+				set { _key = value; }
 			}
-			private string _identifier270;
-			public string identifier270 {
-				get { return _identifier270; }
-				set { _identifier270 = value; }
+			private string _onlyIfVersion;
+			public string OnlyIfVersion {
+				get { return _onlyIfVersion; }
+				set { _onlyIfVersion = value; }
 			}
-			private List<identifier227> _identifier271;
-			public List<identifier227> identifier271 {
-				get { return _identifier271; }
-				set { _identifier271 = value; }
+			private List<ObjectProperty> _changes;
+			public List<ObjectProperty> Changes {
+				get { return _changes; }
+				set { _changes = value; }
 			}
-			private bool _identifier272;
-			public bool identifier272 {
-				get { return _identifier272; }
-				set { _identifier272 = value; }
+			private bool _fullOverwrite;
+			public bool FullOverwrite {
+				get { return _fullOverwrite; }
+				set { _fullOverwrite = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier268 != null) {
+				if (Table != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier268);
+					writer.WriteString(Table);
 				}
-				if (identifier269 != null) {
+				if (Key != null) {
 					writer.WriteTag(2, WireType.LengthDelimited);
-					writer.WriteString(identifier269);
+					writer.WriteString(Key);
 				}
-				if (identifier270 != null) {
+				if (OnlyIfVersion != null) {
 					writer.WriteTag(3, WireType.LengthDelimited);
-					writer.WriteString(identifier270);
+					writer.WriteString(OnlyIfVersion);
 				}
-				if (identifier271 != null) {
-					foreach (var item in identifier271) {
+				if (Changes != null) {
+					foreach (var item in Changes) {
 						if (item == null) continue;
 						writer.WriteTag(4, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
 					}
 				}
-				if (identifier272) {
+				if (FullOverwrite) {
 					writer.WriteTag(5, WireType.Varint);
-					writer.WriteBool(identifier272);
+					writer.WriteBool(FullOverwrite);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -1468,30 +1468,30 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier268");
-						identifier268 = reader.ReadString();
+							throw new InvalidWireTypeException(1, "Table");
+						Table = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "identifier269");
-						identifier269 = reader.ReadString();
+							throw new InvalidWireTypeException(2, "Key");
+						Key = reader.ReadString();
 						break;
 					case 3:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(3, "identifier270");
-						identifier270 = reader.ReadString();
+							throw new InvalidWireTypeException(3, "OnlyIfVersion");
+						OnlyIfVersion = reader.ReadString();
 						break;
 					case 4:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(4, "identifier271");
-						if (identifier271 == null)
-							identifier271 = new List<identifier227>();
-						identifier271.Add(reader.ReadMessage(new identifier227()));
+							throw new InvalidWireTypeException(4, "Changes");
+						if (Changes == null)
+							Changes = new List<ObjectProperty>();
+						Changes.Add(reader.ReadMessage(new ObjectProperty()));
 						break;
 					case 5:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(5, "identifier272");
-						identifier272 = reader.ReadBool();
+							throw new InvalidWireTypeException(5, "FullOverwrite");
+						FullOverwrite = reader.ReadBool();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -1504,20 +1504,20 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier268 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(identifier268);
-				if (identifier269 != null)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(identifier269);
-				if (identifier270 != null)
-					size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(identifier270);
-				if (identifier271 != null) {
-					foreach (var item in identifier271) {
+				if (Table != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Table);
+				if (Key != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(Key);
+				if (OnlyIfVersion != null)
+					size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(OnlyIfVersion);
+				if (Changes != null) {
+					foreach (var item in Changes) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(4) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
 				}
-				if (identifier272)
-					size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetBoolSize(identifier272);
+				if (FullOverwrite)
+					size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetBoolSize(FullOverwrite);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -1532,8 +1532,8 @@ namespace PlayerIOClient.Internal
 				get { return _lockType; }
 				set { _lockType = value; }
 			}
-			private List<identifier267> _changesets;
-			public List<identifier267> Changesets {
+			private List<BigDBChangeset> _changesets;
+			public List<BigDBChangeset> Changesets {
 				get { return _changesets; }
 				set { _changesets = value; }
 			}
@@ -1575,8 +1575,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(2, "Changesets");
 						if (Changesets == null)
-							Changesets = new List<identifier267>();
-						Changesets.Add(reader.ReadMessage(new identifier267()));
+							Changesets = new List<BigDBChangeset>();
+						Changesets.Add(reader.ReadMessage(new BigDBChangeset()));
 						break;
 					case 3:
 						if (wireType != WireType.Varint)
@@ -2205,17 +2205,17 @@ namespace PlayerIOClient.Internal
 		}
 		#endregion
 		#region Achievements
-		public partial class identifier499 : ISerializable
+		public partial class AchievementSetMaxProgressOutput : ISerializable
 		{
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier500 != null) {
+				if (Achievement != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteMessage(identifier500, sizeCacheId);
+					writer.WriteMessage(Achievement, sizeCacheId);
 				}
-				if (identifier501) {
+				if (CompletedNow) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteBool(identifier501);
+					writer.WriteBool(CompletedNow);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -2226,13 +2226,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier500");
-						identifier500 = reader.ReadMessage(new identifier465());
+							throw new InvalidWireTypeException(1, "Achievement");
+						Achievement = reader.ReadMessage(new Achievement());
 						break;
 					case 2:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(2, "identifier501");
-						identifier501 = reader.ReadBool();
+							throw new InvalidWireTypeException(2, "CompletedNow");
+						CompletedNow = reader.ReadBool();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2245,10 +2245,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier500 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(identifier500, sizeCacheId);
-				if (identifier501)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetBoolSize(identifier501);
+				if (Achievement != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(Achievement, sizeCacheId);
+				if (CompletedNow)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetBoolSize(CompletedNow);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -2303,8 +2303,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier465 _achievement;
-			public identifier465 Achievement {
+			private Achievement _achievement;
+			public Achievement Achievement {
 				get { return _achievement; }
 				set { _achievement = value; }
 			}
@@ -2333,7 +2333,7 @@ namespace PlayerIOClient.Internal
 					case 1:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "Achievement");
-						Achievement = reader.ReadMessage(new identifier465());
+						Achievement = reader.ReadMessage(new Achievement());
 						break;
 					case 2:
 						if (wireType != WireType.Varint)
@@ -2365,28 +2365,28 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Players online (-1 when not allowed to see it) and the segments of the player.
 		/// </summary>
-		public class identifier126 : ISerializable
+		public class PlayerInsightCoreState : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private int _identifier127;
-			public int identifier127 {
-				get { return _identifier127; }
-				set { _identifier127 = value; }
+			private int _playersOnline;
+			public int PlayersOnline {
+				get { return _playersOnline; }
+				set { _playersOnline = value; }
 			}
-			private List<KeyValuePairEntry> _identifier128;
-			public List<KeyValuePairEntry> identifier128 {
-				get { return _identifier128; }
-				set { _identifier128 = value; }
+			private List<KeyValuePairEntry> _segments;
+			public List<KeyValuePairEntry> Segments {
+				get { return _segments; }
+				set { _segments = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier127 != 0) {
+				if (PlayersOnline != 0) {
 					writer.WriteTag(1, WireType.Varint);
-					writer.WriteInt32(identifier127);
+					writer.WriteInt32(PlayersOnline);
 				}
-				if (identifier128 != null) {
-					foreach (var item in identifier128) {
+				if (Segments != null) {
+					foreach (var item in Segments) {
 						if (item == null) continue;
 						writer.WriteTag(2, WireType.LengthDelimited);
 						writer.WriteMessage(item, sizeCacheId);
@@ -2401,15 +2401,15 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(1, "identifier127");
-						identifier127 = reader.ReadInt32();
+							throw new InvalidWireTypeException(1, "PlayersOnline");
+						PlayersOnline = reader.ReadInt32();
 						break;
 					case 2:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(2, "identifier128");
-						if (identifier128 == null)
-							identifier128 = new List<KeyValuePairEntry>();
-						identifier128.Add(reader.ReadMessage(new KeyValuePairEntry()));
+							throw new InvalidWireTypeException(2, "Segments");
+						if (Segments == null)
+							Segments = new List<KeyValuePairEntry>();
+						Segments.Add(reader.ReadMessage(new KeyValuePairEntry()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2422,10 +2422,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier127 != 0)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(identifier127);
-				if (identifier128 != null) {
-					foreach (var item in identifier128) {
+				if (PlayersOnline != 0)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetInt32Size(PlayersOnline);
+				if (Segments != null) {
+					foreach (var item in Segments) {
 						if (item == null) continue;
 						size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(item, sizeCacheId);
 					}
@@ -2438,29 +2438,29 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// One tracked event.
 		/// </summary>
-		public class identifier525 : ISerializable
+		public class Event : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private string _identifier526;
-			public string identifier526 {
-				get { return _identifier526; }
-				set { _identifier526 = value; }
+			private string _type;
+			public string Type {
+				get { return _type; }
+				set { _type = value; }
 			}
-			private int _identifier527;
-			public int identifier527 {
-				get { return _identifier527; }
-				set { _identifier527 = value; }
+			private int _value;
+			public int Value {
+				get { return _value; }
+				set { _value = value; }
 			}
 			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier526 != null) {
+				if (Type != null) {
 					writer.WriteTag(1, WireType.LengthDelimited);
-					writer.WriteString(identifier526);
+					writer.WriteString(Type);
 				}
-				if (identifier527 != 0) {
+				if (Value != 0) {
 					writer.WriteTag(2, WireType.Varint);
-					writer.WriteInt32(identifier527);
+					writer.WriteInt32(Value);
 				}
 			}
 			public void Deserialize(MessageReader reader)
@@ -2471,13 +2471,13 @@ namespace PlayerIOClient.Internal
 					switch (fieldNumber) {
 					case 1:
 						if (wireType != WireType.LengthDelimited)
-							throw new InvalidWireTypeException(1, "identifier526");
-						identifier526 = reader.ReadString();
+							throw new InvalidWireTypeException(1, "Type");
+						Type = reader.ReadString();
 						break;
 					case 2:
 						if (wireType != WireType.Varint)
-							throw new InvalidWireTypeException(2, "identifier527");
-						identifier527 = reader.ReadInt32();
+							throw new InvalidWireTypeException(2, "Value");
+						Value = reader.ReadInt32();
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2490,10 +2490,10 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 				int size = 0;
-				if (identifier526 != null)
-					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(identifier526);
-				if (identifier527 != 0)
-					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetInt32Size(identifier527);
+				if (Type != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Type);
+				if (Value != 0)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetInt32Size(Value);
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
@@ -2532,8 +2532,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier126 _state;
-			public identifier126 State {
+			private PlayerInsightCoreState _state;
+			public PlayerInsightCoreState State {
 				get { return _state; }
 				set { _state = value; }
 			}
@@ -2553,7 +2553,7 @@ namespace PlayerIOClient.Internal
 					case 1:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "State");
-						State = reader.ReadMessage(new identifier126());
+						State = reader.ReadMessage(new PlayerInsightCoreState());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2631,8 +2631,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier126 _state;
-			public identifier126 State {
+			private PlayerInsightCoreState _state;
+			public PlayerInsightCoreState State {
 				get { return _state; }
 				set { _state = value; }
 			}
@@ -2652,7 +2652,7 @@ namespace PlayerIOClient.Internal
 					case 1:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "State");
-						State = reader.ReadMessage(new identifier126());
+						State = reader.ReadMessage(new PlayerInsightCoreState());
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2766,8 +2766,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<identifier525> _events;
-			public List<identifier525> Events {
+			private List<Event> _events;
+			public List<Event> Events {
 				get { return _events; }
 				set { _events = value; }
 			}
@@ -2791,8 +2791,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "Events");
 						if (Events == null)
-							Events = new List<identifier525>();
-						Events.Add(reader.ReadMessage(new identifier525()));
+							Events = new List<Event>();
+						Events.Add(reader.ReadMessage(new Event()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -2959,8 +2959,8 @@ namespace PlayerIOClient.Internal
 				get { return _partnerId; }
 				set { _partnerId = value; }
 			}
-			private identifier126 _playerInsightState;
-			public identifier126 PlayerInsightState {
+			private PlayerInsightCoreState _playerInsightState;
+			public PlayerInsightCoreState PlayerInsightState {
 				get { return _playerInsightState; }
 				set { _playerInsightState = value; }
 			}
@@ -3016,7 +3016,7 @@ namespace PlayerIOClient.Internal
 					case 4:
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(4, "PlayerInsightState");
-						PlayerInsightState = reader.ReadMessage(new identifier126());
+						PlayerInsightState = reader.ReadMessage(new PlayerInsightCoreState());
 						break;
 					case 5:
 						if (wireType != WireType.LengthDelimited)
@@ -5012,7 +5012,7 @@ namespace PlayerIOClient.Internal
 		public void PartnerPayTrigger(string key, uint count, Callback onSuccess, Callback<PlayerIOError> onError) { Call<PartnerPayTriggerArgs, PartnerPayTriggerOutput, PlayerIOError>(200, new PartnerPayTriggerArgs() { Key = key, Count = count }, onSuccess == null ? null : new Callback<PartnerPayTriggerOutput>(delegate(PartnerPayTriggerOutput result) { onSuccess(); }), onError); }
 		public void PartnerPaySetTag(string partnerId, Callback onSuccess, Callback<PlayerIOError> onError) { Call<PartnerPaySetTagArgs, PartnerPaySetTagOutput, PlayerIOError>(203, new PartnerPaySetTagArgs() { PartnerId = partnerId }, onSuccess == null ? null : new Callback<PartnerPaySetTagOutput>(delegate(PartnerPaySetTagOutput result) { onSuccess(); }), onError); }
 		public void PayVaultPaymentInfo(string provider, Dictionary<string, string> purchaseArguments, List<Item> items, Callback<Dictionary<string, string>> onSuccess, Callback<PlayerIOError> onError) { Call<PayVaultPaymentInfoArgs, PayVaultPaymentInfoOutput, PlayerIOError>(181, new PayVaultPaymentInfoArgs() { Provider = provider, PurchaseArguments = Converter.Convert(purchaseArguments), Items = items }, onSuccess == null ? null : new Callback<PayVaultPaymentInfoOutput>(delegate(PayVaultPaymentInfoOutput result) { onSuccess(Converter.Convert(result.ProviderArguments)); }), onError); }
-		public void SaveObjectChanges(identifier275 lockType, List<identifier267> changesets, bool createIfMissing, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError) { Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(SaveObjectChangesMethod, new SaveObjectChangesArgs() { LockType = (int)lockType, Changesets = changesets, CreateIfMissing = createIfMissing }, onSuccess == null ? null : new Callback<SaveObjectChangesOutput>(delegate(SaveObjectChangesOutput result) { onSuccess(result.Versions ?? new List<string>()); }), onError); }
+		public void SaveObjectChanges(LockType lockType, List<BigDBChangeset> changesets, bool createIfMissing, Callback<List<string>> onSuccess, Callback<PlayerIOError> onError) { Call<SaveObjectChangesArgs, SaveObjectChangesOutput, PlayerIOError>(SaveObjectChangesMethod, new SaveObjectChangesArgs() { LockType = (int)lockType, Changesets = changesets, CreateIfMissing = createIfMissing }, onSuccess == null ? null : new Callback<SaveObjectChangesOutput>(delegate(SaveObjectChangesOutput result) { onSuccess(result.Versions ?? new List<string>()); }), onError); }
 		public void SocialRefresh(Callback<MyProfileOutput> onSuccess, Callback<PlayerIOError> onError) { Call<MyProfileArgs, MyProfileOutput, PlayerIOError>(601, new MyProfileArgs(), onSuccess, onError); }
 		#endregion
 
@@ -5020,17 +5020,17 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Creates the objects, or with LoadExisting loads those that exist and creates the rest.
 		/// </summary>
-		public abstract class identifier254<T>
+		public abstract class CreateObjectsCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public List<identifier223> Objects;
+			public List<NewBigDBObject> Objects;
 			public bool LoadExisting;
-			public abstract T Convert(identifier246 output);
+			public abstract T Convert(CreateObjectsOutput output);
 			public T Call()
 			{
-				return Convert(Channel.Call<BigDBLoadInput, identifier246, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }));
+				return Convert(Channel.Call<BigDBLoadInput, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5038,9 +5038,9 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<BigDBLoadInput, identifier246, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }, new Callback<identifier246>(success), onError);
+				Channel.Call<BigDBLoadInput, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }, new Callback<CreateObjectsOutput>(success), onError);
 			}
-			private void success(identifier246 output)
+			private void success(CreateObjectsOutput output)
 			{
 				T obj = Convert(output);
 				if (onSuccess != null)
@@ -5048,16 +5048,16 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public abstract class identifier262<T>
+		public abstract class LoadObjectsCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public List<identifier257> ObjectIds;
-			public abstract T Convert(identifier260 output);
+			public List<BigDBObjectId> ObjectIds;
+			public abstract T Convert(LoadObjectsOutput output);
 			public T Call()
 			{
-				return Convert(Channel.Call<LoadObjectsArgs, identifier260, PlayerIOError>(LoadObjectsMethod, new LoadObjectsArgs { ObjectIds = ObjectIds }));
+				return Convert(Channel.Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(LoadObjectsMethod, new LoadObjectsArgs { ObjectIds = ObjectIds }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5065,9 +5065,9 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<LoadObjectsArgs, identifier260, PlayerIOError>(LoadObjectsMethod, new LoadObjectsArgs { ObjectIds = ObjectIds }, new Callback<identifier260>(success), onError);
+				Channel.Call<LoadObjectsArgs, LoadObjectsOutput, PlayerIOError>(LoadObjectsMethod, new LoadObjectsArgs { ObjectIds = ObjectIds }, new Callback<LoadObjectsOutput>(success), onError);
 			}
-			private void success(identifier260 output)
+			private void success(LoadObjectsOutput output)
 			{
 				T obj = Convert(output);
 				if (onSuccess != null)
@@ -5075,11 +5075,11 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier280
+		public class DeleteObjectsCaller
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
-			public List<identifier257> ObjectIds;
+			public List<BigDBObjectId> ObjectIds;
 			public void Call()
 			{
 				Channel.Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(DeleteObjectsMethod, new DeleteObjectsArgs { ObjectIds = ObjectIds });
@@ -5093,23 +5093,23 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public abstract class identifier288<T>
+		public abstract class LoadMatchingObjectsCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string Table;
 			public string Index;
-			public List<identifier230> IndexValue;
+			public List<ValueObject> IndexValue;
 			public int Limit;
-			public abstract T Convert(identifier286 output);
+			public abstract T Convert(LoadMatchingObjectsOutput output);
 			private LoadMatchingObjectsArgs args()
 			{
 				return new LoadMatchingObjectsArgs { Table = Table, Index = Index, IndexValue = IndexValue, Limit = Limit };
 			}
 			public T Call()
 			{
-				return Convert(Channel.Call<LoadMatchingObjectsArgs, identifier286, PlayerIOError>(LoadMatchingObjectsMethod, args()));
+				return Convert(Channel.Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(LoadMatchingObjectsMethod, args()));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5117,9 +5117,9 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<LoadMatchingObjectsArgs, identifier286, PlayerIOError>(LoadMatchingObjectsMethod, args(), new Callback<identifier286>(success), onError);
+				Channel.Call<LoadMatchingObjectsArgs, LoadMatchingObjectsOutput, PlayerIOError>(LoadMatchingObjectsMethod, args(), new Callback<LoadMatchingObjectsOutput>(success), onError);
 			}
-			private void success(identifier286 output)
+			private void success(LoadMatchingObjectsOutput output)
 			{
 				T obj = Convert(output);
 				if (onSuccess != null)
@@ -5127,24 +5127,24 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public abstract class identifier297<T>
+		public abstract class LoadIndexRangeCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string Table;
 			public string Index;
-			public List<identifier230> StartIndexValue;
-			public List<identifier230> StopIndexValue;
+			public List<ValueObject> StartIndexValue;
+			public List<ValueObject> StopIndexValue;
 			public int Limit;
-			public abstract T Convert(identifier295 output);
+			public abstract T Convert(LoadIndexRangeOutput output);
 			private LoadIndexRangeArgs args()
 			{
 				return new LoadIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue, Limit = Limit };
 			}
 			public T Call()
 			{
-				return Convert(Channel.Call<LoadIndexRangeArgs, identifier295, PlayerIOError>(LoadIndexRangeMethod, args()));
+				return Convert(Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(LoadIndexRangeMethod, args()));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5152,9 +5152,9 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<LoadIndexRangeArgs, identifier295, PlayerIOError>(LoadIndexRangeMethod, args(), new Callback<identifier295>(success), onError);
+				Channel.Call<LoadIndexRangeArgs, LoadIndexRangeOutput, PlayerIOError>(LoadIndexRangeMethod, args(), new Callback<LoadIndexRangeOutput>(success), onError);
 			}
-			private void success(identifier295 output)
+			private void success(LoadIndexRangeOutput output)
 			{
 				T obj = Convert(output);
 				if (onSuccess != null)
@@ -5162,14 +5162,14 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier304
+		public class DeleteIndexRangeCaller
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			public string Table;
 			public string Index;
-			public List<identifier230> StartIndexValue;
-			public List<identifier230> StopIndexValue;
+			public List<ValueObject> StartIndexValue;
+			public List<ValueObject> StopIndexValue;
 			private DeleteIndexRangeArgs args()
 			{
 				return new DeleteIndexRangeArgs { Table = Table, Index = Index, StartIndexValue = StartIndexValue, StopIndexValue = StopIndexValue };
@@ -5187,15 +5187,15 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public abstract class identifier308<T>
+		public abstract class LoadMyPlayerObjectCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public abstract T Convert(identifier306 output);
+			public abstract T Convert(LoadMyPlayerObjectOutput output);
 			public T Call()
 			{
-				return Convert(Channel.Call<LoadMyPlayerObjectArgs, identifier306, PlayerIOError>(LoadMyPlayerObjectMethod, new LoadMyPlayerObjectArgs()));
+				return Convert(Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(LoadMyPlayerObjectMethod, new LoadMyPlayerObjectArgs()));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5203,9 +5203,9 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<LoadMyPlayerObjectArgs, identifier306, PlayerIOError>(LoadMyPlayerObjectMethod, new LoadMyPlayerObjectArgs(), new Callback<identifier306>(success), onError);
+				Channel.Call<LoadMyPlayerObjectArgs, LoadMyPlayerObjectOutput, PlayerIOError>(LoadMyPlayerObjectMethod, new LoadMyPlayerObjectArgs(), new Callback<LoadMyPlayerObjectOutput>(success), onError);
 			}
-			private void success(identifier306 output)
+			private void success(LoadMyPlayerObjectOutput output)
 			{
 				T obj = Convert(output);
 				if (onSuccess != null)

@@ -2,12 +2,12 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		/// <summary>
 		/// Declaration order fixes each member's numeric value, so reordering changes the numbers.
 		/// </summary>
-		public enum identifier253
+		public enum ValueType
 		{
 			String,
 			Int,
@@ -22,6 +22,6 @@ namespace PlayerIOClient.Internal
 			Obj
 		}
 		
-		public enum identifier275 {NoLocks, LockIndividual, LockAll}
+		public enum LockType {NoLocks, LockIndividual, LockAll}
 	}
 }

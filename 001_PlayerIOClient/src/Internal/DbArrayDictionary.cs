@@ -3,18 +3,18 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal {
 	class DbArrayDictionary : DbBaseDictionary<int> {
-		private List<identifier105.identifier243> properties;
+		private List<PlayerIOChannel.ArrayProperty> properties;
 		/// <summary>
 		/// Wraps the list without copying; conversion to DbValue happens in AddInitialValues.
 		/// </summary>
-		public DbArrayDictionary(List<identifier105.identifier243> properties) { InObjectGraph = true; this.properties = properties; }
+		public DbArrayDictionary(List<PlayerIOChannel.ArrayProperty> properties) { InObjectGraph = true; this.properties = properties; }
 
 		public override void AddInitialValues(IDictionary<int, DatabaseProperty> dict) {
 			if (properties != null) {
 				foreach (var p in properties) {
 					// Indexes come from the data, not list position, so gaps are possible and a
 					// repeated index keeps its last value.
-					dict[p.identifier244] = new DbValue(p.identifier245);
+					dict[p.Index] = new DbValue(p.Value);
 				}
 			}
 		}

@@ -9,7 +9,7 @@ namespace PlayerIOClient.Internal {
 		/// The raw wire value; every getter checks its ValueType before reading the matching field,
 		/// so only one field is ever read.
 		/// </summary>
-		private identifier105.identifier230 value;
+		private PlayerIOChannel.ValueObject value;
 		//Clones made to avoid accedential read-only modification of value
 		private byte[] clone;//Only used for Bytes
 		private DatabaseObject obj;//Not a clone, but cached
@@ -18,7 +18,7 @@ namespace PlayerIOClient.Internal {
 		/// Keeps the reference as given, so later changes to the ValueObject show through every
 		/// getter except GetBytes after its first call.
 		/// </summary>
-		public DbValue(identifier105.identifier230 value) {
+		public DbValue(PlayerIOChannel.ValueObject value) {
 			this.value = value;
 		}
 
@@ -28,85 +28,85 @@ namespace PlayerIOClient.Internal {
 		/// </summary>
 		public override DbValueType ValueType {
 			get {
-				switch (value.identifier231) {
-					case identifier105.identifier253.String:
+				switch (value.Type) {
+					case PlayerIOChannel.ValueType.String:
 						return DbValueType.String;
-					case identifier105.identifier253.Int:
+					case PlayerIOChannel.ValueType.Int:
 						return DbValueType.Int;
-					case identifier105.identifier253.UInt:
+					case PlayerIOChannel.ValueType.UInt:
 						return DbValueType.UInt;
-					case identifier105.identifier253.Long:
+					case PlayerIOChannel.ValueType.Long:
 						return DbValueType.Long;
-					case identifier105.identifier253.Bool:
+					case PlayerIOChannel.ValueType.Bool:
 						return DbValueType.Bool;
-					case identifier105.identifier253.Float:
+					case PlayerIOChannel.ValueType.Float:
 						return DbValueType.Float;
-					case identifier105.identifier253.Double:
+					case PlayerIOChannel.ValueType.Double:
 						return DbValueType.Double;
-					case identifier105.identifier253.ByteArray:
+					case PlayerIOChannel.ValueType.ByteArray:
 						return DbValueType.ByteArray;
-					case identifier105.identifier253.DateTime:
+					case PlayerIOChannel.ValueType.DateTime:
 						return DbValueType.DateTime;
-					case identifier105.identifier253.Obj:
+					case PlayerIOChannel.ValueType.Obj:
 						return DbValueType.Obj;
-					case identifier105.identifier253.Array:
+					case PlayerIOChannel.ValueType.Array:
 						return DbValueType.Array;
 					default:
-						throw new Exception("Unexpected PlayerIOChannel.ValueType:" + value.identifier231);
+						throw new Exception("Unexpected PlayerIOChannel.ValueType:" + value.Type);
 				}
 			}
 		}
 
 		public override string GetString() {
-			if (value.identifier231 == identifier105.identifier253.String)
-				return value.identifier232;
+			if (value.Type == PlayerIOChannel.ValueType.String)
+				return value.StringValue;
 			// Each getter throws instead of converting, so an Int value read with GetLong fails
 			// rather than widening.
 			throw WrongType("a string");
 		}
 
 		public override int GetInt() {
-			if (value.identifier231 == identifier105.identifier253.Int)
-				return value.identifier233;
+			if (value.Type == PlayerIOChannel.ValueType.Int)
+				return value.IntValue;
 			throw WrongType("an integer");
 		}
 
 		public override uint GetUInt() {
-			if (value.identifier231 == identifier105.identifier253.UInt)
-				return value.identifier234;
+			if (value.Type == PlayerIOChannel.ValueType.UInt)
+				return value.UIntValue;
 			throw WrongType("an uint");
 		}
 
 		public override long GetLong() {
-			if (value.identifier231 == identifier105.identifier253.Long)
-				return value.identifier235;
+			if (value.Type == PlayerIOChannel.ValueType.Long)
+				return value.LongValue;
 			throw WrongType("a long");
 		}
 
 		public override bool GetBool() {
-			if (value.identifier231 == identifier105.identifier253.Bool)
-				return value.identifier236;
+			if (value.Type == PlayerIOChannel.ValueType.Bool)
+				return value.BooleanValue;
 			throw WrongType("a boolean");
 		}
 
 		public override float GetFloat() {
-			if (value.identifier231 == identifier105.identifier253.Float)
-				return value.identifier237;
+			if (value.Type == PlayerIOChannel.ValueType.Float)
+				return value.FloatValue;
 			throw WrongType("a float");
 		}
 
 		public override double GetDouble() {
-			if (value.identifier231 == identifier105.identifier253.Double)
-				return value.identifier238;
+			if (value.Type == PlayerIOChannel.ValueType.Double)
+				return value.DoubleValue;
 			throw WrongType("a double");
 		}
 
 		public override byte[] GetBytes() {
-			if (value.identifier231 == identifier105.identifier253.ByteArray) {
+			if (value.Type == PlayerIOChannel.ValueType.ByteArray) {
 				// Copied once on first call and cached, so repeated calls return the same array
-				// and edits to it never reach value.identifier239.
+				// and edits to it never reach value.ByteArrayValue.
 				if (clone == null) {
-					var buf = value.identifier239;
+					var buf = value.ByteArrayValue;
 					clone = new byte[buf.Length];
 					Array.Copy(buf, clone, buf.Length);
 				}
@@ -116,20 +116,20 @@ namespace PlayerIOClient.Internal {
 		}
 
 		public override DateTime GetDateTime() {
-			if (value.identifier231 == identifier105.identifier253.DateTime)
-				return new DateTime(1970, 1, 1).AddMilliseconds(value.identifier240);
+			if (value.Type == PlayerIOChannel.ValueType.DateTime)
+				return new DateTime(1970, 1, 1).AddMilliseconds(value.DateTimeValue);
 			throw WrongType("a datetime");
 		}
 
 		public override DatabaseObject GetObject() {
-			if (value.identifier231 == identifier105.identifier253.Obj)
-				return obj ?? (obj = new DbObject(new DbValueDictionary(value.identifier242)));
+			if (value.Type == PlayerIOChannel.ValueType.Obj)
+				return obj ?? (obj = new DbObject(new DbValueDictionary(value.ObjectValue)));
 			throw WrongType("an object");
 		}
 
 		public override DatabaseArray GetArray() {
-			if (value.identifier231 == identifier105.identifier253.Array)
-				return array ?? (array = new DbArray(new DbArrayDictionary(value.identifier241)));
+			if (value.Type == PlayerIOChannel.ValueType.Array)
+				return array ?? (array = new DbArray(new DbArrayDictionary(value.ArrayValue)));
 			throw WrongType("an array");
 		}
 	}

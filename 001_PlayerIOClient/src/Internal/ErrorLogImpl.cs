@@ -7,16 +7,16 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	class ErrorLogImpl : ErrorLog
 	{
-		private readonly identifier105 channel;
+		private readonly PlayerIOChannel channel;
 
-		public ErrorLogImpl(identifier105 channel)
+		public ErrorLogImpl(PlayerIOChannel channel)
 		{
 			this.channel = channel;
 		}
 
 		public override void WriteError(string error, string details, string stacktrace, Dictionary<string, string> extraData)
 		{
-			new identifier105.ReportErrorCaller { Channel = channel, Source = "Client", Error = error, Details = details, Stacktrace = stacktrace, ExtraData = extraData }.CallAsync(null, null);
+			new PlayerIOChannel.ReportErrorCaller { Channel = channel, Source = "Client", Error = error, Details = details, Stacktrace = stacktrace, ExtraData = extraData }.CallAsync(null, null);
 		}
 	}
 }

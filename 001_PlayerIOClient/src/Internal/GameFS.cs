@@ -3,10 +3,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using Connection = identifier105;
 	class GameFS : PlayerIOClient.GameFS {
 		
-		Connection connection;
+		PlayerIOChannel connection;
 		string gameId;
 		/// <summary>
 		/// Static and keyed by game id, so a map set for a game applies to every GameFS instance
@@ -15,7 +14,7 @@ namespace PlayerIOClient.Internal
 		static Dictionary<string, UrlMap> urlMaps;
 		
 
-		public GameFS(Connection connection, string gameId) {
+		public GameFS(PlayerIOChannel connection, string gameId) {
 			this.connection = connection;
 			this.gameId = gameId;
 		}

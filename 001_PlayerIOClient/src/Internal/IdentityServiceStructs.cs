@@ -1,8 +1,7 @@
 namespace PlayerIOClient.Internal {
-    using PlayerIOChannel = identifier105;
     using System;
     
-    public abstract partial class identifier105 {
+    public abstract partial class PlayerIOChannel {
         
         public partial class PurchaseReceipt : PlayerIOClient.Internal.ISerializable {
             
@@ -51,9 +50,9 @@ namespace PlayerIOClient.Internal {
                                 // Deserialize, so reading into a reused instance keeps and appends
                                 // to old entries.
                                 if ((this.Properties == null)) {
-                                    this.Properties = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>();
+                                    this.Properties = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>();
                                 }
-                                this.Properties.Add(((PlayerIOClient.Internal.identifier105.identifier227)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.identifier227()))));
+                                this.Properties.Add(((PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(4, "Properties");
@@ -98,10 +97,10 @@ namespace PlayerIOClient.Internal {
                 // Properties list comes back as null.
                 if (((this.Properties != null) 
                             && (this.Properties.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Properties.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>.Enumerator enumerator = this.Properties.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.identifier227 property;
+                            PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty property;
                             property = enumerator.Current;
                             // Null entries in Properties are skipped here. The writer has to skip
                             // them too, or the computed length would not match the bytes written.
@@ -146,7 +145,7 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public string LastVersion;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsOutput output);
             
             /// <summary>
             /// Blocking form. It returns whatever Convert makes of the output, and errors surface
@@ -154,7 +153,7 @@ namespace PlayerIOClient.Internal {
             /// argument.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput, PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsInput, PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsInput {
                             LastVersion = this.LastVersion});
                 return this.Convert(output);
             }
@@ -172,7 +171,7 @@ namespace PlayerIOClient.Internal {
                     // method handed to the channel has no other way to reach it.
                     this.onSuccess = onSuccess;
                     // onError goes straight to the channel. Only success passes through Convert.
-                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput, PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsInput, PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsOutput, PlayerIOError>(163, new PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsInput {
                                 LastVersion = this.LastVersion}, success, onError);
                     return;
                 }
@@ -183,7 +182,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs even when onSuccess is null, so any side effects of the subclass
             /// conversion still happen.
             /// </summary>
-            private void success(PlayerIOClient.Internal.identifier105.GetPurchaseReceiptsOutput output) {
+            private void success(PlayerIOClient.Internal.PlayerIOChannel.GetPurchaseReceiptsOutput output) {
                 T result = this.Convert(output);
                 // A null onSuccess is allowed and simply drops the converted result.
                 if ((this.onSuccess != null)) {
@@ -303,13 +302,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GetPurchasedItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -338,7 +337,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
+                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -386,13 +385,13 @@ namespace PlayerIOClient.Internal {
             /// </summary>
             public System.Collections.Generic.List<string> Ids;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsOutput output);
             
             /// <summary>
             /// Blocking request. The result is only as complete as the Convert override makes it.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput, PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsInput, PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsInput {
                             Ids = this.Ids});
                 return this.Convert(output);
             }
@@ -405,7 +404,7 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput, PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.identifier105.GetPurchasedItemsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsInput, PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsOutput, PlayerIOError>(166, new PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsInput {
                                 Ids = this.Ids}, success, onError);
                     return;
                 }
@@ -416,7 +415,7 @@ namespace PlayerIOClient.Internal {
             /// Convert runs on the channel callback path, so an exception thrown inside it is
             /// raised there and onSuccess is not called.
             /// </summary>
-            private void success(PlayerIOClient.Internal.identifier105.GetPurchasedItemsOutput output) {
+            private void success(PlayerIOClient.Internal.PlayerIOChannel.GetPurchasedItemsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -533,13 +532,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainCoinsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -563,7 +562,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
+                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -606,14 +605,14 @@ namespace PlayerIOClient.Internal {
             
             public string Reason;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.GainCoinsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.GainCoinsOutput output);
             
             /// <summary>
             /// Each call builds a new input message, so changing Amount between calls needs no
             /// reset.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.GainCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GainCoinsInput, PlayerIOClient.Internal.identifier105.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.identifier105.GainCoinsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.GainCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GainCoinsInput, PlayerIOClient.Internal.PlayerIOChannel.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.PlayerIOChannel.GainCoinsInput {
                             Amount = this.Amount, Reason = this.Reason});
                 return this.Convert(output);
             }
@@ -625,7 +624,7 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GainCoinsInput, PlayerIOClient.Internal.identifier105.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.identifier105.GainCoinsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GainCoinsInput, PlayerIOClient.Internal.PlayerIOChannel.GainCoinsOutput, PlayerIOError>(169, new PlayerIOClient.Internal.PlayerIOChannel.GainCoinsInput {
                                 Amount = this.Amount, Reason = this.Reason}, success, onError);
                     return;
                 }
@@ -635,7 +634,7 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// The converted result goes to onSuccess only when onSuccess is set.
             /// </summary>
-            private void success(PlayerIOClient.Internal.identifier105.GainCoinsOutput output) {
+            private void success(PlayerIOClient.Internal.PlayerIOChannel.GainCoinsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -746,13 +745,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendCoinsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -776,7 +775,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
+                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -820,13 +819,13 @@ namespace PlayerIOClient.Internal {
             
             public string Reason;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.SpendCoinsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsOutput output);
             
             /// <summary>
             /// Amount is unsigned, so the caller cannot pass a negative spend.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.SpendCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendCoinsInput, PlayerIOClient.Internal.identifier105.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.identifier105.SpendCoinsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsInput, PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsInput {
                             Amount = this.Amount, Reason = this.Reason});
                 return this.Convert(output);
             }
@@ -838,14 +837,14 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendCoinsInput, PlayerIOClient.Internal.identifier105.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.identifier105.SpendCoinsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsInput, PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsOutput, PlayerIOError>(172, new PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsInput {
                                 Amount = this.Amount, Reason = this.Reason}, success, onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
             }
             
-            private void success(PlayerIOClient.Internal.identifier105.SpendCoinsOutput output) {
+            private void success(PlayerIOClient.Internal.PlayerIOChannel.SpendCoinsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -858,7 +857,7 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainItemsInput : PlayerIOClient.Internal.ISerializable {
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> items;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> items;
             
             private bool storeItems;
             
@@ -866,7 +865,7 @@ namespace PlayerIOClient.Internal {
             
             private int cachedSize;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> Items {
                 get {
                     return this.items;
                 }
@@ -889,10 +888,10 @@ namespace PlayerIOClient.Internal {
                 // CalculateSize to keep the sizes consistent.
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.Item item;
+                            PlayerIOClient.Internal.PlayerIOChannel.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
                                 writer.WriteTag(1, PlayerIOClient.Internal.WireType.LengthDelimited);
@@ -928,9 +927,9 @@ namespace PlayerIOClient.Internal {
                                 // A reused instance keeps its existing Items, and incoming entries
                                 // are added after them.
                                 if ((this.Items == null)) {
-                                    this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>();
+                                    this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>();
                                 }
-                                this.Items.Add(((PlayerIOClient.Internal.identifier105.Item)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.Item()))));
+                                this.Items.Add(((PlayerIOClient.Internal.PlayerIOChannel.Item)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
@@ -963,10 +962,10 @@ namespace PlayerIOClient.Internal {
                 size = 0;
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.Item item;
+                            PlayerIOClient.Internal.PlayerIOChannel.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
@@ -995,7 +994,7 @@ namespace PlayerIOClient.Internal {
             
             private string itemKey;
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227> payload;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty> payload;
             
             private object cachedSizeId;
             
@@ -1010,7 +1009,7 @@ namespace PlayerIOClient.Internal {
                 }
             }
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227> Payload {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty> Payload {
                 get {
                     return this.payload;
                 }
@@ -1030,10 +1029,10 @@ namespace PlayerIOClient.Internal {
                 // null entries dropped.
                 if (((this.Payload != null) 
                             && (this.Payload.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Payload.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>.Enumerator enumerator = this.Payload.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.identifier227 property;
+                            PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty property;
                             property = enumerator.Current;
                             if ((property != null)) {
                                 writer.WriteTag(2, PlayerIOClient.Internal.WireType.LengthDelimited);
@@ -1067,9 +1066,9 @@ namespace PlayerIOClient.Internal {
                                 // Payload is built lazily, so an item without properties reads
                                 // back with Payload null, not an empty list.
                                 if ((this.Payload == null)) {
-                                    this.Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>();
+                                    this.Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>();
                                 }
-                                this.Payload.Add(((PlayerIOClient.Internal.identifier105.identifier227)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.identifier227()))));
+                                this.Payload.Add(((PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()))));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(2, "Payload");
@@ -1098,10 +1097,10 @@ namespace PlayerIOClient.Internal {
                 }
                 if (((this.Payload != null) 
                             && (this.Payload.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.identifier227>.Enumerator enumerator = this.Payload.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>.Enumerator enumerator = this.Payload.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.identifier227 property;
+                            PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty property;
                             property = enumerator.Current;
                             if ((property != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(2) 
@@ -1124,13 +1123,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class GainItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -1154,7 +1153,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
+                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -1197,17 +1196,17 @@ namespace PlayerIOClient.Internal {
             /// <summary>
             /// The list is shared, not copied, when the input is built.
             /// </summary>
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items;
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> Items;
             
             public bool StoreItems;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.GainItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.GainItemsOutput output);
             
             /// <summary>
             /// Blocking call for method 175.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.GainItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.GainItemsInput, PlayerIOClient.Internal.identifier105.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.identifier105.GainItemsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.GainItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GainItemsInput, PlayerIOClient.Internal.PlayerIOChannel.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.PlayerIOChannel.GainItemsInput {
                             Items = this.Items, StoreItems = this.StoreItems});
                 return this.Convert(output);
             }
@@ -1219,14 +1218,14 @@ namespace PlayerIOClient.Internal {
                 if ((this.inUse == false)) {
                     this.inUse = true;
                     this.onSuccess = onSuccess;
-                    this.Channel.Call<PlayerIOClient.Internal.identifier105.GainItemsInput, PlayerIOClient.Internal.identifier105.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.identifier105.GainItemsInput {
+                    this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.GainItemsInput, PlayerIOClient.Internal.PlayerIOChannel.GainItemsOutput, PlayerIOError>(175, new PlayerIOClient.Internal.PlayerIOChannel.GainItemsInput {
                                 Items = this.Items, StoreItems = this.StoreItems}, success, onError);
                     return;
                 }
                 throw new System.Exception("Caller already in use");
             }
             
-            private void success(PlayerIOClient.Internal.identifier105.GainItemsOutput output) {
+            private void success(PlayerIOClient.Internal.PlayerIOChannel.GainItemsOutput output) {
                 T result = this.Convert(output);
                 if ((this.onSuccess != null)) {
                     this.onSuccess(result);
@@ -1239,13 +1238,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendItemsInput : PlayerIOClient.Internal.ISerializable {
             
-            private System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> items;
+            private System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> items;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items {
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> Items {
                 get {
                     return this.items;
                 }
@@ -1257,10 +1256,10 @@ namespace PlayerIOClient.Internal {
             public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.Item item;
+                            PlayerIOClient.Internal.PlayerIOChannel.Item item;
                             item = enumerator.Current;
                             // Null items are dropped, so the service sees only the non-null
                             // entries.
@@ -1286,9 +1285,9 @@ namespace PlayerIOClient.Internal {
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
                             if ((this.Items == null)) {
-                                this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>();
+                                this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>();
                             }
-                            this.Items.Add(((PlayerIOClient.Internal.identifier105.Item)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.Item()))));
+                            this.Items.Add(((PlayerIOClient.Internal.PlayerIOChannel.Item)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()))));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
@@ -1311,10 +1310,10 @@ namespace PlayerIOClient.Internal {
                 size = 0;
                 if (((this.Items != null) 
                             && (this.Items.Count > 0))) {
-                    System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item>.Enumerator enumerator = this.Items.GetEnumerator();
+                    System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>.Enumerator enumerator = this.Items.GetEnumerator();
                     try {
                         for (; enumerator.MoveNext(); ) {
-                            PlayerIOClient.Internal.identifier105.Item item;
+                            PlayerIOClient.Internal.PlayerIOChannel.Item item;
                             item = enumerator.Current;
                             if ((item != null)) {
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
@@ -1337,13 +1336,13 @@ namespace PlayerIOClient.Internal {
         /// </summary>
         public class SpendItemsOutput : PlayerIOClient.Internal.ISerializable {
             
-            private PlayerIOClient.Internal.identifier105.CatalogVaultContents vaultContents;
+            private PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents vaultContents;
             
             private object cachedSizeId;
             
             private int cachedSize;
             
-            public PlayerIOClient.Internal.identifier105.CatalogVaultContents VaultContents {
+            public PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents VaultContents {
                 get {
                     return this.vaultContents;
                 }
@@ -1367,7 +1366,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.identifier105.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.identifier105.CatalogVaultContents())));
+                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -1406,15 +1405,15 @@ namespace PlayerIOClient.Internal {
             
             private Callback<T> onSuccess;
             
-            public System.Collections.Generic.List<PlayerIOClient.Internal.identifier105.Item> Items;
+            public System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item> Items;
             
-            public abstract T Convert(PlayerIOClient.Internal.identifier105.SpendItemsOutput output);
+            public abstract T Convert(PlayerIOClient.Internal.PlayerIOChannel.SpendItemsOutput output);
             
             /// <summary>
             /// Blocking call for method 178. The result passes through the subclass Convert.
             /// </summary>
             public T Call() {
-                PlayerIOClient.Internal.identifier105.SpendItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.identifier105.SpendItemsInput, PlayerIOClient.Internal.identifier105.SpendItemsOutput, PlayerIOError>(178, new PlayerIOClient.Internal.identifier105.SpendItemsInput {
+                PlayerIOClient.Internal.PlayerIOChannel.SpendItemsOutput output = this.Channel.Call<PlayerIOClient.Internal.PlayerIOChannel.SpendItemsInput, PlayerIOClient.Internal.PlayerIOChannel.SpendItemsOutput, PlayerIOError>(178, new PlayerIOClient.Internal.PlayerIOChannel.SpendItemsInput {
                             Items = this.Items});
                 return this.Convert(output);
             }

@@ -8,16 +8,16 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	class MultiplayerImpl : Multiplayer
 	{
-		private readonly identifier105 channel;
+		private readonly PlayerIOChannel channel;
 
-		public MultiplayerImpl(identifier105 channel)
+		public MultiplayerImpl(PlayerIOChannel channel)
 		{
 			this.channel = channel;
 		}
 
 		private bool dev { get { return DevelopmentServer != null; } }
 
-		private Connection connection(string roomId, string joinKey, List<identifier105.ConnectionEndpoint> endpoints)
+		private Connection connection(string roomId, string joinKey, List<PlayerIOChannel.ConnectionEndpoint> endpoints)
 		{
 			ServerEndpoint endpoint = DevelopmentServer;
 			if (endpoint == null && endpoints != null && endpoints.Count > 0)
@@ -49,19 +49,19 @@ namespace PlayerIOClient.Internal
 				.CallAsync(successCallback, errorCallback);
 		}
 
-		private class CreateCaller : identifier105.CreateRoomCaller<identifier105.CreateRoomOutput>
+		private class CreateCaller : PlayerIOChannel.CreateRoomCaller<PlayerIOChannel.CreateRoomOutput>
 		{
-			public override identifier105.CreateRoomOutput Convert(identifier105.CreateRoomOutput output) { return output; }
+			public override PlayerIOChannel.CreateRoomOutput Convert(PlayerIOChannel.CreateRoomOutput output) { return output; }
 		}
 
-		private class JoinCaller : identifier105.JoinRoomCaller<identifier105.JoinRoomOutput>
+		private class JoinCaller : PlayerIOChannel.JoinRoomCaller<PlayerIOChannel.JoinRoomOutput>
 		{
-			public override identifier105.JoinRoomOutput Convert(identifier105.JoinRoomOutput output) { return output; }
+			public override PlayerIOChannel.JoinRoomOutput Convert(PlayerIOChannel.JoinRoomOutput output) { return output; }
 		}
 
-		private class ListCaller : identifier105.ListRoomsCaller<RoomInfo[]>
+		private class ListCaller : PlayerIOChannel.ListRoomsCaller<RoomInfo[]>
 		{
-			public override RoomInfo[] Convert(identifier105.ListRoomsOutput output)
+			public override RoomInfo[] Convert(PlayerIOChannel.ListRoomsOutput output)
 			{
 				return Conversions.ConvertToArray(output.Rooms, r => new RoomInfo(r.Id, r.RoomType, r.OnlineUsers, Converter.Convert(r.RoomData)));
 			}

@@ -2,13 +2,12 @@ using System;
 
 namespace PlayerIOClient.Internal
 {
-	using Connection = identifier105;
 	internal class PayVaultHistoryEntryImpl : PayVaultHistoryEntry 
 	{
 		/// <summary>
 		/// Every property reads through to this entry on each call.
 		/// </summary>
-		private Connection.TransactionEntry entry;
+		private PlayerIOChannel.TransactionEntry entry;
 		
 		
 		public override string Type {
@@ -41,7 +40,7 @@ namespace PlayerIOClient.Internal
 		}
 		
 		
-		public PayVaultHistoryEntryImpl(Connection.TransactionEntry entry) {
+		public PayVaultHistoryEntryImpl(PlayerIOChannel.TransactionEntry entry) {
 			this.entry = entry;
 		}
 	}

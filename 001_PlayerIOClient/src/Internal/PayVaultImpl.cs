@@ -9,12 +9,12 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	class PayVaultImpl : PayVault
 	{
-		private readonly identifier105 channel;
+		private readonly PlayerIOChannel channel;
 		private string version;
 		private int coins;
 		private VaultItem[] items = new VaultItem[0];
 
-		public PayVaultImpl(identifier105 channel)
+		public PayVaultImpl(PlayerIOChannel channel)
 		{
 			this.channel = channel;
 		}
@@ -22,7 +22,7 @@ namespace PlayerIOClient.Internal
 		public override int Coins { get { return coins; } }
 		public override VaultItem[] Items { get { return items; } }
 
-		private void read(identifier105.CatalogVaultContents contents)
+		private void read(PlayerIOChannel.CatalogVaultContents contents)
 		{
 			if (contents == null)
 				return;
@@ -32,14 +32,14 @@ namespace PlayerIOClient.Internal
 				(VaultItem)new VaultItemImpl(r.Id, r.ItemKey, DateTimeUtilExtensions.FromMilliUnixTime(r.PurchaseDate), new DbValueDictionary(r.Properties)));
 		}
 
-		private Callback<identifier105.CatalogVaultContents> refreshed(Callback successCallback)
+		private Callback<PlayerIOChannel.CatalogVaultContents> refreshed(Callback successCallback)
 		{
 			return contents => { read(contents); if (successCallback != null) successCallback(); };
 		}
 
-		private static List<identifier105.Item> convert(BuyItemInfo[] items)
+		private static List<PlayerIOChannel.Item> convert(BuyItemInfo[] items)
 		{
-			return Conversions.ConvertAll(items, i => new identifier105.Item { ItemKey = i.ItemKey, Payload = identifier843.GetProperties(i) });
+			return Conversions.ConvertAll(items, i => new PlayerIOChannel.Item { ItemKey = i.ItemKey, Payload = BigDBImpl.GetProperties(i) });
 		}
 
 		public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
@@ -49,8 +49,8 @@ namespace PlayerIOClient.Internal
 
 		public override void ReadHistory(uint page, uint pageSize, Callback<PayVaultHistoryEntry[]> successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			channel.Call<identifier105.PayVaultReadHistoryArgs, identifier105.PayVaultReadHistoryOutput, PlayerIOError>(identifier105.PayVaultReadHistoryMethod,
-				new identifier105.PayVaultReadHistoryArgs { Page = page, PageSize = pageSize },
+			channel.Call<PlayerIOChannel.PayVaultReadHistoryArgs, PlayerIOChannel.PayVaultReadHistoryOutput, PlayerIOError>(PlayerIOChannel.PayVaultReadHistoryMethod,
+				new PlayerIOChannel.PayVaultReadHistoryArgs { Page = page, PageSize = pageSize },
 				output =>
 				{
 					var entries = Conversions.ConvertToArray(output.Entries, e =>
@@ -110,33 +110,33 @@ namespace PlayerIOClient.Internal
 		}
 
 		#region Callers
-		private class RefreshCaller : identifier105.GetPurchaseReceiptsCaller<identifier105.CatalogVaultContents>
+		private class RefreshCaller : PlayerIOChannel.GetPurchaseReceiptsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.GetPurchaseReceiptsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.GetPurchaseReceiptsOutput output) { return output.VaultContents; }
 		}
-		private class CreditCaller : identifier105.GainCoinsCaller<identifier105.CatalogVaultContents>
+		private class CreditCaller : PlayerIOChannel.GainCoinsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.GainCoinsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.GainCoinsOutput output) { return output.VaultContents; }
 		}
-		private class DebitCaller : identifier105.SpendCoinsCaller<identifier105.CatalogVaultContents>
+		private class DebitCaller : PlayerIOChannel.SpendCoinsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.SpendCoinsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.SpendCoinsOutput output) { return output.VaultContents; }
 		}
-		private class ConsumeCaller : identifier105.GetPurchasedItemsCaller<identifier105.CatalogVaultContents>
+		private class ConsumeCaller : PlayerIOChannel.GetPurchasedItemsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.GetPurchasedItemsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.GetPurchasedItemsOutput output) { return output.VaultContents; }
 		}
-		private class BuyCaller : identifier105.GainItemsCaller<identifier105.CatalogVaultContents>
+		private class BuyCaller : PlayerIOChannel.GainItemsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.GainItemsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.GainItemsOutput output) { return output.VaultContents; }
 		}
-		private class GiveCaller : identifier105.SpendItemsCaller<identifier105.CatalogVaultContents>
+		private class GiveCaller : PlayerIOChannel.SpendItemsCaller<PlayerIOChannel.CatalogVaultContents>
 		{
-			public override identifier105.CatalogVaultContents Convert(identifier105.SpendItemsOutput output) { return output.VaultContents; }
+			public override PlayerIOChannel.CatalogVaultContents Convert(PlayerIOChannel.SpendItemsOutput output) { return output.VaultContents; }
 		}
-		private class UseBuyInfoCaller : identifier105.PayVaultUsePaymentInfoCall<identifier105.PayVaultUsePaymentInfoOutput>
+		private class UseBuyInfoCaller : PlayerIOChannel.PayVaultUsePaymentInfoCall<PlayerIOChannel.PayVaultUsePaymentInfoOutput>
 		{
-			public override identifier105.PayVaultUsePaymentInfoOutput Convert(identifier105.PayVaultUsePaymentInfoOutput output) { return output; }
+			public override PlayerIOChannel.PayVaultUsePaymentInfoOutput Convert(PlayerIOChannel.PayVaultUsePaymentInfoOutput output) { return output; }
 		}
 		#endregion
 	}

@@ -3,27 +3,16 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using identifier116 = identifier105.KeyValuePairEntry;
-	using identifier396 = identifier105.NotificationsEndpoint;
-	using identifier421 = identifier105.NotificationsEndpointId;
-	using identifier428 = identifier105.NotificationsDeleteEndpointsArgs;
-	using identifier431 = identifier105.NotificationsDeleteEndpointsOutput;
-	using identifier29 = Converter;
-	using identifier983 = ISerializable;
-	using identifier1007 = MessageReader;
-	using identifier1009 = MessageWriter;
-	using identifier987 = WireType;
-	using identifier1008 = SerializationUtility;
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
-		public partial class NotificationsDeleteEndpointsOutput : identifier983
+		public partial class NotificationsDeleteEndpointsOutput : ISerializable
 		{
 			/// <summary>
 			/// Reads fields until the stream ends. Unknown field numbers are skipped, so newer
 			/// fields from the server do not break this reader, but a known field with the wrong
 			/// wire type throws.
 			/// </summary>
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -33,23 +22,23 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 								Version = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(1, "Version");
 							break;
 						case 2:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
 								// The list is created lazily on the first element. A message with
 								// no endpoints keeps a null list rather than an empty one.
 								if (Endpoints == null)
-									Endpoints = new List<identifier105.NotificationsEndpoint>();
+									Endpoints = new List<PlayerIOChannel.NotificationsEndpoint>();
 
 								// Each length-delimited entry with field 2 appends one element, so
 								// repeated fields arrive as separate tagged entries, not as one
 								// packed block.
-								Endpoints.Add(reader.ReadMessage<identifier396>(new identifier396()));
+								Endpoints.Add(reader.ReadMessage<NotificationsEndpoint>(new NotificationsEndpoint()));
 							}
 							else
 								throw new InvalidWireTypeException(2, "Endpoints");
@@ -69,7 +58,7 @@ namespace PlayerIOClient.Internal
 
 				int size = 0;
 				if (Version != null)
-					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(Version);
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Version);
 
 				// Null elements are skipped here exactly as in Serialize, so the measured size
 				// matches the bytes written.
@@ -77,7 +66,7 @@ namespace PlayerIOClient.Internal
 				{
 					foreach (var obj_var in Endpoints)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(2) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
+							size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(obj_var, sizeCacheId);
 				}
 
 				// The cache is stored only after a full count. An exception part way through
@@ -93,19 +82,19 @@ namespace PlayerIOClient.Internal
 		/// Blocking or callback wrapper for call 225. The subclass supplies Convert to turn the raw
 		/// reply into T.
 		/// </summary>
-		public abstract class identifier434<T>
+		public abstract class NotificationsDeleteEndpointsCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public System.String LastVersion;
-			public System.Collections.Generic.List<identifier421> Endpoints;
+			public System.Collections.Generic.List<NotificationsEndpointId> Endpoints;
 
 			public T Call()
 			{
 				// The blocking path never sets inUse, so it can be repeated freely and does not
 				// block a later CallAsync.
-				return Convert(Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { LastVersion = LastVersion, Endpoints = Endpoints }));
+				return Convert(Channel.Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs { LastVersion = LastVersion, Endpoints = Endpoints }));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -120,13 +109,13 @@ namespace PlayerIOClient.Internal
 					// before Channel.Call returns.
 					this.onSuccess = onSuccess;
 
-					Channel.Call<identifier428, identifier431, PlayerIOError>(225, new identifier428 { LastVersion = LastVersion, Endpoints = Endpoints }, success, onError);
+					Channel.Call<NotificationsDeleteEndpointsArgs, NotificationsDeleteEndpointsOutput, PlayerIOError>(225, new NotificationsDeleteEndpointsArgs { LastVersion = LastVersion, Endpoints = Endpoints }, success, onError);
 				}
 				else
 					throw new Exception("Caller already in use");
 			}
 
-			private void success(identifier431 output)
+			private void success(NotificationsDeleteEndpointsOutput output)
 			{
 				// Convert runs even when no success callback was given. Any exception it throws
 				// comes from the success path, not from onError.
@@ -135,31 +124,31 @@ namespace PlayerIOClient.Internal
 					onSuccess(output_T);
 			}
 
-			public abstract T Convert(identifier431 output);
+			public abstract T Convert(NotificationsDeleteEndpointsOutput output);
 		}
 
 		/// <summary>
 		/// Request for call 241: a type string, data entries and recipient strings, written as
 		/// fields 1, 2 and 3.
 		/// </summary>
-		public class identifier435 : identifier983
+		public class GameRequestsSendArgs : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.String _requestType;
-			public System.String identifier436
+			public System.String RequestType
 			{
 				get { return _requestType; }
 				set { _requestType = value;}
 			}
-			private System.Collections.Generic.List<identifier116> _requestData;
-			public System.Collections.Generic.List<identifier116> identifier437
+			private System.Collections.Generic.List<KeyValuePairEntry> _requestData;
+			public System.Collections.Generic.List<KeyValuePairEntry> RequestData
 			{
 				get { return _requestData; }
 				set { _requestData = value; }
 			}
 			private System.Collections.Generic.List<System.String> _requestRecipients;
-			public System.Collections.Generic.List<System.String> identifier438
+			public System.Collections.Generic.List<System.String> RequestRecipients
 			{
 				get { return _requestRecipients; }
 				set { _requestRecipients = value; }
@@ -169,35 +158,35 @@ namespace PlayerIOClient.Internal
 			/// Fields are written in field-number order. A null string or list, or an empty list,
 			/// writes nothing, so on the receiving side empty and absent cannot be told apart.
 			/// </summary>
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier436 != null)
+				if (RequestType != null)
 				{
-					writer.WriteTag(1, identifier987.LengthDelimited);
-					writer.WriteString(identifier436);
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteString(RequestType);
 				}
 
-				if (identifier437 != null && identifier437.Count > 0)
+				if (RequestData != null && RequestData.Count > 0)
 				{
-					foreach (var obj_var in identifier437)
+					foreach (var obj_var in RequestData)
 					{
 						// Null list elements are dropped silently. For example, a list of 3
 						// recipients with one null goes out as 2 tagged strings.
 						if (obj_var != null)
 						{
-							writer.WriteTag(2, identifier987.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(obj_var, sizeCacheId);
 						}
 					}
 				}
 
-				if (identifier438 != null && identifier438.Count > 0)
+				if (RequestRecipients != null && RequestRecipients.Count > 0)
 				{
-					foreach (var obj_var in identifier438)
+					foreach (var obj_var in RequestRecipients)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(3, identifier987.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteString(obj_var);
 						}
 					}
@@ -205,7 +194,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -215,29 +204,29 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
-								identifier436 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								RequestType = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(1, "RequestType");
 							break;
 						case 2:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier437 == null)
-									identifier437 = new List<identifier116>();
+								if (RequestData == null)
+									RequestData = new List<KeyValuePairEntry>();
 
-								identifier437.Add(reader.ReadMessage<identifier116>(new identifier116()));
+								RequestData.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 							}
 							else
 								throw new InvalidWireTypeException(2, "RequestData");
 							break;
 						case 3:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier438 == null)
-									identifier438 = new List<string>();
+								if (RequestRecipients == null)
+									RequestRecipients = new List<string>();
 
-								identifier438.Add(reader.ReadString());
+								RequestRecipients.Add(reader.ReadString());
 							}
 							else
 								throw new InvalidWireTypeException(3, "RequestRecipients");
@@ -255,19 +244,19 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier436 != null)
-					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(identifier436);
-				if (identifier437 != null && identifier437.Count > 0)
+				if (RequestType != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(RequestType);
+				if (RequestData != null && RequestData.Count > 0)
 				{
-					foreach (var obj_var in identifier437)
+					foreach (var obj_var in RequestData)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(2) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
+							size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(obj_var, sizeCacheId);
 				}
-				if (identifier438 != null && identifier438.Count > 0)
+				if (RequestRecipients != null && RequestRecipients.Count > 0)
 				{
-					foreach (var obj_var in identifier438)
+					foreach (var obj_var in RequestRecipients)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(3) + identifier1008.GetStringSize(obj_var);
+							size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(obj_var);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -281,16 +270,16 @@ namespace PlayerIOClient.Internal
 		/// Empty reply for call 241. It writes and measures zero bytes and skips every field it
 		/// reads.
 		/// </summary>
-		public class identifier439 : identifier983
+		public class GameRequestsSendOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
 			}
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -318,11 +307,11 @@ namespace PlayerIOClient.Internal
 
 		/// <summary>
 		/// Wrapper for call 241. RequestData is a string dictionary turned into wire entries by
-		/// identifier29.Convert on each call; the reply carries no data.
+		/// Converter.Convert on each call; the reply carries no data.
 		/// </summary>
-		public class identifier440
+		public class GameRequestsSendCaller
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback onSuccess;
 			public System.String RequestType;
@@ -331,7 +320,7 @@ namespace PlayerIOClient.Internal
 
 			public void Call()
 			{
-				Channel.Call<identifier435, identifier439, PlayerIOError>(241, new identifier435 { identifier436 = RequestType, identifier437 = identifier29.Convert(RequestData), identifier438 = RequestRecipients });
+				Channel.Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs { RequestType = RequestType, RequestData = Converter.Convert(RequestData), RequestRecipients = RequestRecipients });
 			}
 
 			public void CallAsync(Callback onSuccess, Callback<PlayerIOError> onError)
@@ -343,7 +332,7 @@ namespace PlayerIOClient.Internal
 
 					// The dictionary is converted when CallAsync is invoked, so later changes to
 					// RequestData do not affect a call already sent.
-					Channel.Call<identifier435, identifier439, PlayerIOError>(241, new identifier435 { identifier436 = RequestType, identifier437 = identifier29.Convert(RequestData), identifier438 = RequestRecipients }, success, onError);
+					Channel.Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs { RequestType = RequestType, RequestData = Converter.Convert(RequestData), RequestRecipients = RequestRecipients }, success, onError);
 				}
 				else
 					throw new Exception("Caller already in use");
@@ -352,7 +341,7 @@ namespace PlayerIOClient.Internal
 			/// <summary>
 			/// The empty reply is discarded. The success callback takes no arguments.
 			/// </summary>
-			private void success(identifier439 output)
+			private void success(GameRequestsSendOutput output)
 			{
 				if (onSuccess != null)
 					onSuccess();
@@ -363,27 +352,27 @@ namespace PlayerIOClient.Internal
 		/// Request for call 244: zero or more play-code strings, each written as its own field-1
 		/// entry.
 		/// </summary>
-		public class identifier441 : identifier983
+		public class GameRequestsRefreshArgs : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
 			private System.Collections.Generic.List<System.String> _playCodes;
-			public System.Collections.Generic.List<System.String> identifier442
+			public System.Collections.Generic.List<System.String> PlayCodes
 			{
 				get { return _playCodes; }
 				set { _playCodes = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier442 != null && identifier442.Count > 0)
+				if (PlayCodes != null && PlayCodes.Count > 0)
 				{
-					foreach (var obj_var in identifier442)
+					foreach (var obj_var in PlayCodes)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(1, identifier987.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(obj_var);
 						}
 					}
@@ -391,7 +380,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -401,12 +390,12 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier442 == null)
-									identifier442 = new List<string>();
+								if (PlayCodes == null)
+									PlayCodes = new List<string>();
 
-								identifier442.Add(reader.ReadString());
+								PlayCodes.Add(reader.ReadString());
 							}
 							else
 								throw new InvalidWireTypeException(1, "PlayCodes");
@@ -420,11 +409,11 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier442 != null && identifier442.Count > 0)
+				if (PlayCodes != null && PlayCodes.Count > 0)
 				{
-					foreach (var obj_var in identifier442)
+					foreach (var obj_var in PlayCodes)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(obj_var);
+							size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(obj_var);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -438,38 +427,38 @@ namespace PlayerIOClient.Internal
 		/// Reply for call 244: request entries, a more-waiting flag and new play-code strings, as
 		/// fields 1, 2 and 3.
 		/// </summary>
-		public class identifier443 : identifier983
+		public class GameRequestsRefreshOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier447> _requests;
-			public System.Collections.Generic.List<identifier447> identifier444
+			private System.Collections.Generic.List<WaitingGameRequest> _requests;
+			public System.Collections.Generic.List<WaitingGameRequest> Requests
 			{
 				get { return _requests; }
 				set { _requests = value; }
 			}
 			private bool _moreRequestsWaiting;
-			public bool identifier445
+			public bool MoreRequestsWaiting
 			{
 				get { return _moreRequestsWaiting; }
 				set { _moreRequestsWaiting = value; }
 			}
 			private System.Collections.Generic.List<System.String> _newPlayCodes;
-			public System.Collections.Generic.List<System.String> identifier446
+			public System.Collections.Generic.List<System.String> NewPlayCodes
 			{
 				get { return _newPlayCodes; }
 				set { _newPlayCodes = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier444 != null && identifier444.Count > 0)
+				if (Requests != null && Requests.Count > 0)
 				{
-					foreach (var obj_var in identifier444)
+					foreach (var obj_var in Requests)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(1, identifier987.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(obj_var, sizeCacheId);
 						}
 					}
@@ -477,19 +466,19 @@ namespace PlayerIOClient.Internal
 
 				// false is the default and is not written. A reader that sees no field 2 keeps the
 				// bool at false, which gives the same value.
-				if (identifier445 != false)
+				if (MoreRequestsWaiting != false)
 				{
-					writer.WriteTag(2, identifier987.Varint);
-					writer.WriteBool(identifier445);
+					writer.WriteTag(2, WireType.Varint);
+					writer.WriteBool(MoreRequestsWaiting);
 				}
 
-				if (identifier446 != null && identifier446.Count > 0)
+				if (NewPlayCodes != null && NewPlayCodes.Count > 0)
 				{
-					foreach (var obj_var in identifier446)
+					foreach (var obj_var in NewPlayCodes)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(3, identifier987.LengthDelimited);
+							writer.WriteTag(3, WireType.LengthDelimited);
 							writer.WriteString(obj_var);
 						}
 					}
@@ -497,7 +486,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -507,29 +496,29 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier444 == null)
-									identifier444 = new List<identifier447>();
+								if (Requests == null)
+									Requests = new List<WaitingGameRequest>();
 
-								identifier444.Add(reader.ReadMessage<identifier447>(new identifier447()));
+								Requests.Add(reader.ReadMessage<WaitingGameRequest>(new WaitingGameRequest()));
 							}
 							else
 								throw new InvalidWireTypeException(1, "Requests");
 							break;
 						case 2:
-							if (wireType == identifier987.Varint)
-								identifier445 = reader.ReadBool();
+							if (wireType == WireType.Varint)
+								MoreRequestsWaiting = reader.ReadBool();
 							else
 								throw new InvalidWireTypeException(2, "MoreRequestsWaiting");
 							break;
 						case 3:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier446 == null)
-									identifier446 = new List<string>();
+								if (NewPlayCodes == null)
+									NewPlayCodes = new List<string>();
 
-								identifier446.Add(reader.ReadString());
+								NewPlayCodes.Add(reader.ReadString());
 							}
 							else
 								throw new InvalidWireTypeException(3, "NewPlayCodes");
@@ -543,21 +532,21 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier444 != null && identifier444.Count > 0)
+				if (Requests != null && Requests.Count > 0)
 				{
-					foreach (var obj_var in identifier444)
+					foreach (var obj_var in Requests)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(1) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
+							size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(obj_var, sizeCacheId);
 				}
 				// A true bool adds its tag plus GetBoolSize, and a false one adds nothing,
 				// matching Serialize.
-				if (identifier445 != false)
-					size += identifier1008.GetTagSize(2) + identifier1008.GetBoolSize(identifier445);
-				if (identifier446 != null && identifier446.Count > 0)
+				if (MoreRequestsWaiting != false)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetBoolSize(MoreRequestsWaiting);
+				if (NewPlayCodes != null && NewPlayCodes.Count > 0)
 				{
-					foreach (var obj_var in identifier446)
+					foreach (var obj_var in NewPlayCodes)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(3) + identifier1008.GetStringSize(obj_var);
+							size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(obj_var);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -571,79 +560,79 @@ namespace PlayerIOClient.Internal
 		/// One request entry: id, type and sender strings, a 64-bit created value and data entries,
 		/// as fields 1 to 5.
 		/// </summary>
-		public class identifier447 : identifier983
+		public class WaitingGameRequest : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.String _id;
-			public System.String identifier448
+			public System.String Id
 			{
 				get { return _id; }
 				set { _id = value;}
 			}
 			private System.String _type;
-			public System.String identifier449
+			public System.String Type
 			{
 				get { return _type; }
 				set { _type = value;}
 			}
 			private System.String _senderUserId;
-			public System.String identifier450
+			public System.String SenderUserId
 			{
 				get { return _senderUserId; }
 				set { _senderUserId = value;}
 			}
 			private System.Int64 _created;
-			public System.Int64 identifier451
+			public System.Int64 Created
 			{
 				get { return _created; }
 				set { _created = value;}
 			}
-			private System.Collections.Generic.List<identifier116> _data;
-			public System.Collections.Generic.List<identifier116> identifier452
+			private System.Collections.Generic.List<KeyValuePairEntry> _data;
+			public System.Collections.Generic.List<KeyValuePairEntry> Data
 			{
 				get { return _data; }
 				set { _data = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier448 != null)
+				if (Id != null)
 				{
-					writer.WriteTag(1, identifier987.LengthDelimited);
-					writer.WriteString(identifier448);
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteString(Id);
 				}
 
-				if (identifier449 != null)
+				if (Type != null)
 				{
-					writer.WriteTag(2, identifier987.LengthDelimited);
-					writer.WriteString(identifier449);
+					writer.WriteTag(2, WireType.LengthDelimited);
+					writer.WriteString(Type);
 				}
 
-				if (identifier450 != null)
+				if (SenderUserId != null)
 				{
-					writer.WriteTag(3, identifier987.LengthDelimited);
-					writer.WriteString(identifier450);
+					writer.WriteTag(3, WireType.LengthDelimited);
+					writer.WriteString(SenderUserId);
 				}
 
 				// Zero is treated as absent and not written, so a created value of 0 round-trips
 				// as 0 without taking any bytes.
-				if (identifier451 != 0)
+				if (Created != 0)
 				{
 					// Written as a varint through WriteInt64, so the byte count grows with the
 					// magnitude of the value. Negative values are sized by GetInt64Size in
 					// CalculateSize.
-					writer.WriteTag(4, identifier987.Varint);
-					writer.WriteInt64(identifier451);
+					writer.WriteTag(4, WireType.Varint);
+					writer.WriteInt64(Created);
 				}
 
-				if (identifier452 != null && identifier452.Count > 0)
+				if (Data != null && Data.Count > 0)
 				{
-					foreach (var obj_var in identifier452)
+					foreach (var obj_var in Data)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(5, identifier987.LengthDelimited);
+							writer.WriteTag(5, WireType.LengthDelimited);
 							writer.WriteMessage(obj_var, sizeCacheId);
 						}
 					}
@@ -651,7 +640,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -661,38 +650,38 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
-								identifier448 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								Id = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(1, "Id");
 							break;
 						case 2:
-							if (wireType == identifier987.LengthDelimited)
-								identifier449 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								Type = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(2, "Type");
 							break;
 						case 3:
-							if (wireType == identifier987.LengthDelimited)
-								identifier450 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								SenderUserId = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(3, "SenderUserId");
 							break;
 						case 4:
 							// A non-varint wire type for field 4 throws rather than being skipped,
 							// unlike unknown field numbers.
-							if (wireType == identifier987.Varint)
-								identifier451 = reader.ReadInt64();
+							if (wireType == WireType.Varint)
+								Created = reader.ReadInt64();
 							else
 								throw new InvalidWireTypeException(4, "Created");
 							break;
 						case 5:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier452 == null)
-									identifier452 = new List<identifier116>();
+								if (Data == null)
+									Data = new List<KeyValuePairEntry>();
 
-								identifier452.Add(reader.ReadMessage<identifier116>(new identifier116()));
+								Data.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 							}
 							else
 								throw new InvalidWireTypeException(5, "Data");
@@ -706,19 +695,19 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier448 != null)
-					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(identifier448);
-				if (identifier449 != null)
-					size += identifier1008.GetTagSize(2) + identifier1008.GetStringSize(identifier449);
-				if (identifier450 != null)
-					size += identifier1008.GetTagSize(3) + identifier1008.GetStringSize(identifier450);
-				if (identifier451 != 0)
-					size += identifier1008.GetTagSize(4) + identifier1008.GetInt64Size(identifier451);
-				if (identifier452 != null && identifier452.Count > 0)
+				if (Id != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Id);
+				if (Type != null)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetStringSize(Type);
+				if (SenderUserId != null)
+					size += SerializationUtility.GetTagSize(3) + SerializationUtility.GetStringSize(SenderUserId);
+				if (Created != 0)
+					size += SerializationUtility.GetTagSize(4) + SerializationUtility.GetInt64Size(Created);
+				if (Data != null && Data.Count > 0)
 				{
-					foreach (var obj_var in identifier452)
+					foreach (var obj_var in Data)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(5) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
+							size += SerializationUtility.GetTagSize(5) + SerializationUtility.GetMessageSize(obj_var, sizeCacheId);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -732,16 +721,16 @@ namespace PlayerIOClient.Internal
 		/// Wrapper for call 244. It sends PlayCodes and converts the reply through the subclass's
 		/// Convert.
 		/// </summary>
-		public abstract class identifier453<T>
+		public abstract class GameRequestsRefreshCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public System.Collections.Generic.List<System.String> PlayCodes;
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier441, identifier443, PlayerIOError>(244, new identifier441 { identifier442 = PlayCodes }));
+				return Convert(Channel.Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs { PlayCodes = PlayCodes }));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -753,47 +742,47 @@ namespace PlayerIOClient.Internal
 
 					// Same single-use rule as the other wrappers: a second CallAsync on this
 					// instance throws.
-					Channel.Call<identifier441, identifier443, PlayerIOError>(244, new identifier441 { identifier442 = PlayCodes }, success, onError);
+					Channel.Call<GameRequestsRefreshArgs, GameRequestsRefreshOutput, PlayerIOError>(244, new GameRequestsRefreshArgs { PlayCodes = PlayCodes }, success, onError);
 				}
 				else
 					throw new Exception("Caller already in use");
 			}
 
-			private void success(identifier443 output)
+			private void success(GameRequestsRefreshOutput output)
 			{
 				var output_T = Convert(output);
 				if (onSuccess != null)
 					onSuccess(output_T);
 			}
 
-			public abstract T Convert(identifier443 output);
+			public abstract T Convert(GameRequestsRefreshOutput output);
 		}
 
 		/// <summary>
 		/// Request for call 247: request id strings, each as its own field-1 entry. A null or empty
 		/// list sends an empty message.
 		/// </summary>
-		public class identifier454 : identifier983
+		public class GameRequestsDeleteArgs : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
 			private System.Collections.Generic.List<System.String> _requestIds;
-			public System.Collections.Generic.List<System.String> identifier455
+			public System.Collections.Generic.List<System.String> RequestIds
 			{
 				get { return _requestIds; }
 				set { _requestIds = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier455 != null && identifier455.Count > 0)
+				if (RequestIds != null && RequestIds.Count > 0)
 				{
-					foreach (var obj_var in identifier455)
+					foreach (var obj_var in RequestIds)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(1, identifier987.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteString(obj_var);
 						}
 					}
@@ -801,7 +790,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -811,12 +800,12 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier455 == null)
-									identifier455 = new List<string>();
+								if (RequestIds == null)
+									RequestIds = new List<string>();
 
-								identifier455.Add(reader.ReadString());
+								RequestIds.Add(reader.ReadString());
 							}
 							else
 								throw new InvalidWireTypeException(1, "RequestIds");
@@ -830,11 +819,11 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier455 != null && identifier455.Count > 0)
+				if (RequestIds != null && RequestIds.Count > 0)
 				{
-					foreach (var obj_var in identifier455)
+					foreach (var obj_var in RequestIds)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(obj_var);
+							size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(obj_var);
 				}
 
 				cachedSizeId = sizeCacheId;
@@ -848,46 +837,46 @@ namespace PlayerIOClient.Internal
 		/// Reply for call 247: the remaining request entries and a more-waiting flag, as fields 1
 		/// and 2. It has no play-code field.
 		/// </summary>
-		public class identifier456 : identifier983
+		public class GameRequestsDeleteOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier447> _requests;
-			public System.Collections.Generic.List<identifier447> identifier457
+			private System.Collections.Generic.List<WaitingGameRequest> _requests;
+			public System.Collections.Generic.List<WaitingGameRequest> Requests
 			{
 				get { return _requests; }
 				set { _requests = value; }
 			}
 			private bool _moreRequestsWaiting;
-			public bool identifier458
+			public bool MoreRequestsWaiting
 			{
 				get { return _moreRequestsWaiting; }
 				set { _moreRequestsWaiting = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier457 != null && identifier457.Count > 0)
+				if (Requests != null && Requests.Count > 0)
 				{
-					foreach (var obj_var in identifier457)
+					foreach (var obj_var in Requests)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(1, identifier987.LengthDelimited);
+							writer.WriteTag(1, WireType.LengthDelimited);
 							writer.WriteMessage(obj_var, sizeCacheId);
 						}
 					}
 				}
 
-				if (identifier458 != false)
+				if (MoreRequestsWaiting != false)
 				{
-					writer.WriteTag(2, identifier987.Varint);
-					writer.WriteBool(identifier458);
+					writer.WriteTag(2, WireType.Varint);
+					writer.WriteBool(MoreRequestsWaiting);
 				}
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -897,19 +886,19 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
-								if (identifier457 == null)
-									identifier457 = new List<identifier447>();
+								if (Requests == null)
+									Requests = new List<WaitingGameRequest>();
 
-								identifier457.Add(reader.ReadMessage<identifier447>(new identifier447()));
+								Requests.Add(reader.ReadMessage<WaitingGameRequest>(new WaitingGameRequest()));
 							}
 							else
 								throw new InvalidWireTypeException(1, "Requests");
 							break;
 						case 2:
-							if (wireType == identifier987.Varint)
-								identifier458 = reader.ReadBool();
+							if (wireType == WireType.Varint)
+								MoreRequestsWaiting = reader.ReadBool();
 							else
 								throw new InvalidWireTypeException(2, "MoreRequestsWaiting");
 							break;
@@ -922,14 +911,14 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier457 != null && identifier457.Count > 0)
+				if (Requests != null && Requests.Count > 0)
 				{
-					foreach (var obj_var in identifier457)
+					foreach (var obj_var in Requests)
 						if (obj_var != null)
-							size += identifier1008.GetTagSize(1) + identifier1008.GetMessageSize(obj_var, sizeCacheId);
+							size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(obj_var, sizeCacheId);
 				}
-				if (identifier458 != false)
-					size += identifier1008.GetTagSize(2) + identifier1008.GetBoolSize(identifier458);
+				if (MoreRequestsWaiting != false)
+					size += SerializationUtility.GetTagSize(2) + SerializationUtility.GetBoolSize(MoreRequestsWaiting);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -941,16 +930,16 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Wrapper for call 247. It sends RequestIds and converts the reply through Convert.
 		/// </summary>
-		public abstract class identifier459<T>
+		public abstract class GameRequestsDeleteCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse;
 			private Callback<T> onSuccess;
 			public System.Collections.Generic.List<System.String> RequestIds;
 
 			public T Call()
 			{
-				return Convert(Channel.Call<identifier454, identifier456, PlayerIOError>(247, new identifier454 { identifier455 = RequestIds }));
+				return Convert(Channel.Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs { RequestIds = RequestIds }));
 			}
 
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -960,48 +949,48 @@ namespace PlayerIOClient.Internal
 					inUse = true;
 					this.onSuccess = onSuccess;
 
-					Channel.Call<identifier454, identifier456, PlayerIOError>(247, new identifier454 { identifier455 = RequestIds }, success, onError);
+					Channel.Call<GameRequestsDeleteArgs, GameRequestsDeleteOutput, PlayerIOError>(247, new GameRequestsDeleteArgs { RequestIds = RequestIds }, success, onError);
 				}
 				else
 					throw new Exception("Caller already in use");
 			}
 
-			private void success(identifier456 output)
+			private void success(GameRequestsDeleteOutput output)
 			{
 				var output_T = Convert(output);
 				if (onSuccess != null)
 					onSuccess(output_T);
 			}
 
-			public abstract T Convert(identifier456 output);
+			public abstract T Convert(GameRequestsDeleteOutput output);
 		}
 
 		/// <summary>
 		/// Request carrying one optional version string as field 1. A null value sends an empty
 		/// message.
 		/// </summary>
-		public class identifier460 : identifier983
+		public class AchievementRefreshArgs : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.String _lastVersion;
-			public System.String identifier461
+			public System.String LastVersion
 			{
 				get { return _lastVersion; }
 				set { _lastVersion = value;}
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier461 != null)
+				if (LastVersion != null)
 				{
-					writer.WriteTag(1, identifier987.LengthDelimited);
-					writer.WriteString(identifier461);
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteString(LastVersion);
 				}
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -1011,8 +1000,8 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
-								identifier461 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								LastVersion = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(1, "LastVersion");
 							break;
@@ -1025,8 +1014,8 @@ namespace PlayerIOClient.Internal
 				if (cachedSizeId == sizeCacheId) return cachedSize;
 
 				int size = 0;
-				if (identifier461 != null)
-					size += identifier1008.GetTagSize(1) + identifier1008.GetStringSize(identifier461);
+				if (LastVersion != null)
+					size += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(LastVersion);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -1035,38 +1024,38 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier462 : identifier983
+		public partial class AchievementRefreshOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.String _version;
-			public System.String identifier463
+			public System.String Version
 			{
 				get { return _version; }
 				set { _version = value;}
 			}
-			private System.Collections.Generic.List<identifier465> _achievements;
-			public System.Collections.Generic.List<identifier465> identifier464
+			private System.Collections.Generic.List<Achievement> _achievements;
+			public System.Collections.Generic.List<Achievement> Achievements
 			{
 				get { return _achievements; }
 				set { _achievements = value; }
 			}
 
-			public void Serialize(identifier1009 writer, object sizeCacheId)
+			public void Serialize(MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier463 != null)
+				if (Version != null)
 				{
-					writer.WriteTag(1, identifier987.LengthDelimited);
-					writer.WriteString(identifier463);
+					writer.WriteTag(1, WireType.LengthDelimited);
+					writer.WriteString(Version);
 				}
 
-				if (identifier464 != null && identifier464.Count > 0)
+				if (Achievements != null && Achievements.Count > 0)
 				{
-					foreach (var obj_var in identifier464)
+					foreach (var obj_var in Achievements)
 					{
 						if (obj_var != null)
 						{
-							writer.WriteTag(2, identifier987.LengthDelimited);
+							writer.WriteTag(2, WireType.LengthDelimited);
 							writer.WriteMessage(obj_var, sizeCacheId);
 						}
 					}
@@ -1074,7 +1063,7 @@ namespace PlayerIOClient.Internal
 			}
 
 
-			public void Deserialize(identifier1007 reader)
+			public void Deserialize(MessageReader reader)
 			{
 				while (reader.ReadHeader(out var fieldNumber, out var wireType))
 				{
@@ -1084,20 +1073,20 @@ namespace PlayerIOClient.Internal
 							reader.Skip(fieldNumber, wireType);
 							break;
 						case 1:
-							if (wireType == identifier987.LengthDelimited)
-								identifier463 = reader.ReadString();
+							if (wireType == WireType.LengthDelimited)
+								Version = reader.ReadString();
 							else
 								throw new InvalidWireTypeException(1, "Version");
 							break;
 						case 2:
-							if (wireType == identifier987.LengthDelimited)
+							if (wireType == WireType.LengthDelimited)
 							{
 								// Created on the first achievement entry, so a reply without
 								// achievements leaves the list null.
-								if (identifier464 == null)
-									identifier464 = new List<identifier465>();
+								if (Achievements == null)
+									Achievements = new List<Achievement>();
 
-								identifier464.Add(reader.ReadMessage<identifier465>(new identifier465()));
+								Achievements.Add(reader.ReadMessage<Achievement>(new Achievement()));
 							}
 							else
 								throw new InvalidWireTypeException(2, "Achievements");

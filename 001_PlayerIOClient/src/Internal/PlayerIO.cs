@@ -8,26 +8,25 @@ using PlayerIOClient.Internal;
 
 namespace PlayerIOClient.Internal
 {   
-    using ConnectionDirect = identifier105;
     /// <summary>
     /// Holds the friend and blocked lists from the last refresh. Until Refreshed has run, the null
     /// fields make Friends, IsFriend and IsBlocked throw YahooNotLoaded.
     /// </summary>
     class YahooRelationsImpl : YahooRelations
     {
-        internal ConnectionDirect Channel;
+        internal PlayerIOChannel Channel;
         private Yahoo yahoo;
         private YahooProfile[] friends;
         private Dictionary<string, bool> friendLookup;
         private Dictionary<string, bool> blockedLookup;
        
-        public YahooRelationsImpl(ConnectionDirect channel, Yahoo yahoo)
+        public YahooRelationsImpl(PlayerIOChannel channel, Yahoo yahoo)
         {
             Channel = channel;
             this.yahoo = yahoo;
         }
 
-        internal void Refreshed(ConnectionDirect.MyProfileOutput content)
+        internal void Refreshed(PlayerIOChannel.MyProfileOutput content)
         {
             // ConvertToArray yields an empty array for a null list, so friends is never null after
             // a refresh.
@@ -77,7 +76,7 @@ namespace PlayerIOClient.Internal
         {
             // Asking for friendship changes no local list until the other user accepts, so no
             // refresh is done here.
-            identifier87.ShowDialog("requestfriendship", new Dictionary<string, string> { {"userId", userId } }, Channel, result => {
+            YahooImpl.ShowDialog("requestfriendship", new Dictionary<string, string> { {"userId", userId } }, Channel, result => {
                 if (closedCallback != null)
                     closedCallback();
             });
@@ -85,7 +84,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowRequestBlockUserDialog(string userId, Callback closedCallback)
         {
-            identifier87.ShowDialog("requestblockuser", new Dictionary<string, string> {{"userId", userId}}, Channel, result =>
+            YahooImpl.ShowDialog("requestblockuser", new Dictionary<string, string> {{"userId", userId}}, Channel, result =>
                                                                                                                     {
                                                                                                                         // Blocking can change the blocked list, so it is
                                                                                                                         // reloaded before the caller is told the dialog
@@ -103,7 +102,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowFriendsManager(Callback closedCallback)
         {
-            identifier87.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, result => {
+            YahooImpl.ShowDialog("friendsmanager", new Dictionary<string, string>(), Channel, result => {
                 // Only reloads when the dialog reports "updated", saving a round trip when the
                 // user changed nothing.
                 if (result.ContainsKey("updated"))
@@ -115,7 +114,7 @@ namespace PlayerIOClient.Internal
 
         public override void ShowBlockedUsersManager(Callback closedCallback)
         {
-            identifier87.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, result =>
+            YahooImpl.ShowDialog("blockedusersmanager", new Dictionary<string, string>(), Channel, result =>
                                                                                                           {
                                                                                                               if (result.ContainsKey("updated"))
                                                                                                                   yahoo.Refresh(() => { if (closedCallback != null) closedCallback(); }, a => { if (closedCallback != null) closedCallback(); });

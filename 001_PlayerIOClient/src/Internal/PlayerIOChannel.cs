@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Converter = PlayerIOClient.Internal.Converter;
 
 namespace PlayerIOClient.Internal {
-	using PlayerIOChannel = identifier105;
-	using IMessage = ISerializable;
-	using ProtocolParser = SerializationUtility;
-	using BuyItemInfo = identifier105.Item;
-public abstract partial class identifier105 {
+public abstract partial class PlayerIOChannel {
     // MESSAGES
-	public class PayVaultPaymentInfoArgs : IMessage
+	public class PayVaultPaymentInfoArgs : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -23,16 +18,16 @@ public abstract partial class identifier105 {
             set { _Provider = value; }
         }
 
-        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _PurchaseArguments = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _PurchaseArguments = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> PurchaseArguments {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> PurchaseArguments {
             get { return _PurchaseArguments; }
             set { _PurchaseArguments = value; }
         }
 
-        List<global::PlayerIOClient.Internal.identifier105.Item> _Items = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.Item> _Items = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.Item> Items {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.Item> Items {
             get { return _Items; }
             set { _Items = value; }
         }
@@ -90,7 +85,7 @@ public abstract partial class identifier105 {
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (PurchaseArguments == null) {
-							PurchaseArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
+							PurchaseArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
 						}
 						// ReadMessage fills the fresh instance passed in and returns it. A new
 						// object per record keeps entries from sharing state.
@@ -104,7 +99,7 @@ public abstract partial class identifier105 {
                     case 3:
 					if (phase == WireType.LengthDelimited) {
 						if (Items == null) {
-							Items = new List<global::PlayerIOClient.Internal.identifier105.Item>();
+							Items = new List<global::PlayerIOClient.Internal.PlayerIOChannel.Item>();
 						}
 						Items.Add(reader.ReadMessage(new PlayerIOChannel.Item()));
 					}
@@ -140,7 +135,7 @@ public abstract partial class identifier105 {
 				// Field 1 with the length-delimited wire type makes a key byte of (1 << 3) | 2 =
 				// 10. That is below 128, so the tag takes one byte. The same holds for every field
 				// number from 1 to 15 used in this file.
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(Provider);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Provider);
 			}
 		    
 		    if (PurchaseArguments != null && PurchaseArguments.Count > 0) {
@@ -149,7 +144,7 @@ public abstract partial class identifier105 {
 				    // the two skipped them, the computed length would disagree with the written
 				    // bytes.
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(2) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
@@ -157,7 +152,7 @@ public abstract partial class identifier105 {
 		    if (Items != null && Items.Count > 0) {
                 foreach(PlayerIOChannel.Item e in Items) {
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(3) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(3) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
@@ -171,15 +166,15 @@ public abstract partial class identifier105 {
 	/// Response to PayVaultPaymentInfoArgs. It carries only provider arguments as key/value
 	/// entries, repeated under field 1, one entry per occurrence.
 	/// </summary>
-	public class PayVaultPaymentInfoOutput : IMessage
+	public class PayVaultPaymentInfoOutput : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
 	    private int cachedSize = 0;
 
-        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderArguments = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderArguments = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderArguments {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderArguments {
             get { return _ProviderArguments; }
             set { _ProviderArguments = value; }
         }
@@ -207,7 +202,7 @@ public abstract partial class identifier105 {
                     case 1:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderArguments == null) {
-							ProviderArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
+							ProviderArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
 						}
 						ProviderArguments.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
@@ -232,7 +227,7 @@ public abstract partial class identifier105 {
 		    if (ProviderArguments != null && ProviderArguments.Count > 0) {
                 foreach(PlayerIOChannel.KeyValuePairEntry e in ProviderArguments) {
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(1) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
@@ -242,7 +237,7 @@ public abstract partial class identifier105 {
 		}
 	}
 	
-	public class PayVaultUsePaymentInfoArgs : IMessage
+	public class PayVaultUsePaymentInfoArgs : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -255,9 +250,9 @@ public abstract partial class identifier105 {
             set { _Provider = value; }
         }
 
-        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderArguments = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderArguments = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderArguments {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderArguments {
             get { return _ProviderArguments; }
             set { _ProviderArguments = value; }
         }
@@ -296,7 +291,7 @@ public abstract partial class identifier105 {
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderArguments == null) {
-							ProviderArguments = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
+							ProviderArguments = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
 						}
 						ProviderArguments.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
@@ -319,13 +314,13 @@ public abstract partial class identifier105 {
 			int value = 0;
 			
 			if(Provider != null) {
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(Provider);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Provider);
 			}
 		    
 		    if (ProviderArguments != null && ProviderArguments.Count > 0) {
                 foreach(PlayerIOChannel.KeyValuePairEntry e in ProviderArguments) {
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(2) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
@@ -335,15 +330,15 @@ public abstract partial class identifier105 {
 		}
 	}
 	
-	public class PayVaultUsePaymentInfoOutput : IMessage
+	public class PayVaultUsePaymentInfoOutput : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
 	    private int cachedSize = 0;
 
-        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _ProviderResults = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _ProviderResults = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> ProviderResults {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> ProviderResults {
             get { return _ProviderResults; }
             set { _ProviderResults = value; }
         }
@@ -384,7 +379,7 @@ public abstract partial class identifier105 {
                     case 1:
 					if (phase == WireType.LengthDelimited) {
 						if (ProviderResults == null) {
-							ProviderResults = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
+							ProviderResults = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
 						}
 						ProviderResults.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
@@ -420,13 +415,13 @@ public abstract partial class identifier105 {
 		    if (ProviderResults != null && ProviderResults.Count > 0) {
                 foreach(PlayerIOChannel.KeyValuePairEntry e in ProviderResults) {
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(1) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(1) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
 		    
 		    if(VaultContents != null) {
-			    value += ProtocolParser.GetTagSize(2) + ProtocolParser.GetMessageSize(VaultContents, sizeCacheId);
+			    value += SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(VaultContents, sizeCacheId);
 		    }
 			
 			cachedSizeId = sizeCacheId;
@@ -438,7 +433,7 @@ public abstract partial class identifier105 {
 	/// Arguments for remote call 200. A null Key and a zero Count are both omitted from the encoded
 	/// message.
 	/// </summary>
-	public class PartnerPayTriggerArgs : IMessage
+	public class PartnerPayTriggerArgs : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -509,14 +504,14 @@ public abstract partial class identifier105 {
 			int value = 0;
 			
 			if(Key != null) {
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(Key);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Key);
 			}
 		    
 		    if(Count != 0) {
 				// Varint size grows with the value. For example, 1 to 127 take one byte, 128 to
 				// 16383 take two, and the uint maximum takes five. The total here is the tag plus
 				// that count.
-				value += ProtocolParser.GetTagSize(2) + ProtocolParser.GetUInt32Size(Count);
+				value += SerializationUtility.GetTagSize(2) + SerializationUtility.GetUInt32Size(Count);
 			}
 			
 			cachedSizeId = sizeCacheId;
@@ -528,7 +523,7 @@ public abstract partial class identifier105 {
 	/// Empty response. Deserialize drains and skips every field it receives, so extra fields from
 	/// the server are tolerated, and the size is always 0.
 	/// </summary>
-	public class PartnerPayTriggerOutput : IMessage
+	public class PartnerPayTriggerOutput : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -561,7 +556,7 @@ public abstract partial class identifier105 {
 		}
 	}
 	
-	public class PartnerPaySetTagArgs : IMessage
+	public class PartnerPaySetTagArgs : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -611,7 +606,7 @@ public abstract partial class identifier105 {
 			int value = 0;
 			
 			if(PartnerId != null) {
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(PartnerId);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(PartnerId);
 			}
 			
 			cachedSizeId = sizeCacheId;
@@ -623,7 +618,7 @@ public abstract partial class identifier105 {
 	/// Empty response for remote call 203. Any fields received are skipped, and the size is always
 	/// 0.
 	/// </summary>
-	public class PartnerPaySetTagOutput : IMessage
+	public class PartnerPaySetTagOutput : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -659,7 +654,7 @@ public abstract partial class identifier105 {
 	/// Sent with the client's last known notifications version. When LastVersion is null, field 1
 	/// is left out entirely.
 	/// </summary>
-	public class NotificationsRefreshArgs : IMessage
+	public class NotificationsRefreshArgs : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -709,7 +704,7 @@ public abstract partial class identifier105 {
 			int value = 0;
 			
 			if(LastVersion != null) {
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(LastVersion);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(LastVersion);
 			}
 			
 			cachedSizeId = sizeCacheId;
@@ -721,7 +716,7 @@ public abstract partial class identifier105 {
 	/// Returns the current version string and the list of endpoints. Endpoints repeat under field
 	/// 2, one record each.
 	/// </summary>
-	public class NotificationsRefreshOutput : IMessage
+	public class NotificationsRefreshOutput : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -734,9 +729,9 @@ public abstract partial class identifier105 {
             set { _Version = value; }
         }
 
-        List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint> _Endpoints = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint> _Endpoints = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint> Endpoints {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint> Endpoints {
             get { return _Endpoints; }
             set { _Endpoints = value; }
         }
@@ -775,7 +770,7 @@ public abstract partial class identifier105 {
                     case 2:
 					if (phase == WireType.LengthDelimited) {
 						if (Endpoints == null) {
-							Endpoints = new List<global::PlayerIOClient.Internal.identifier105.NotificationsEndpoint>();
+							Endpoints = new List<global::PlayerIOClient.Internal.PlayerIOChannel.NotificationsEndpoint>();
 						}
 						Endpoints.Add(reader.ReadMessage(new PlayerIOChannel.NotificationsEndpoint()));
 					}
@@ -798,13 +793,13 @@ public abstract partial class identifier105 {
 			int value = 0;
 			
 			if(Version != null) {
-				value += ProtocolParser.GetTagSize(1) + ProtocolParser.GetStringSize(Version);
+				value += SerializationUtility.GetTagSize(1) + SerializationUtility.GetStringSize(Version);
 			}
 		    
 		    if (Endpoints != null && Endpoints.Count > 0) {
                 foreach(PlayerIOChannel.NotificationsEndpoint e in Endpoints) {
 				    if(e != null) {
-					    value = value + ProtocolParser.GetTagSize(2) + ProtocolParser.GetMessageSize(e, sizeCacheId);
+					    value = value + SerializationUtility.GetTagSize(2) + SerializationUtility.GetMessageSize(e, sizeCacheId);
 				    }
 			    }
             }
@@ -814,7 +809,7 @@ public abstract partial class identifier105 {
 		}
 	}
 	
-	public partial class NotificationsEndpoint : IMessage
+	public partial class NotificationsEndpoint : ISerializable
 	{
 	    
 	    private object cachedSizeId = null;
@@ -834,9 +829,9 @@ public abstract partial class identifier105 {
             set { _Identifier = value; }
         }
 
-        List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> _Configuration = null;
+        List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> _Configuration = null;
 
-        public List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry> Configuration {
+        public List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry> Configuration {
             get { return _Configuration; }
             set { _Configuration = value; }
         }
@@ -900,7 +895,7 @@ public abstract partial class identifier105 {
                     case 3:
 					if (phase == WireType.LengthDelimited) {
 						if (Configuration == null) {
-							Configuration = new List<global::PlayerIOClient.Internal.identifier105.KeyValuePairEntry>();
+							Configuration = new List<global::PlayerIOClient.Internal.PlayerIOChannel.KeyValuePairEntry>();
 						}
 						Configuration.Add(reader.ReadMessage(new PlayerIOChannel.KeyValuePairEntry()));
 					}
@@ -941,12 +936,12 @@ public abstract partial class identifier105 {
 				this.Channel.Call(
                                
                     178,
-				    new global::PlayerIOClient.Internal.identifier105.SpendItemsInput() {
+				    new global::PlayerIOClient.Internal.PlayerIOChannel.SpendItemsInput() {
                         
                         Items = Items
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.identifier105.SpendItemsOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.SpendItemsOutput>(success),
 				    onError
 			    );
 			} else {
@@ -958,7 +953,7 @@ public abstract partial class identifier105 {
 		/// Convert runs before the user callback, so a Convert failure stops onSuccess from being
 		/// invoked. A null onSuccess still converts the output and then discards it.
 		/// </summary>
-		private void success(global::PlayerIOClient.Internal.identifier105.SpendItemsOutput output)
+		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.SpendItemsOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -981,9 +976,9 @@ public abstract partial class identifier105 {
         
         public System.Collections.Generic.Dictionary<string, string> PurchaseArguments;
         
-        public System.Collections.Generic.List<BuyItemInfo> Items;
+        public System.Collections.Generic.List<Item> Items;
 
-		public abstract T Convert(global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput output);
+		public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput output);
 		
 		
 		/// <summary>
@@ -1015,7 +1010,7 @@ public abstract partial class identifier105 {
 				this.Channel.Call(
                                
                     181,
-				    new global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoArgs() {
+				    new global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoArgs() {
                         
                         Provider = Provider,
                         
@@ -1024,7 +1019,7 @@ public abstract partial class identifier105 {
                         Items = Items
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1032,7 +1027,7 @@ public abstract partial class identifier105 {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.identifier105.PayVaultPaymentInfoOutput output)
+		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultPaymentInfoOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -1055,7 +1050,7 @@ public abstract partial class identifier105 {
         
         public System.Collections.Generic.Dictionary<string, string> ProviderArguments;
 
-		public abstract T Convert(global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput output);
+		public abstract T Convert(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput output);
 		
 		
 		/// <summary>
@@ -1080,14 +1075,14 @@ public abstract partial class identifier105 {
 				this.Channel.Call(
                                
                     184,
-				    new global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoArgs() {
+				    new global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoArgs() {
                         
                         Provider = Provider,
                         
                         ProviderArguments = Converter.Convert(ProviderArguments)
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1095,7 +1090,7 @@ public abstract partial class identifier105 {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.identifier105.PayVaultUsePaymentInfoOutput output)
+		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PayVaultUsePaymentInfoOutput output)
 		{
 			T res = Convert(output);
 			if(this.onSuccess != null) {
@@ -1141,14 +1136,14 @@ public abstract partial class identifier105 {
 				this.Channel.Call(
                                
                     200,
-				    new global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerArgs() {
+				    new global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerArgs() {
                         
                         Key = Key,
                         
                         Count = Count
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1159,7 +1154,7 @@ public abstract partial class identifier105 {
 		/// <summary>
 		/// The output is empty, so it is ignored and only the callback is invoked.
 		/// </summary>
-		private void success(global::PlayerIOClient.Internal.identifier105.PartnerPayTriggerOutput output)
+		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPayTriggerOutput output)
 		{
 			if(this.onSuccess != null) {
 				this.onSuccess();
@@ -1199,12 +1194,12 @@ public abstract partial class identifier105 {
 				this.Channel.Call(
                                
                     203,
-				    new global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagArgs() {
+				    new global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagArgs() {
                         
                         PartnerId = PartnerId
                         
 				    },
-				    new Callback<global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagOutput>(success),
+				    new Callback<global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagOutput>(success),
 				    onError
 			    );
 			} else {
@@ -1212,7 +1207,7 @@ public abstract partial class identifier105 {
 			}
 		}
 		
-		private void success(global::PlayerIOClient.Internal.identifier105.PartnerPaySetTagOutput output)
+		private void success(global::PlayerIOClient.Internal.PlayerIOChannel.PartnerPaySetTagOutput output)
 		{
 			if(this.onSuccess != null) {
 				this.onSuccess();

@@ -3,17 +3,9 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-	using Channel = identifier105;
-	using Message = ISerializable;
-	using Reader = MessageReader;
-	using Writer = MessageWriter;
-	using Wire_Type = WireType;
-	using Serializer = SerializationUtility;
-	using Property = identifier105.KeyValuePairEntry;
-	using Hashmap = Converter;
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
-	public partial class JoinRoomOutput : Message
+	public partial class JoinRoomOutput : ISerializable
 	{
       public string JoinKey
       {
@@ -34,11 +26,11 @@ namespace PlayerIOClient.Internal
       /// this message and its nested endpoints belong to the same sizeCacheId pass, so the same id
       /// has to be passed to both.
       /// </summary>
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (JoinKey != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(JoinKey);
          }
          // An empty list writes nothing, the same as a null list. After a round trip the reader
@@ -52,7 +44,7 @@ namespace PlayerIOClient.Internal
               // counts equal.
               if (message != null)
               {
-                 writer.WriteTag(2, Wire_Type.LengthDelimited);
+                 writer.WriteTag(2, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
@@ -60,10 +52,10 @@ namespace PlayerIOClient.Internal
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		// Fields may arrive in any order. A scalar that repeats is overwritten, so the last value
 		// wins, and each occurrence of a list field appends one element.
 		while (reader.ReadHeader(out fieldNumber, out wire))
@@ -75,7 +67,7 @@ namespace PlayerIOClient.Internal
 		         {
 			          // A known field number with the wrong wire type aborts the whole decode with
 			          // an exception. It is not skipped.
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          JoinKey = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "JoinKey");
 			          break;
@@ -83,7 +75,7 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           // Entries are appended to whatever list is already there. Deserializing
 				           // twice into the same instance therefore doubles the endpoints, so use
@@ -116,8 +108,8 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (JoinKey != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(JoinKey);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(JoinKey);
          }
          if (Endpoints != null && Endpoints.Count > 0)
          {
@@ -125,8 +117,8 @@ namespace PlayerIOClient.Internal
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(2);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(2);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
@@ -141,7 +133,7 @@ namespace PlayerIOClient.Internal
 	/// Address is omitted when null and Port when it is 0. A decoded endpoint therefore cannot tell
 	/// an explicit 0 or a missing address from an absent field.
 	/// </summary>
-	public class ConnectionEndpoint : Message
+	public class ConnectionEndpoint : ISerializable
 	{
 		private object __cachedSizeId;
 		private int __cachedSize;
@@ -160,27 +152,27 @@ namespace PlayerIOClient.Internal
 		set { _Port = value; }
 	  } 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (Address != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(Address);
          }
          // Zero is the default and is never written, which saves the tag and value bytes. The
          // reader leaves Port at 0 when the field is absent, so the result is the same.
          if (Port != 0)
          {
-            writer.WriteTag(2, Wire_Type.Varint);
+            writer.WriteTag(2, WireType.Varint);
             writer.WriteInt32(Port);
          }
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -188,7 +180,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          Address = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "Address");
 			          break;
@@ -196,7 +188,7 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          Port = reader.ReadInt32();
 							else throw new InvalidWireTypeException(2, "Port");
 			          break;
@@ -219,13 +211,13 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (Address != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(Address);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(Address);
          }
          if (Port != 0)
          {
-            __size += Serializer.GetTagSize(2);
-            __size += Serializer.GetInt32Size(Port);
+            __size += SerializationUtility.GetTagSize(2);
+            __size += SerializationUtility.GetInt32Size(Port);
          }
          __cachedSizeId = sizeCacheId;
          return __cachedSize = __size;
@@ -240,7 +232,7 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	public abstract class JoinRoomCaller<T>
 	   {
-		public Channel Channel;
+		public PlayerIOChannel Channel;
 		/// <summary>
 		/// inUse is set by CallAsync and never cleared in this class. Each instance accepts at most
 		/// one asynchronous call, and any further CallAsync throws.
@@ -268,7 +260,7 @@ namespace PlayerIOClient.Internal
 		{
 			// JoinData is converted from the dictionary on every call, so changes to the
 			// dictionary after this call have no effect on the request.
-			return Convert(Channel.Call<JoinRoomInput, JoinRoomOutput, PlayerIOError>(24, new JoinRoomInput{RoomId = RoomId, JoinData = Hashmap.Convert(JoinData), IsDevRoom = IsDevRoom}));
+			return Convert(Channel.Call<JoinRoomInput, JoinRoomOutput, PlayerIOError>(24, new JoinRoomInput{RoomId = RoomId, JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom}));
 		}
 
 		public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -280,7 +272,7 @@ namespace PlayerIOClient.Internal
 				inUse = true;
 				this.onSuccess = onSuccess;
 
-				Channel.Call<JoinRoomInput, JoinRoomOutput, PlayerIOError>(24, new JoinRoomInput{RoomId = RoomId, JoinData = Hashmap.Convert(JoinData), IsDevRoom = IsDevRoom}, success, onError);
+				Channel.Call<JoinRoomInput, JoinRoomOutput, PlayerIOError>(24, new JoinRoomInput{RoomId = RoomId, JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom}, success, onError);
 				return;
 			}
 			throw new Exception("Caller already in use");
@@ -303,7 +295,7 @@ namespace PlayerIOClient.Internal
 	/// Visible and IsDevRoom are written only when true, and the reader defaults them to false.
 	/// Omitting them is therefore equivalent to sending false.
 	/// </summary>
-	public class CreateRoomInput : Message
+	public class CreateRoomInput : ISerializable
 	{
 		private object __cachedSizeId;
 		private int __cachedSize;
@@ -329,15 +321,15 @@ namespace PlayerIOClient.Internal
 		set { _Visible = value; }
 	  } 
       
-      private System.Collections.Generic.List<Property> _RoomData;
-      public System.Collections.Generic.List<Property> RoomData
+      private System.Collections.Generic.List<KeyValuePairEntry> _RoomData;
+      public System.Collections.Generic.List<KeyValuePairEntry> RoomData
       {
 		get { return _RoomData; }
 		set { _RoomData = value; }
 	  } 
       
-      private System.Collections.Generic.List<Property> _JoinData;
-      public System.Collections.Generic.List<Property> JoinData
+      private System.Collections.Generic.List<KeyValuePairEntry> _JoinData;
+      public System.Collections.Generic.List<KeyValuePairEntry> JoinData
       {
 		get { return _JoinData; }
 		set { _JoinData = value; }
@@ -350,59 +342,59 @@ namespace PlayerIOClient.Internal
 		set { _IsDevRoom = value; }
 	  } 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (RoomId != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(RoomId);
          }
          if (RoomType != null)
          {
-            writer.WriteTag(2, Wire_Type.LengthDelimited);
+            writer.WriteTag(2, WireType.LengthDelimited);
             writer.WriteString(RoomType);
          }
          if (Visible != false)
          {
-            writer.WriteTag(3, Wire_Type.Varint);
+            writer.WriteTag(3, WireType.Varint);
             writer.WriteBool(Visible);
          }
          // RoomData and JoinData use separate field numbers, 4 and 5. Each Property gets its own
          // tag, so the order of elements is preserved on the wire.
          if (RoomData != null && RoomData.Count > 0)
          {
-			foreach (Property message in RoomData)
+			foreach (KeyValuePairEntry message in RoomData)
            	{
               if (message != null)
               {
-                 writer.WriteTag(4, Wire_Type.LengthDelimited);
+                 writer.WriteTag(4, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
          }
          if (JoinData != null && JoinData.Count > 0)
          {
-			foreach (Property message in JoinData)
+			foreach (KeyValuePairEntry message in JoinData)
            	{
               if (message != null)
               {
-                 writer.WriteTag(5, Wire_Type.LengthDelimited);
+                 writer.WriteTag(5, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
          }
          if (IsDevRoom != false)
          {
-            writer.WriteTag(6, Wire_Type.Varint);
+            writer.WriteTag(6, WireType.Varint);
             writer.WriteBool(IsDevRoom);
          }
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -410,7 +402,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          RoomId = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "RoomId");
 			          break;
@@ -418,7 +410,7 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          RoomType = reader.ReadString();
 							else throw new InvalidWireTypeException(2, "RoomType");
 			          break;
@@ -426,7 +418,7 @@ namespace PlayerIOClient.Internal
 
 		         case (3):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          Visible = reader.ReadBool();
 							else throw new InvalidWireTypeException(3, "Visible");
 			          break;
@@ -434,11 +426,11 @@ namespace PlayerIOClient.Internal
 
 		         case (4):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           if(RoomData == null)
-				             RoomData = new System.Collections.Generic.List<Property>();
-				           RoomData.Add(reader.ReadMessage<Property>(new Property()));
+				             RoomData = new System.Collections.Generic.List<KeyValuePairEntry>();
+				           RoomData.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 			         }
 					 
 							else throw new InvalidWireTypeException(4, "RoomData");
@@ -447,11 +439,11 @@ namespace PlayerIOClient.Internal
 
 		         case (5):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           if(JoinData == null)
-				             JoinData = new System.Collections.Generic.List<Property>();
-				           JoinData.Add(reader.ReadMessage<Property>(new Property()));
+				             JoinData = new System.Collections.Generic.List<KeyValuePairEntry>();
+				           JoinData.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 			         }
 					 
 							else throw new InvalidWireTypeException(5, "JoinData");
@@ -460,7 +452,7 @@ namespace PlayerIOClient.Internal
 
 		         case (6):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          IsDevRoom = reader.ReadBool();
 							else throw new InvalidWireTypeException(6, "IsDevRoom");
 			          break;
@@ -484,45 +476,45 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (RoomId != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(RoomId);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(RoomId);
          }
          if (RoomType != null)
          {
-            __size += Serializer.GetTagSize(2);
-            __size += Serializer.GetStringSize(RoomType);
+            __size += SerializationUtility.GetTagSize(2);
+            __size += SerializationUtility.GetStringSize(RoomType);
          }
          if (Visible != false)
          {
-            __size += Serializer.GetTagSize(3);
-            __size += Serializer.GetBoolSize(Visible);
+            __size += SerializationUtility.GetTagSize(3);
+            __size += SerializationUtility.GetBoolSize(Visible);
          }
          if (RoomData != null && RoomData.Count > 0)
          {
-			foreach (Property message in RoomData)
+			foreach (KeyValuePairEntry message in RoomData)
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(4);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(4);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
          if (JoinData != null && JoinData.Count > 0)
          {
-			foreach (Property message in JoinData)
+			foreach (KeyValuePairEntry message in JoinData)
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(5);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(5);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
          if (IsDevRoom != false)
          {
-            __size += Serializer.GetTagSize(6);
-            __size += Serializer.GetBoolSize(IsDevRoom);
+            __size += SerializationUtility.GetTagSize(6);
+            __size += SerializationUtility.GetBoolSize(IsDevRoom);
          }
          __cachedSizeId = sizeCacheId;
          return __cachedSize = __size;
@@ -531,7 +523,7 @@ namespace PlayerIOClient.Internal
 		public CreateRoomInput() {}   
 	}
 
-	public class CreateRoomOutput : Message
+	public class CreateRoomOutput : ISerializable
 	{
 		private object __cachedSizeId;
 		private int __cachedSize;
@@ -559,16 +551,16 @@ namespace PlayerIOClient.Internal
 	   
 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (RoomId != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(RoomId);
          }
          if (JoinKey != null)
          {
-            writer.WriteTag(2, Wire_Type.LengthDelimited);
+            writer.WriteTag(2, WireType.LengthDelimited);
             writer.WriteString(JoinKey);
          }
          if (Endpoints != null && Endpoints.Count > 0)
@@ -577,7 +569,7 @@ namespace PlayerIOClient.Internal
            	{
               if (message != null)
               {
-                 writer.WriteTag(3, Wire_Type.LengthDelimited);
+                 writer.WriteTag(3, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
@@ -585,10 +577,10 @@ namespace PlayerIOClient.Internal
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -596,7 +588,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          RoomId = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "RoomId");
 			          break;
@@ -604,7 +596,7 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          JoinKey = reader.ReadString();
 							else throw new InvalidWireTypeException(2, "JoinKey");
 			          break;
@@ -612,7 +604,7 @@ namespace PlayerIOClient.Internal
 
 		         case (3):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           if(Endpoints == null)
 				             Endpoints = new System.Collections.Generic.List<ConnectionEndpoint>();
@@ -637,13 +629,13 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (RoomId != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(RoomId);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(RoomId);
          }
          if (JoinKey != null)
          {
-            __size += Serializer.GetTagSize(2);
-            __size += Serializer.GetStringSize(JoinKey);
+            __size += SerializationUtility.GetTagSize(2);
+            __size += SerializationUtility.GetStringSize(JoinKey);
          }
          if (Endpoints != null && Endpoints.Count > 0)
          {
@@ -651,8 +643,8 @@ namespace PlayerIOClient.Internal
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(3);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(3);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
@@ -669,7 +661,7 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	public abstract class CreateRoomCaller<T>
 	   {
-		public Channel Channel;
+		public PlayerIOChannel Channel;
 		private bool inUse;
 		private Callback<T> onSuccess;
 
@@ -698,7 +690,7 @@ namespace PlayerIOClient.Internal
 		{
 			// RoomData and JoinData are converted separately, so a null dictionary affects only
 			// its own field.
-			return Convert(Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError>(27, new CreateRoomInput{RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Hashmap.Convert(RoomData), JoinData = Hashmap.Convert(JoinData), IsDevRoom = IsDevRoom}));
+			return Convert(Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError>(27, new CreateRoomInput{RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Converter.Convert(RoomData), JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom}));
 		}
 
 		public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -708,7 +700,7 @@ namespace PlayerIOClient.Internal
 				inUse = true;
 				this.onSuccess = onSuccess;
 
-				Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError>(27, new CreateRoomInput{RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Hashmap.Convert(RoomData), JoinData = Hashmap.Convert(JoinData), IsDevRoom = IsDevRoom}, success, onError);
+				Channel.Call<CreateRoomInput, CreateRoomOutput, PlayerIOError>(27, new CreateRoomInput{RoomId = RoomId, RoomType = RoomType, Visible = Visible, RoomData = Converter.Convert(RoomData), JoinData = Converter.Convert(JoinData), IsDevRoom = IsDevRoom}, success, onError);
 				return;
 			}
 			throw new Exception("Caller already in use");
@@ -727,7 +719,7 @@ namespace PlayerIOClient.Internal
 	/// ResultLimit and ResultOffset are omitted when 0, so the receiver cannot tell an explicit
 	/// zero from an unset value. Negative values are written as they are.
 	/// </summary>
-	public class ListRoomsInput : Message
+	public class ListRoomsInput : ISerializable
 	{
 		private object __cachedSizeId;
 		private int __cachedSize;
@@ -739,8 +731,8 @@ namespace PlayerIOClient.Internal
 		set { _RoomType = value; }
 	  } 
       
-      private System.Collections.Generic.List<Property> _SearchCriteria;
-      public System.Collections.Generic.List<Property> SearchCriteria
+      private System.Collections.Generic.List<KeyValuePairEntry> _SearchCriteria;
+      public System.Collections.Generic.List<KeyValuePairEntry> SearchCriteria
       {
 		get { return _SearchCriteria; }
 		set { _SearchCriteria = value; }
@@ -767,20 +759,20 @@ namespace PlayerIOClient.Internal
 		set { _OnlyDevRooms = value; }
 	  } 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (RoomType != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(RoomType);
          }
          if (SearchCriteria != null && SearchCriteria.Count > 0)
          {
-			foreach (Property message in SearchCriteria)
+			foreach (KeyValuePairEntry message in SearchCriteria)
            	{
               if (message != null)
               {
-                 writer.WriteTag(2, Wire_Type.LengthDelimited);
+                 writer.WriteTag(2, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
@@ -789,26 +781,26 @@ namespace PlayerIOClient.Internal
          // request.
          if (ResultLimit != 0)
          {
-            writer.WriteTag(3, Wire_Type.Varint);
+            writer.WriteTag(3, WireType.Varint);
             writer.WriteInt32(ResultLimit);
          }
          if (ResultOffset != 0)
          {
-            writer.WriteTag(4, Wire_Type.Varint);
+            writer.WriteTag(4, WireType.Varint);
             writer.WriteInt32(ResultOffset);
          }
          if (OnlyDevRooms != false)
          {
-            writer.WriteTag(5, Wire_Type.Varint);
+            writer.WriteTag(5, WireType.Varint);
             writer.WriteBool(OnlyDevRooms);
          }
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -816,7 +808,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          RoomType = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "RoomType");
 			          break;
@@ -824,13 +816,13 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           // Criteria are appended in the order they arrive. As with the other
 				           // lists, reusing an instance accumulates entries.
 				           if(SearchCriteria == null)
-				             SearchCriteria = new System.Collections.Generic.List<Property>();
-				           SearchCriteria.Add(reader.ReadMessage<Property>(new Property()));
+				             SearchCriteria = new System.Collections.Generic.List<KeyValuePairEntry>();
+				           SearchCriteria.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 			         }
 					 
 							else throw new InvalidWireTypeException(2, "SearchCriteria");
@@ -839,7 +831,7 @@ namespace PlayerIOClient.Internal
 
 		         case (3):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          ResultLimit = reader.ReadInt32();
 							else throw new InvalidWireTypeException(3, "ResultLimit");
 			          break;
@@ -847,7 +839,7 @@ namespace PlayerIOClient.Internal
 
 		         case (4):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          ResultOffset = reader.ReadInt32();
 							else throw new InvalidWireTypeException(4, "ResultOffset");
 			          break;
@@ -855,7 +847,7 @@ namespace PlayerIOClient.Internal
 
 		         case (5):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          OnlyDevRooms = reader.ReadBool();
 							else throw new InvalidWireTypeException(5, "OnlyDevRooms");
 			          break;
@@ -875,34 +867,34 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (RoomType != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(RoomType);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(RoomType);
          }
          if (SearchCriteria != null && SearchCriteria.Count > 0)
          {
-			foreach (Property message in SearchCriteria)
+			foreach (KeyValuePairEntry message in SearchCriteria)
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(2);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(2);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
          if (ResultLimit != 0)
          {
-            __size += Serializer.GetTagSize(3);
-            __size += Serializer.GetInt32Size(ResultLimit);
+            __size += SerializationUtility.GetTagSize(3);
+            __size += SerializationUtility.GetInt32Size(ResultLimit);
          }
          if (ResultOffset != 0)
          {
-            __size += Serializer.GetTagSize(4);
-            __size += Serializer.GetInt32Size(ResultOffset);
+            __size += SerializationUtility.GetTagSize(4);
+            __size += SerializationUtility.GetInt32Size(ResultOffset);
          }
          if (OnlyDevRooms != false)
          {
-            __size += Serializer.GetTagSize(5);
-            __size += Serializer.GetBoolSize(OnlyDevRooms);
+            __size += SerializationUtility.GetTagSize(5);
+            __size += SerializationUtility.GetBoolSize(OnlyDevRooms);
          }
          __cachedSizeId = sizeCacheId;
          return __cachedSize = __size;
@@ -915,7 +907,7 @@ namespace PlayerIOClient.Internal
 	/// Each room is a separate tagged entry under field 1. An empty or null list produces an empty
 	/// body, and decoding that body leaves Rooms null.
 	/// </summary>
-	public class ListRoomsOutput : Message
+	public class ListRoomsOutput : ISerializable
 	{
 		private object __cachedSizeId;
 		private int __cachedSize;
@@ -929,7 +921,7 @@ namespace PlayerIOClient.Internal
 	   
 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (Rooms != null && Rooms.Count > 0)
          {
@@ -937,7 +929,7 @@ namespace PlayerIOClient.Internal
            	{
               if (message != null)
               {
-                 writer.WriteTag(1, Wire_Type.LengthDelimited);
+                 writer.WriteTag(1, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
@@ -945,10 +937,10 @@ namespace PlayerIOClient.Internal
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -956,7 +948,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           if(Rooms == null)
 				             Rooms = new System.Collections.Generic.List<RoomInfo>();
@@ -985,8 +977,8 @@ namespace PlayerIOClient.Internal
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(1);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(1);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
@@ -1001,7 +993,7 @@ namespace PlayerIOClient.Internal
 	   /// OnlineUsers is omitted when 0, so a room with no users decodes with the default value and
 	   /// no explicit field.
 	   /// </summary>
-	   public class RoomInfo : Message
+	   public class RoomInfo : ISerializable
 	   {
 			private object __cachedSizeId;
 			private int __cachedSize;
@@ -1027,8 +1019,8 @@ namespace PlayerIOClient.Internal
 		set { _OnlineUsers = value; }
 	  } 
       
-      private System.Collections.Generic.List<Property> _RoomData;
-      public System.Collections.Generic.List<Property> RoomData
+      private System.Collections.Generic.List<KeyValuePairEntry> _RoomData;
+      public System.Collections.Generic.List<KeyValuePairEntry> RoomData
       {
 		get { return _RoomData; }
 		set { _RoomData = value; }
@@ -1036,30 +1028,30 @@ namespace PlayerIOClient.Internal
 	   
 
       
-      public void Serialize(Writer writer, object sizeCacheId)
+      public void Serialize(MessageWriter writer, object sizeCacheId)
       {
          if (Id != null)
          {
-            writer.WriteTag(1, Wire_Type.LengthDelimited);
+            writer.WriteTag(1, WireType.LengthDelimited);
             writer.WriteString(Id);
          }
          if (RoomType != null)
          {
-            writer.WriteTag(2, Wire_Type.LengthDelimited);
+            writer.WriteTag(2, WireType.LengthDelimited);
             writer.WriteString(RoomType);
          }
          if (OnlineUsers != 0)
          {
-            writer.WriteTag(3, Wire_Type.Varint);
+            writer.WriteTag(3, WireType.Varint);
             writer.WriteInt32(OnlineUsers);
          }
          if (RoomData != null && RoomData.Count > 0)
          {
-			foreach (Property message in RoomData)
+			foreach (KeyValuePairEntry message in RoomData)
            	{
               if (message != null)
               {
-                 writer.WriteTag(4, Wire_Type.LengthDelimited);
+                 writer.WriteTag(4, WireType.LengthDelimited);
                  writer.WriteMessage(message, sizeCacheId);
               }
 			}
@@ -1067,10 +1059,10 @@ namespace PlayerIOClient.Internal
          
       }
       
-      public void Deserialize(Reader reader)
+      public void Deserialize(MessageReader reader)
       {
 		int fieldNumber;
-		Wire_Type wire;
+		WireType wire;
 		while (reader.ReadHeader(out fieldNumber, out wire))
 		{
 			 int fieldNum = fieldNumber;
@@ -1078,7 +1070,7 @@ namespace PlayerIOClient.Internal
 			 {
 		         case (1):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          Id = reader.ReadString();
 							else throw new InvalidWireTypeException(1, "Id");
 			          break;
@@ -1086,7 +1078,7 @@ namespace PlayerIOClient.Internal
 
 		         case (2):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 				          RoomType = reader.ReadString();
 							else throw new InvalidWireTypeException(2, "RoomType");
 			          break;
@@ -1094,7 +1086,7 @@ namespace PlayerIOClient.Internal
 
 		         case (3):
 		         {
-			          if(wire == Wire_Type.Varint)
+			          if(wire == WireType.Varint)
 				          OnlineUsers = reader.ReadInt32();
 							else throw new InvalidWireTypeException(3, "OnlineUsers");
 			          break;
@@ -1102,11 +1094,11 @@ namespace PlayerIOClient.Internal
 
 		         case (4):
 		         {
-			          if(wire == Wire_Type.LengthDelimited)
+			          if(wire == WireType.LengthDelimited)
 			            {
 				           if(RoomData == null)
-				             RoomData = new System.Collections.Generic.List<Property>();
-				           RoomData.Add(reader.ReadMessage<Property>(new Property()));
+				             RoomData = new System.Collections.Generic.List<KeyValuePairEntry>();
+				           RoomData.Add(reader.ReadMessage<KeyValuePairEntry>(new KeyValuePairEntry()));
 			         }
 					 
 							else throw new InvalidWireTypeException(4, "RoomData");
@@ -1127,27 +1119,27 @@ namespace PlayerIOClient.Internal
          int __size = 0;
          if (Id != null)
          {
-            __size += Serializer.GetTagSize(1);
-            __size += Serializer.GetStringSize(Id);
+            __size += SerializationUtility.GetTagSize(1);
+            __size += SerializationUtility.GetStringSize(Id);
          }
          if (RoomType != null)
          {
-            __size += Serializer.GetTagSize(2);
-            __size += Serializer.GetStringSize(RoomType);
+            __size += SerializationUtility.GetTagSize(2);
+            __size += SerializationUtility.GetStringSize(RoomType);
          }
          if (OnlineUsers != 0)
          {
-            __size += Serializer.GetTagSize(3);
-            __size += Serializer.GetInt32Size(OnlineUsers);
+            __size += SerializationUtility.GetTagSize(3);
+            __size += SerializationUtility.GetInt32Size(OnlineUsers);
          }
          if (RoomData != null && RoomData.Count > 0)
          {
-			foreach (Property message in RoomData)
+			foreach (KeyValuePairEntry message in RoomData)
             {
                if (message != null)
                {
-                  __size += Serializer.GetTagSize(4);
-                  __size += Serializer.GetMessageSize(message, sizeCacheId);
+                  __size += SerializationUtility.GetTagSize(4);
+                  __size += SerializationUtility.GetMessageSize(message, sizeCacheId);
                }
 			}
          }
@@ -1160,7 +1152,7 @@ namespace PlayerIOClient.Internal
 
 	public abstract partial class ListRoomsCaller<T>
 	   {
-		public Channel Channel;
+		public PlayerIOChannel Channel;
 		private bool inUse;
 		private Callback<T> onSuccess;
 
@@ -1186,7 +1178,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Every public field is copied into a new ListRoomsInput on each call, so the same
 			// caller can be reused with changed criteria.
-			return Convert(Channel.Call<ListRoomsInput, ListRoomsOutput, PlayerIOError>(30, new ListRoomsInput{RoomType = RoomType, SearchCriteria = Hashmap.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}));
+			return Convert(Channel.Call<ListRoomsInput, ListRoomsOutput, PlayerIOError>(30, new ListRoomsInput{RoomType = RoomType, SearchCriteria = Converter.Convert(SearchCriteria), ResultLimit = ResultLimit, ResultOffset = ResultOffset, OnlyDevRooms = OnlyDevRooms}));
 		}
 	}
 	}

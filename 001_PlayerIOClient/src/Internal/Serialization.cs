@@ -233,16 +233,16 @@ namespace PlayerIOClient.Internal
 	/// </summary>
 	public static class Converter
 	{
-		public static List<identifier105.KeyValuePairEntry> Convert(Dictionary<string, string> dictionary)
+		public static List<PlayerIOChannel.KeyValuePairEntry> Convert(Dictionary<string, string> dictionary)
 		{
-			var entries = new List<identifier105.KeyValuePairEntry>();
+			var entries = new List<PlayerIOChannel.KeyValuePairEntry>();
 			if (dictionary != null)
 				foreach (var pair in dictionary)
-					entries.Add(new identifier105.KeyValuePairEntry { Key = pair.Key, Value = pair.Value });
+					entries.Add(new PlayerIOChannel.KeyValuePairEntry { Key = pair.Key, Value = pair.Value });
 			return entries;
 		}
 
-		public static Dictionary<string, string> Convert(List<identifier105.KeyValuePairEntry> entries)
+		public static Dictionary<string, string> Convert(List<PlayerIOChannel.KeyValuePairEntry> entries)
 		{
 			var dictionary = new Dictionary<string, string>();
 			if (entries != null)

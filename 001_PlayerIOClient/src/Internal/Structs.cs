@@ -1,18 +1,6 @@
 namespace PlayerIOClient.Internal
 {
-	using Structs = identifier105;
-	using GetMessageInput = identifier105.identifier223;
-	using RefreshRoomTypeInput = identifier105.ListRoomsInput;
-	using RefreshRoomTypeOutput = identifier105.ListRoomsOutput;
-	using IMessage = ISerializable;
-	using MessageSize = SerializationUtility;
-	using Utils = Converter;
-	using KeyValuePair = identifier105.KeyValuePairEntry;
-	using IndexField = identifier105.identifier227;
-	using Value = identifier105.identifier230;
-	using ArrayItem = identifier105.identifier243;
-	using Type = identifier105.identifier253;
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		public abstract partial class ListRoomsCaller<T>
 		{
@@ -23,10 +11,10 @@ namespace PlayerIOClient.Internal
 					inUse = true;
 					this.onSuccess = onSuccess;
 
-					Channel.Call<RefreshRoomTypeInput, RefreshRoomTypeOutput, PlayerIOError> (30, new RefreshRoomTypeInput
+					Channel.Call<ListRoomsInput, ListRoomsOutput, PlayerIOError> (30, new ListRoomsInput
 					{
 						RoomType = RoomType,
-						SearchCriteria = Utils.Convert (SearchCriteria),
+						SearchCriteria = Converter.Convert (SearchCriteria),
 						ResultLimit = ResultLimit,
 						ResultOffset = ResultOffset,
 						OnlyDevRooms = OnlyDevRooms,
@@ -36,7 +24,7 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception ("Caller already in use");
 			}
 
-			private void success(RefreshRoomTypeOutput output)
+			private void success(ListRoomsOutput output)
 			{
 				// The response is converted before the null check, so conversion runs even when no
 				// success callback was given.
@@ -46,7 +34,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class UpdateRoomInput : IMessage
+		public class UpdateRoomInput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -145,11 +133,11 @@ namespace PlayerIOClient.Internal
 				// count or a false flag contributes nothing, so an all-default message sizes to 0.
 				int size = 0;
 				if (ExtendedRoomId != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (ExtendedRoomId);
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (ExtendedRoomId);
 				if (NewPlayerCount != 0)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetInt32Size (NewPlayerCount);
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetInt32Size (NewPlayerCount);
 				if (Closed)
-					size += MessageSize.GetTagSize (3) + MessageSize.GetBoolSize (Closed);
+					size += SerializationUtility.GetTagSize (3) + SerializationUtility.GetBoolSize (Closed);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -157,7 +145,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class UpdateRoomOutput : IMessage
+		public class UpdateRoomOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -193,7 +181,7 @@ namespace PlayerIOClient.Internal
 
 		public class UpdateRoomCaller
 		{
-			public Structs Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 
 			private Callback onSuccess;
@@ -247,7 +235,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class ReportErrorInput : IMessage
+		public class ReportErrorInput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -284,9 +272,9 @@ namespace PlayerIOClient.Internal
 				set { _Stacktrace = value; }
 			}
 
-			private System.Collections.Generic.List<KeyValuePair> _ExtraData;
+			private System.Collections.Generic.List<KeyValuePairEntry> _ExtraData;
 
-			public System.Collections.Generic.List<KeyValuePair> ExtraData
+			public System.Collections.Generic.List<KeyValuePairEntry> ExtraData
 			{
 				get { return _ExtraData; }
 				set { _ExtraData = value; }
@@ -365,8 +353,8 @@ namespace PlayerIOClient.Internal
 							// lazily, so it stays null when no entry arrives rather than becoming
 							// empty.
 							if (ExtraData == null)
-								ExtraData = new System.Collections.Generic.List<KeyValuePair> ();
-							ExtraData.Add (reader.ReadMessage<KeyValuePair> (new KeyValuePair ()));
+								ExtraData = new System.Collections.Generic.List<KeyValuePairEntry> ();
+							ExtraData.Add (reader.ReadMessage<KeyValuePairEntry> (new KeyValuePairEntry ()));
 							break;
 						default:
 							reader.Skip (field, wireType);
@@ -382,13 +370,13 @@ namespace PlayerIOClient.Internal
 
 				int size = 0;
 				if (Source != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (Source);
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (Source);
 				if (Error != null)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetStringSize (Error);
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetStringSize (Error);
 				if (Details != null)
-					size += MessageSize.GetTagSize (3) + MessageSize.GetStringSize (Details);
+					size += SerializationUtility.GetTagSize (3) + SerializationUtility.GetStringSize (Details);
 				if (Stacktrace != null)
-					size += MessageSize.GetTagSize (4) + MessageSize.GetStringSize (Stacktrace);
+					size += SerializationUtility.GetTagSize (4) + SerializationUtility.GetStringSize (Stacktrace);
 				// Must mirror Serialize exactly, including skipping null items, or the length
 				// prefix written for this message will not match the bytes that follow.
 				if (ExtraData != null && ExtraData.Count > 0)
@@ -396,7 +384,7 @@ namespace PlayerIOClient.Internal
 					foreach (var item in ExtraData)
 					{
 						if (item != null)
-							size += MessageSize.GetTagSize (5) + MessageSize.GetMessageSize (item, sizeCacheId);
+							size += SerializationUtility.GetTagSize (5) + SerializationUtility.GetMessageSize (item, sizeCacheId);
 					}
 				}
 
@@ -406,7 +394,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class ReportErrorOutput : IMessage
+		public class ReportErrorOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -437,7 +425,7 @@ namespace PlayerIOClient.Internal
 
 		public class ReportErrorCaller
 		{
-			public Structs Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 
 			private Callback onSuccess;
@@ -458,7 +446,7 @@ namespace PlayerIOClient.Internal
 					Error = Error,
 					Details = Details,
 					Stacktrace = Stacktrace,
-					ExtraData = Utils.Convert (ExtraData),
+					ExtraData = Converter.Convert (ExtraData),
 				});
 			}
 
@@ -477,7 +465,7 @@ namespace PlayerIOClient.Internal
 						Error = Error,
 						Details = Details,
 						Stacktrace = Stacktrace,
-						ExtraData = Utils.Convert (ExtraData),
+						ExtraData = Converter.Convert (ExtraData),
 					}, success, onError);
 				}
 				else
@@ -491,7 +479,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class ServerCreateRoomInput : IMessage
+		public class ServerCreateRoomInput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -512,9 +500,9 @@ namespace PlayerIOClient.Internal
 				set { _Visible = value; }
 			}
 
-			private System.Collections.Generic.List<KeyValuePair> _RoomData;
+			private System.Collections.Generic.List<KeyValuePairEntry> _RoomData;
 
-			public System.Collections.Generic.List<KeyValuePair> RoomData
+			public System.Collections.Generic.List<KeyValuePairEntry> RoomData
 			{
 				get { return _RoomData; }
 				set { _RoomData = value; }
@@ -571,8 +559,8 @@ namespace PlayerIOClient.Internal
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (3, "RoomData");
 							if (RoomData == null)
-								RoomData = new System.Collections.Generic.List<KeyValuePair> ();
-							RoomData.Add (reader.ReadMessage<KeyValuePair> (new KeyValuePair ()));
+								RoomData = new System.Collections.Generic.List<KeyValuePairEntry> ();
+							RoomData.Add (reader.ReadMessage<KeyValuePairEntry> (new KeyValuePairEntry ()));
 							break;
 						default:
 							reader.Skip (field, wireType);
@@ -588,15 +576,15 @@ namespace PlayerIOClient.Internal
 
 				int size = 0;
 				if (ExtendedRoomId != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (ExtendedRoomId);
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (ExtendedRoomId);
 				if (Visible != 0)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetInt32Size (Visible);
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetInt32Size (Visible);
 				if (RoomData != null && RoomData.Count > 0)
 				{
 					foreach (var item in RoomData)
 					{
 						if (item != null)
-							size += MessageSize.GetTagSize (3) + MessageSize.GetMessageSize (item, sizeCacheId);
+							size += SerializationUtility.GetTagSize (3) + SerializationUtility.GetMessageSize (item, sizeCacheId);
 					}
 				}
 
@@ -606,7 +594,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class ServerCreateRoomOutput : IMessage
+		public class ServerCreateRoomOutput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -637,7 +625,7 @@ namespace PlayerIOClient.Internal
 
 		public class CreateRoomCaller
 		{
-			public Structs Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 
 			private Callback onSuccess;
@@ -654,7 +642,7 @@ namespace PlayerIOClient.Internal
 				{
 					ExtendedRoomId = ExtendedRoomId,
 					Visible = Visible,
-					RoomData = Utils.Convert (RoomData),
+					RoomData = Converter.Convert (RoomData),
 				});
 			}
 
@@ -669,7 +657,7 @@ namespace PlayerIOClient.Internal
 					{
 						ExtendedRoomId = ExtendedRoomId,
 						Visible = Visible,
-						RoomData = Utils.Convert (RoomData),
+						RoomData = Converter.Convert (RoomData),
 					}, success, onError);
 				}
 				else
@@ -683,14 +671,14 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class BigDBLoadInput : IMessage
+		public class BigDBLoadInput : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
-			private System.Collections.Generic.List<GetMessageInput> _Objects;
+			private System.Collections.Generic.List<NewBigDBObject> _Objects;
 
-			public System.Collections.Generic.List<GetMessageInput> Objects
+			public System.Collections.Generic.List<NewBigDBObject> Objects
 			{
 				get { return _Objects; }
 				set { _Objects = value; }
@@ -739,10 +727,10 @@ namespace PlayerIOClient.Internal
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (1, "Objects");
 							if (Objects == null)
-								Objects = new System.Collections.Generic.List<GetMessageInput> ();
+								Objects = new System.Collections.Generic.List<NewBigDBObject> ();
 							// Each field 1 record adds one GetMessageInput, so the order of
 							// Objects matches the order on the wire.
-							Objects.Add (reader.ReadMessage<GetMessageInput> (new GetMessageInput ()));
+							Objects.Add (reader.ReadMessage<NewBigDBObject> (new NewBigDBObject ()));
 							break;
 						case 2:
 							if (wireType != WireType.Varint)
@@ -769,11 +757,11 @@ namespace PlayerIOClient.Internal
 					foreach (var item in Objects)
 					{
 						if (item != null)
-							size += MessageSize.GetTagSize (1) + MessageSize.GetMessageSize (item, sizeCacheId);
+							size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetMessageSize (item, sizeCacheId);
 					}
 				}
 				if (LoadExisting)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetBoolSize (LoadExisting);
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetBoolSize (LoadExisting);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -781,7 +769,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier223 : IMessage
+		public class NewBigDBObject : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -802,9 +790,9 @@ namespace PlayerIOClient.Internal
 				set { _Key = value; }
 			}
 
-			private System.Collections.Generic.List<IndexField> _Properties;
+			private System.Collections.Generic.List<ObjectProperty> _Properties;
 
-			public System.Collections.Generic.List<IndexField> Properties
+			public System.Collections.Generic.List<ObjectProperty> Properties
 			{
 				get { return _Properties; }
 				set { _Properties = value; }
@@ -859,8 +847,8 @@ namespace PlayerIOClient.Internal
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (3, "Properties");
 							if (Properties == null)
-								Properties = new System.Collections.Generic.List<IndexField> ();
-							Properties.Add (reader.ReadMessage<IndexField> (new IndexField ()));
+								Properties = new System.Collections.Generic.List<ObjectProperty> ();
+							Properties.Add (reader.ReadMessage<ObjectProperty> (new ObjectProperty ()));
 							break;
 						default:
 							reader.Skip (field, wireType);
@@ -876,15 +864,15 @@ namespace PlayerIOClient.Internal
 
 				int size = 0;
 				if (Table != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (Table);
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (Table);
 				if (Key != null)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetStringSize (Key);
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetStringSize (Key);
 				if (Properties != null && Properties.Count > 0)
 				{
 					foreach (var item in Properties)
 					{
 						if (item != null)
-							size += MessageSize.GetTagSize (3) + MessageSize.GetMessageSize (item, sizeCacheId);
+							size += SerializationUtility.GetTagSize (3) + SerializationUtility.GetMessageSize (item, sizeCacheId);
 					}
 				}
 
@@ -894,22 +882,22 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class identifier227 : IMessage
+		public class ObjectProperty : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 
 			private string _Name;
 
-			public string identifier228
+			public string Name
 			{
 				get { return _Name; }
 				set { _Name = value; }
 			}
 
-			private Value _Value;
+			private ValueObject _Value;
 
-			public Value identifier229
+			public ValueObject Value
 			{
 				get { return _Value; }
 				set { _Value = value; }
@@ -917,17 +905,17 @@ namespace PlayerIOClient.Internal
 
 			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier228 != null)
+				if (Name != null)
 				{
 					writer.WriteTag (1, WireType.LengthDelimited);
-					writer.WriteString (identifier228);
+					writer.WriteString (Name);
 				}
 				// Value is nested as a length-delimited message and is written only when non-null;
 				// a missing value decodes as null.
-				if (identifier229 != null)
+				if (Value != null)
 				{
 					writer.WriteTag (2, WireType.LengthDelimited);
-					writer.WriteMessage (identifier229, sizeCacheId);
+					writer.WriteMessage (Value, sizeCacheId);
 				}
 			}
 
@@ -942,14 +930,14 @@ namespace PlayerIOClient.Internal
 						case 1:
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (1, "Name");
-							identifier228 = reader.ReadString ();
+							Name = reader.ReadString ();
 							break;
 						case 2:
 							if (wireType != WireType.LengthDelimited)
 								throw new InvalidWireTypeException (2, "Value");
 							// A later field 2 record replaces the earlier Value rather than
 							// merging into it.
-							identifier229 = reader.ReadMessage<Value> (new Value ());
+							Value = reader.ReadMessage<ValueObject> (new ValueObject ());
 							break;
 						default:
 							reader.Skip (field, wireType);
@@ -964,12 +952,12 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 
 				int size = 0;
-				if (identifier228 != null)
-					size += MessageSize.GetTagSize (1) + MessageSize.GetStringSize (identifier228);
+				if (Name != null)
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (Name);
 				// The nested Value is sized with the same sizeCacheId, so its cached size is
 				// shared with the enclosing message's calculation.
-				if (identifier229 != null)
-					size += MessageSize.GetTagSize (2) + MessageSize.GetMessageSize (identifier229, sizeCacheId);
+				if (Value != null)
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetMessageSize (Value, sizeCacheId);
 
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -977,7 +965,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public partial class identifier230 : IMessage
+		public partial class ValueObject : ISerializable
 		{
 			/// <summary>
 			/// Only Type and the scalar members have public accessors here; the byte array,
@@ -986,9 +974,9 @@ namespace PlayerIOClient.Internal
 			private object cachedSizeId;
 			private int cachedSize;
 
-			private Type _Type;
+			private ValueType _Type;
 
-			public Type identifier231
+			public ValueType Type
 			{
 				get { return _Type; }
 				set { _Type = value; }
@@ -996,7 +984,7 @@ namespace PlayerIOClient.Internal
 
 			private string _StringValue;
 
-			public string identifier232
+			public string StringValue
 			{
 				get { return _StringValue; }
 				set { _StringValue = value; }
@@ -1004,7 +992,7 @@ namespace PlayerIOClient.Internal
 
 			private int _IntValue;
 
-			public int identifier233
+			public int IntValue
 			{
 				get { return _IntValue; }
 				set { _IntValue = value; }
@@ -1012,7 +1000,7 @@ namespace PlayerIOClient.Internal
 
 			private uint _UIntValue;
 
-			public uint identifier234
+			public uint UIntValue
 			{
 				get { return _UIntValue; }
 				set { _UIntValue = value; }
@@ -1020,7 +1008,7 @@ namespace PlayerIOClient.Internal
 
 			private long _LongValue;
 
-			public long identifier235
+			public long LongValue
 			{
 				get { return _LongValue; }
 				set { _LongValue = value; }
@@ -1028,7 +1016,7 @@ namespace PlayerIOClient.Internal
 
 			private bool _BooleanValue;
 
-			public bool identifier236
+			public bool BooleanValue
 			{
 				get { return _BooleanValue; }
 				set { _BooleanValue = value; }
@@ -1036,7 +1024,7 @@ namespace PlayerIOClient.Internal
 
 			private float _FloatValue;
 
-			public float identifier237
+			public float FloatValue
 			{
 				get { return _FloatValue; }
 				set { _FloatValue = value; }
@@ -1044,7 +1032,7 @@ namespace PlayerIOClient.Internal
 
 			private double _DoubleValue;
 
-			public double identifier238
+			public double DoubleValue
 			{
 				get { return _DoubleValue; }
 				set { _DoubleValue = value; }
@@ -1054,9 +1042,9 @@ namespace PlayerIOClient.Internal
 
 			private long _DateTimeValue;
 
-			private System.Collections.Generic.List<ArrayItem> _ArrayValue;
+			private System.Collections.Generic.List<ArrayProperty> _ArrayValue;
 
-			private System.Collections.Generic.List<IndexField> _ObjectValue;
+			private System.Collections.Generic.List<ObjectProperty> _ObjectValue;
 		}
 	}
 }

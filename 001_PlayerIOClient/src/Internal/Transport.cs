@@ -10,13 +10,10 @@ namespace PlayerIOClient.Internal
 	/// What the channel's HTTP client needs: the player token, the queue of calls waiting to run,
 	/// and the error of a reply.
 	/// </summary>
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
 		/// <summary>The token of the signed-in player, sent with every call.</summary>
 		public abstract string PlayerToken { get; set; }
-
-		/// <summary>The player token, under the name the portal dialogs use.</summary>
-		public string identifier106 { get { return PlayerToken; } }
 
 		/// <summary>Calls waiting to be started as coroutines by QueuedCallRunner.</summary>
 		internal static readonly ConcurrentQueue<IEnumerator> QueuedHttpCalls = new ConcurrentQueue<IEnumerator>();
@@ -54,7 +51,7 @@ namespace PlayerIOClient.Internal
 		void Update()
 		{
 			IEnumerator call;
-			while (identifier105.QueuedHttpCalls.TryDequeue(out call))
+			while (PlayerIOChannel.QueuedHttpCalls.TryDequeue(out call))
 				StartCoroutine(call);
 		}
 	}

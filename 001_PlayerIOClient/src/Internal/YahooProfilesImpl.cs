@@ -6,12 +6,12 @@ namespace PlayerIOClient.Internal
 	/// The portal profiles of a Client: the own profile from the last refresh, others through
 	/// the profile lookup call (604).
 	/// </summary>
-	internal class identifier893 : YahooProfiles
+	internal class YahooProfilesImpl : YahooProfiles
 	{
-		private readonly identifier105 channel;
+		private readonly PlayerIOChannel channel;
 		private YahooProfile myProfile;
 
-		public identifier893(identifier105 channel, identifier87 yahoo)
+		public YahooProfilesImpl(PlayerIOChannel channel, YahooImpl yahoo)
 		{
 			this.channel = channel;
 		}
@@ -36,9 +36,9 @@ namespace PlayerIOClient.Internal
 			new ProfilesLookup { Channel = channel, UserIds = new List<string>(userIds) }.CallAsync(successCallback, errorCallback);
 		}
 
-		private class ProfilesLookup : identifier105.GetProfiles<YahooProfile[]>
+		private class ProfilesLookup : PlayerIOChannel.GetProfiles<YahooProfile[]>
 		{
-			public override YahooProfile[] Convert(identifier105.GetProfilesOutput output)
+			public override YahooProfile[] Convert(PlayerIOChannel.GetProfilesOutput output)
 			{
 				return Conversions.ConvertToArray(output.Profiles, p => (YahooProfile)new YahooProfileImpl(p));
 			}
@@ -52,7 +52,7 @@ namespace PlayerIOClient.Internal
 	{
 		private readonly string userId;
 
-		public YahooProfileImpl(identifier105.Profile profile)
+		public YahooProfileImpl(PlayerIOChannel.Profile profile)
 		{
 			userId = profile.UserId;
 		}

@@ -1,13 +1,8 @@
 namespace PlayerIOClient.Internal
 {
-	using identifier983 = ISerializable;
-	using identifier1007 = MessageReader;
-	using identifier1009 = MessageWriter;
-	using identifier987 = WireType;
-	using identifier1008 = SerializationUtility;
-	public abstract partial class identifier105
+	public abstract partial class PlayerIOChannel
 	{
-		public partial class identifier462:identifier983
+		public partial class AchievementRefreshOutput:ISerializable
 		{
 			public int CalculateSize (object sizeCacheId)
 			{
@@ -17,15 +12,15 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier463 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier463);
+				if (Version != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (Version);
 				}
 				// Null entries in the list are skipped here, matching a serializer that skips
 				// them, so they never reach the wire.
-				if (identifier464 != null && identifier464.Count > 0) {
-					foreach (identifier465 current in identifier464) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (Achievement current in Achievements) {
 						if (current != null) {
-							size += identifier1008.GetTagSize (2) + identifier1008.GetMessageSize (current, sizeCacheId);
+							size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetMessageSize (current, sizeCacheId);
 						}
 					}
 				}
@@ -40,7 +35,7 @@ namespace PlayerIOClient.Internal
 		/// non-zero, so a zero progress or an empty timestamp is simply absent and reads back as
 		/// zero.
 		/// </summary>
-		public class identifier465:identifier983
+		public class Achievement:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -51,7 +46,7 @@ namespace PlayerIOClient.Internal
 			private uint progressGoal;
 			private uint progress;
 			private long lastUpdated;
-			public string identifier466 {
+			public string Identifier {
 				get {
 					return id;
 				}
@@ -59,7 +54,7 @@ namespace PlayerIOClient.Internal
 					id = value;
 				}
 			}
-			public string identifier467 {
+			public string Title {
 				get {
 					return title;
 				}
@@ -67,7 +62,7 @@ namespace PlayerIOClient.Internal
 					title = value;
 				}
 			}
-			public string identifier468 {
+			public string Description {
 				get {
 					return description;
 				}
@@ -75,7 +70,7 @@ namespace PlayerIOClient.Internal
 					description = value;
 				}
 			}
-			public string identifier469 {
+			public string ImageUrl {
 				get {
 					return imageUrl;
 				}
@@ -83,7 +78,7 @@ namespace PlayerIOClient.Internal
 					imageUrl = value;
 				}
 			}
-			public uint identifier470 {
+			public uint ProgressGoal {
 				get {
 					return progressGoal;
 				}
@@ -91,7 +86,7 @@ namespace PlayerIOClient.Internal
 					progressGoal = value;
 				}
 			}
-			public uint identifier471 {
+			public uint Progress {
 				get {
 					return progress;
 				}
@@ -99,7 +94,7 @@ namespace PlayerIOClient.Internal
 					progress = value;
 				}
 			}
-			public long identifier472 {
+			public long LastUpdated {
 				get {
 					return lastUpdated;
 				}
@@ -111,38 +106,38 @@ namespace PlayerIOClient.Internal
 			/// Fields go out in ascending field number order; sizeCacheId is unused here because no
 			/// nested message is written.
 			/// </summary>
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier466 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteString (identifier466);
+				if (Identifier != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteString (Identifier);
 				}
-				if (identifier467 != null) {
-					writer.WriteTag (2, identifier987.LengthDelimited);
-					writer.WriteString (identifier467);
+				if (Title != null) {
+					writer.WriteTag (2, WireType.LengthDelimited);
+					writer.WriteString (Title);
 				}
-				if (identifier468 != null) {
-					writer.WriteTag (3, identifier987.LengthDelimited);
-					writer.WriteString (identifier468);
+				if (Description != null) {
+					writer.WriteTag (3, WireType.LengthDelimited);
+					writer.WriteString (Description);
 				}
-				if (identifier469 != null) {
-					writer.WriteTag (4, identifier987.LengthDelimited);
-					writer.WriteString (identifier469);
+				if (ImageUrl != null) {
+					writer.WriteTag (4, WireType.LengthDelimited);
+					writer.WriteString (ImageUrl);
 				}
 				// A zero goal is omitted entirely, so the receiver cannot tell zero from unset.
-				if (identifier470 != 0u) {
-					writer.WriteTag (5, identifier987.Varint);
-					writer.WriteUInt32 (identifier470);
+				if (ProgressGoal != 0u) {
+					writer.WriteTag (5, WireType.Varint);
+					writer.WriteUInt32 (ProgressGoal);
 				}
-				if (identifier471 != 0u) {
-					writer.WriteTag (6, identifier987.Varint);
-					writer.WriteUInt32 (identifier471);
+				if (Progress != 0u) {
+					writer.WriteTag (6, WireType.Varint);
+					writer.WriteUInt32 (Progress);
 				}
 				// Negative values still take the long varint form, so a negative timestamp costs
 				// the maximum varint length rather than being skipped.
-				if (identifier472 != 0L) {
-					writer.WriteTag (7, identifier987.Varint);
-					writer.WriteInt64 (identifier472);
+				if (LastUpdated != 0L) {
+					writer.WriteTag (7, WireType.Varint);
+					writer.WriteInt64 (LastUpdated);
 				}
 			}
 			/// <summary>
@@ -150,57 +145,57 @@ namespace PlayerIOClient.Internal
 			/// so the last occurrence wins. A known field with the wrong wire type throws rather
 			/// than being skipped.
 			/// </summary>
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier466 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							Identifier = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (1, "Identifier");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier467 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							Title = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (2, "Title");
 						}
 						break;
 					case 3:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier468 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							Description = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (3, "Description");
 						}
 						break;
 					case 4:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier469 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							ImageUrl = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (4, "ImageUrl");
 						}
 						break;
 					case 5:
-						if (wireType == identifier987.Varint) {
-							identifier470 = reader.ReadUInt32 ();
+						if (wireType == WireType.Varint) {
+							ProgressGoal = reader.ReadUInt32 ();
 						} else {
 							throw new InvalidWireTypeException (5, "ProgressGoal");
 						}
 						break;
 					case 6:
-						if (wireType == identifier987.Varint) {
-							identifier471 = reader.ReadUInt32 ();
+						if (wireType == WireType.Varint) {
+							Progress = reader.ReadUInt32 ();
 						} else {
 							throw new InvalidWireTypeException (6, "Progress");
 						}
 						break;
 					case 7:
-						if (wireType == identifier987.Varint) {
-							identifier472 = reader.ReadInt64 ();
+						if (wireType == WireType.Varint) {
+							LastUpdated = reader.ReadInt64 ();
 						} else {
 							throw new InvalidWireTypeException (7, "LastUpdated");
 						}
@@ -226,26 +221,26 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier466 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier466);
+				if (Identifier != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (Identifier);
 				}
-				if (identifier467 != null) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetStringSize (identifier467);
+				if (Title != null) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetStringSize (Title);
 				}
-				if (identifier468 != null) {
-					size += identifier1008.GetTagSize (3) + identifier1008.GetStringSize (identifier468);
+				if (Description != null) {
+					size += SerializationUtility.GetTagSize (3) + SerializationUtility.GetStringSize (Description);
 				}
-				if (identifier469 != null) {
-					size += identifier1008.GetTagSize (4) + identifier1008.GetStringSize (identifier469);
+				if (ImageUrl != null) {
+					size += SerializationUtility.GetTagSize (4) + SerializationUtility.GetStringSize (ImageUrl);
 				}
-				if (identifier470 != 0u) {
-					size += identifier1008.GetTagSize (5) + identifier1008.GetUInt32Size (identifier470);
+				if (ProgressGoal != 0u) {
+					size += SerializationUtility.GetTagSize (5) + SerializationUtility.GetUInt32Size (ProgressGoal);
 				}
-				if (identifier471 != 0u) {
-					size += identifier1008.GetTagSize (6) + identifier1008.GetUInt32Size (identifier471);
+				if (Progress != 0u) {
+					size += SerializationUtility.GetTagSize (6) + SerializationUtility.GetUInt32Size (Progress);
 				}
-				if (identifier472 != 0L) {
-					size += identifier1008.GetTagSize (7) + identifier1008.GetInt64Size (identifier472);
+				if (LastUpdated != 0L) {
+					size += SerializationUtility.GetTagSize (7) + SerializationUtility.GetInt64Size (LastUpdated);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -256,9 +251,9 @@ namespace PlayerIOClient.Internal
 		/// Caller for request type 271, sending LastVersion so the reply can be checked against the
 		/// version the caller already holds. Subclasses turn the raw reply into T.
 		/// </summary>
-		public abstract class identifier473<T>
+		public abstract class AchievementsRefreshCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			/// <summary>
 			/// Set once and never cleared, so each instance can run CallAsync only a single time,
 			/// even after completion or error.
@@ -266,15 +261,15 @@ namespace PlayerIOClient.Internal
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string LastVersion;
-			public abstract T Convert (identifier462 output);
+			public abstract T Convert (AchievementRefreshOutput output);
 			/// <summary>
 			/// Synchronous form does not touch inUse, so it can be called repeatedly and alongside
 			/// an async call.
 			/// </summary>
 			public T Call ()
 			{
-				return Convert (Channel.Call<identifier460, identifier462, PlayerIOError> (271, new identifier460 {
-					identifier461 = LastVersion
+				return Convert (Channel.Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError> (271, new AchievementRefreshArgs {
+					LastVersion = LastVersion
 				}));
 			}
 			public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -284,9 +279,9 @@ namespace PlayerIOClient.Internal
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier460, identifier462, PlayerIOError> (271, new identifier460 {
-						identifier461 = LastVersion
-					}, new Callback<identifier462> (success), onError);
+					Channel.Call<AchievementRefreshArgs, AchievementRefreshOutput, PlayerIOError> (271, new AchievementRefreshArgs {
+						LastVersion = LastVersion
+					}, new Callback<AchievementRefreshOutput> (success), onError);
 				} else {
 					throw new System.Exception ("Caller already in use");
 				}
@@ -296,7 +291,7 @@ namespace PlayerIOClient.Internal
 			/// conversion still happen; an exception from Convert propagates to whoever delivers
 			/// the reply.
 			/// </summary>
-			private void success (identifier462 output)
+			private void success (AchievementRefreshOutput output)
 			{
 				T obj = Convert (output);
 				if (onSuccess != null) {
@@ -309,12 +304,12 @@ namespace PlayerIOClient.Internal
 		/// writing, and an empty or null list writes nothing, which reads back as a null list
 		/// rather than an empty one.
 		/// </summary>
-		public class identifier474:identifier983
+		public class AchievementsLoadArgs:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private System.Collections.Generic.List<string> userIds;
-			public System.Collections.Generic.List<string> identifier475
+			public System.Collections.Generic.List<string> UserIds
 			{
 				get {
 					return userIds;
@@ -323,34 +318,34 @@ namespace PlayerIOClient.Internal
 					userIds = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier475 != null && identifier475.Count > 0) {
-					foreach (string current in identifier475) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (string current in UserIds) {
 						if (current != null) {
-							writer.WriteTag (1, identifier987.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteString (current);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					if (fieldNumber != 1) {
 						reader.Skip (fieldNumber, wireType);
 					} else {
-						if (wireType != identifier987.LengthDelimited) {
+						if (wireType != WireType.LengthDelimited) {
 							throw new InvalidWireTypeException (1, "UserIds");
 						}
 						// The list is created lazily, so a reply with no ids leaves the property
 						// null; callers must check for null.
-						if (identifier475 == null) {
-							identifier475 = new System.Collections.Generic.List<string> ();
+						if (UserIds == null) {
+							UserIds = new System.Collections.Generic.List<string> ();
 						}
-						identifier475.Add (reader.ReadString ());
+						UserIds.Add (reader.ReadString ());
 					}
 				}
 			}
@@ -360,10 +355,10 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier475 != null && identifier475.Count > 0) {
-					foreach (string current in identifier475) {
+				if (UserIds != null && UserIds.Count > 0) {
+					foreach (string current in UserIds) {
 						if (current != null) {
-							size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (current);
+							size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (current);
 						}
 					}
 				}
@@ -375,12 +370,12 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Reply holding one entry per user. Like the request, an empty list round-trips as null.
 		/// </summary>
-		public class identifier476:identifier983
+		public class AchievementsLoadOutput:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private System.Collections.Generic.List<identifier478> userAchievements;
-			public System.Collections.Generic.List<identifier478> identifier477
+			private System.Collections.Generic.List<AchievementsOfUser> userAchievements;
+			public System.Collections.Generic.List<AchievementsOfUser> UserAchievements
 			{
 				get {
 					return userAchievements;
@@ -389,34 +384,34 @@ namespace PlayerIOClient.Internal
 					userAchievements = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier477 != null && identifier477.Count > 0) {
-					foreach (identifier478 current in identifier477) {
+				if (UserAchievements != null && UserAchievements.Count > 0) {
+					foreach (AchievementsOfUser current in UserAchievements) {
 						if (current != null) {
-							writer.WriteTag (1, identifier987.LengthDelimited);
+							writer.WriteTag (1, WireType.LengthDelimited);
 							writer.WriteMessage (current, sizeCacheId);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					if (fieldNumber != 1) {
 						reader.Skip (fieldNumber, wireType);
 					} else {
-						if (wireType != identifier987.LengthDelimited) {
+						if (wireType != WireType.LengthDelimited) {
 							throw new InvalidWireTypeException (1, "UserAchievements");
 						}
-						if (identifier477 == null) {
-							identifier477 = new System.Collections.Generic.List<identifier478> ();
+						if (UserAchievements == null) {
+							UserAchievements = new System.Collections.Generic.List<AchievementsOfUser> ();
 						}
 						// Each entry is a length-delimited nested message read into a fresh
 						// instance, so entries never share state.
-						identifier477.Add (reader.ReadMessage<identifier478> (new identifier478 ()));
+						UserAchievements.Add (reader.ReadMessage<AchievementsOfUser> (new AchievementsOfUser ()));
 					}
 				}
 			}
@@ -426,10 +421,10 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier477 != null && identifier477.Count > 0) {
-					foreach (identifier478 current in identifier477) {
+				if (UserAchievements != null && UserAchievements.Count > 0) {
+					foreach (AchievementsOfUser current in UserAchievements) {
 						if (current != null) {
-							size += identifier1008.GetTagSize (1) + identifier1008.GetMessageSize (current, sizeCacheId);
+							size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetMessageSize (current, sizeCacheId);
 						}
 					}
 				}
@@ -442,13 +437,13 @@ namespace PlayerIOClient.Internal
 		/// Achievements belonging to one user. Achievements are repeated under field 2 and appended
 		/// in stream order.
 		/// </summary>
-		public class identifier478:identifier983
+		public class AchievementsOfUser:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string userId;
-			private System.Collections.Generic.List<identifier465> achievements;
-			public string identifier479 {
+			private System.Collections.Generic.List<Achievement> achievements;
+			public string UserId {
 				get {
 					return userId;
 				}
@@ -456,7 +451,7 @@ namespace PlayerIOClient.Internal
 					userId = value;
 				}
 			}
-			public System.Collections.Generic.List<identifier465> identifier480 {
+			public System.Collections.Generic.List<Achievement> Achievements {
 				get {
 					return achievements;
 				}
@@ -468,42 +463,42 @@ namespace PlayerIOClient.Internal
 			/// Nested messages reuse the caller's sizeCacheId so the writer's length prefixes match
 			/// the sizes computed earlier with the same key.
 			/// </summary>
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier479 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteString (identifier479);
+				if (UserId != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteString (UserId);
 				}
-				if (identifier480 != null && identifier480.Count > 0) {
-					foreach (identifier465 current in identifier480) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (Achievement current in Achievements) {
 						if (current != null) {
-							writer.WriteTag (2, identifier987.LengthDelimited);
+							writer.WriteTag (2, WireType.LengthDelimited);
 							writer.WriteMessage (current, sizeCacheId);
 						}
 					}
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier479 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							UserId = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (1, "UserId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.LengthDelimited) {
+						if (wireType == WireType.LengthDelimited) {
 							// A null list becomes a new list only when the first achievement
 							// arrives, so a user with none keeps a null list.
-							if (identifier480 == null) {
-								identifier480 = new System.Collections.Generic.List<identifier465> ();
+							if (Achievements == null) {
+								Achievements = new System.Collections.Generic.List<Achievement> ();
 							}
-							identifier480.Add (reader.ReadMessage<identifier465> (new identifier465 ()));
+							Achievements.Add (reader.ReadMessage<Achievement> (new Achievement ()));
 						} else {
 							throw new InvalidWireTypeException (2, "Achievements");
 						}
@@ -520,13 +515,13 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier479 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier479);
+				if (UserId != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (UserId);
 				}
-				if (identifier480 != null && identifier480.Count > 0) {
-					foreach (identifier465 current in identifier480) {
+				if (Achievements != null && Achievements.Count > 0) {
+					foreach (Achievement current in Achievements) {
 						if (current != null) {
-							size += identifier1008.GetTagSize (2) + identifier1008.GetMessageSize (current, sizeCacheId);
+							size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetMessageSize (current, sizeCacheId);
 						}
 					}
 				}
@@ -539,17 +534,17 @@ namespace PlayerIOClient.Internal
 		/// Caller for request type 274 fetching achievements of the users in UserIds. The list is
 		/// passed by reference, so changing it before the request is written changes what is sent.
 		/// </summary>
-		public abstract class identifier481<T>
+		public abstract class AchievementsLoadCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public System.Collections.Generic.List<string> UserIds;
-			public abstract T Convert (identifier476 output);
+			public abstract T Convert (AchievementsLoadOutput output);
 			public T Call ()
 			{
-				return Convert (Channel.Call<identifier474, identifier476, PlayerIOError> (274, new identifier474 {
-					identifier475 = UserIds
+				return Convert (Channel.Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError> (274, new AchievementsLoadArgs {
+					UserIds = UserIds
 				}));
 			}
 			public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -557,14 +552,14 @@ namespace PlayerIOClient.Internal
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier474, identifier476, PlayerIOError> (274, new identifier474 {
-						identifier475 = UserIds
-					}, new Callback<identifier476> (success), onError);
+					Channel.Call<AchievementsLoadArgs, AchievementsLoadOutput, PlayerIOError> (274, new AchievementsLoadArgs {
+						UserIds = UserIds
+					}, new Callback<AchievementsLoadOutput> (success), onError);
 				} else {
 					throw new System.Exception ("Caller already in use");
 				}
 			}
-			private void success (identifier476 output)
+			private void success (AchievementsLoadOutput output)
 			{
 				T obj = Convert (output);
 				if (onSuccess != null) {
@@ -576,13 +571,13 @@ namespace PlayerIOClient.Internal
 		/// Request setting an achievement's progress to an absolute value. A progress of zero is
 		/// not written, so the receiver sees it as unset.
 		/// </summary>
-		public class identifier482:identifier983
+		public class AchievementSetProgressArgs:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string achievementId;
 			private int progress;
-			public string identifier483 {
+			public string AchievementId {
 				get {
 					return achievementId;
 				}
@@ -590,7 +585,7 @@ namespace PlayerIOClient.Internal
 					achievementId = value;
 				}
 			}
-			public int identifier484 {
+			public int Progress {
 				get {
 					return progress;
 				}
@@ -598,35 +593,35 @@ namespace PlayerIOClient.Internal
 					progress = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier483 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteString (identifier483);
+				if (AchievementId != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteString (AchievementId);
 				}
 				// Signed 32-bit values go out as varints; a negative value takes the full long
 				// varint length.
-				if (identifier484 != 0) {
-					writer.WriteTag (2, identifier987.Varint);
-					writer.WriteInt32 (identifier484);
+				if (Progress != 0) {
+					writer.WriteTag (2, WireType.Varint);
+					writer.WriteInt32 (Progress);
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier483 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							AchievementId = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.Varint) {
-							identifier484 = reader.ReadInt32 ();
+						if (wireType == WireType.Varint) {
+							Progress = reader.ReadInt32 ();
 						} else {
 							throw new InvalidWireTypeException (2, "Progress");
 						}
@@ -643,11 +638,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier483 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier483);
+				if (AchievementId != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (AchievementId);
 				}
-				if (identifier484 != 0) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetInt32Size (identifier484);
+				if (Progress != 0) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetInt32Size (Progress);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -658,13 +653,13 @@ namespace PlayerIOClient.Internal
 		/// Reply with the updated achievement and whether this call completed it. CompletedNow is
 		/// written only when true, so absence means false.
 		/// </summary>
-		public class identifier485:identifier983
+		public class AchievementSetProgressOutput:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier465 achievement;
+			private Achievement achievement;
 			private bool completedNow;
-			public identifier465 identifier486 {
+			public Achievement Achievement {
 				get {
 					return achievement;
 				}
@@ -672,7 +667,7 @@ namespace PlayerIOClient.Internal
 					achievement = value;
 				}
 			}
-			public bool identifier487 {
+			public bool CompletedNow {
 				get {
 					return completedNow;
 				}
@@ -680,33 +675,33 @@ namespace PlayerIOClient.Internal
 					completedNow = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier486 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteMessage (identifier486, sizeCacheId);
+				if (Achievement != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteMessage (Achievement, sizeCacheId);
 				}
-				if (identifier487) {
-					writer.WriteTag (2, identifier987.Varint);
-					writer.WriteBool (identifier487);
+				if (CompletedNow) {
+					writer.WriteTag (2, WireType.Varint);
+					writer.WriteBool (CompletedNow);
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier486 = reader.ReadMessage<identifier465> (new identifier465 ());
+						if (wireType == WireType.LengthDelimited) {
+							Achievement = reader.ReadMessage<Achievement> (new Achievement ());
 						} else {
 							throw new InvalidWireTypeException (1, "Achievement");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.Varint) {
-							identifier487 = reader.ReadBool ();
+						if (wireType == WireType.Varint) {
+							CompletedNow = reader.ReadBool ();
 						} else {
 							throw new InvalidWireTypeException (2, "CompletedNow");
 						}
@@ -723,11 +718,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier486 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetMessageSize (identifier486, sizeCacheId);
+				if (Achievement != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetMessageSize (Achievement, sizeCacheId);
 				}
-				if (identifier487) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetBoolSize (identifier487);
+				if (CompletedNow) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetBoolSize (CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -738,19 +733,19 @@ namespace PlayerIOClient.Internal
 		/// Caller for request type 277, setting AchievementId to the absolute Progress. Single use
 		/// for async calls, as with the other callers.
 		/// </summary>
-		public abstract class identifier488<T>
+		public abstract class AchievementsProgressSetCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string AchievementId;
 			public int Progress;
-			public abstract T Convert (identifier485 output);
+			public abstract T Convert (AchievementSetProgressOutput output);
 			public T Call ()
 			{
-				return Convert (Channel.Call<identifier482, identifier485, PlayerIOError> (277, new identifier482 {
-					identifier483 = AchievementId,
-					identifier484 = Progress
+				return Convert (Channel.Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError> (277, new AchievementSetProgressArgs {
+					AchievementId = AchievementId,
+					Progress = Progress
 				}));
 			}
 			public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -758,15 +753,15 @@ namespace PlayerIOClient.Internal
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier482, identifier485, PlayerIOError> (277, new identifier482 {
-						identifier483 = AchievementId,
-						identifier484 = Progress
-					}, new Callback<identifier485> (success), onError);
+					Channel.Call<AchievementSetProgressArgs, AchievementSetProgressOutput, PlayerIOError> (277, new AchievementSetProgressArgs {
+						AchievementId = AchievementId,
+						Progress = Progress
+					}, new Callback<AchievementSetProgressOutput> (success), onError);
 				} else {
 					throw new System.Exception ("Caller already in use");
 				}
 			}
-			private void success (identifier485 output)
+			private void success (AchievementSetProgressOutput output)
 			{
 				T obj = Convert (output);
 				if (onSuccess != null) {
@@ -778,13 +773,13 @@ namespace PlayerIOClient.Internal
 		/// Request adding ProgressDelta to current progress. A zero delta is omitted on the wire,
 		/// making a zero-delta request indistinguishable from one with no delta.
 		/// </summary>
-		public class identifier489:identifier983
+		public class AchievementAddProgressArgs:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string achievementId;
 			private int progressDelta;
-			public string identifier490 {
+			public string AchievementId {
 				get {
 					return achievementId;
 				}
@@ -792,7 +787,7 @@ namespace PlayerIOClient.Internal
 					achievementId = value;
 				}
 			}
-			public int identifier491 {
+			public int ProgressDelta {
 				get {
 					return progressDelta;
 				}
@@ -800,33 +795,33 @@ namespace PlayerIOClient.Internal
 					progressDelta = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier490 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteString (identifier490);
+				if (AchievementId != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteString (AchievementId);
 				}
-				if (identifier491 != 0) {
-					writer.WriteTag (2, identifier987.Varint);
-					writer.WriteInt32 (identifier491);
+				if (ProgressDelta != 0) {
+					writer.WriteTag (2, WireType.Varint);
+					writer.WriteInt32 (ProgressDelta);
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier490 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							AchievementId = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.Varint) {
-							identifier491 = reader.ReadInt32 ();
+						if (wireType == WireType.Varint) {
+							ProgressDelta = reader.ReadInt32 ();
 						} else {
 							throw new InvalidWireTypeException (2, "ProgressDelta");
 						}
@@ -843,11 +838,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier490 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier490);
+				if (AchievementId != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (AchievementId);
 				}
-				if (identifier491 != 0) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetInt32Size (identifier491);
+				if (ProgressDelta != 0) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetInt32Size (ProgressDelta);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -858,13 +853,13 @@ namespace PlayerIOClient.Internal
 		/// Reply to the add-progress request, with the same layout and the same absent-means-false
 		/// rule as the set-progress reply.
 		/// </summary>
-		public class identifier492:identifier983
+		public class AchievementAddProgressOutput:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier465 achievement;
+			private Achievement achievement;
 			private bool completedNow;
-			public identifier465 identifier493 {
+			public Achievement Achievement {
 				get {
 					return achievement;
 				}
@@ -872,7 +867,7 @@ namespace PlayerIOClient.Internal
 					achievement = value;
 				}
 			}
-			public bool identifier494 {
+			public bool CompletedNow {
 				get {
 					return completedNow;
 				}
@@ -880,33 +875,33 @@ namespace PlayerIOClient.Internal
 					completedNow = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier493 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteMessage (identifier493, sizeCacheId);
+				if (Achievement != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteMessage (Achievement, sizeCacheId);
 				}
-				if (identifier494) {
-					writer.WriteTag (2, identifier987.Varint);
-					writer.WriteBool (identifier494);
+				if (CompletedNow) {
+					writer.WriteTag (2, WireType.Varint);
+					writer.WriteBool (CompletedNow);
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier493 = reader.ReadMessage<identifier465> (new identifier465 ());
+						if (wireType == WireType.LengthDelimited) {
+							Achievement = reader.ReadMessage<Achievement> (new Achievement ());
 						} else {
 							throw new InvalidWireTypeException (1, "Achievement");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.Varint) {
-							identifier494 = reader.ReadBool ();
+						if (wireType == WireType.Varint) {
+							CompletedNow = reader.ReadBool ();
 						} else {
 							throw new InvalidWireTypeException (2, "CompletedNow");
 						}
@@ -923,11 +918,11 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier493 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetMessageSize (identifier493, sizeCacheId);
+				if (Achievement != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetMessageSize (Achievement, sizeCacheId);
 				}
-				if (identifier494) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetBoolSize (identifier494);
+				if (CompletedNow) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetBoolSize (CompletedNow);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
@@ -939,19 +934,19 @@ namespace PlayerIOClient.Internal
 		/// into the message when the call is made, so later changes do not affect a request already
 		/// sent.
 		/// </summary>
-		public abstract class identifier495<T>
+		public abstract class AchievementsProgressAddCaller<T>
 		{
-			public identifier105 Channel;
+			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
 			public string AchievementId;
 			public int ProgressDelta;
-			public abstract T Convert (identifier492 output);
+			public abstract T Convert (AchievementAddProgressOutput output);
 			public T Call ()
 			{
-				return Convert (Channel.Call<identifier489, identifier492, PlayerIOError> (280, new identifier489 {
-					identifier490 = AchievementId,
-					identifier491 = ProgressDelta
+				return Convert (Channel.Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError> (280, new AchievementAddProgressArgs {
+					AchievementId = AchievementId,
+					ProgressDelta = ProgressDelta
 				}));
 			}
 			public void CallAsync (Callback<T> onSuccess, Callback<PlayerIOError> onError)
@@ -959,15 +954,15 @@ namespace PlayerIOClient.Internal
 				if (!inUse) {
 					inUse = true;
 					this.onSuccess = onSuccess;
-					Channel.Call<identifier489, identifier492, PlayerIOError> (280, new identifier489 {
-						identifier490 = AchievementId,
-						identifier491 = ProgressDelta
-					}, new Callback<identifier492> (success), onError);
+					Channel.Call<AchievementAddProgressArgs, AchievementAddProgressOutput, PlayerIOError> (280, new AchievementAddProgressArgs {
+						AchievementId = AchievementId,
+						ProgressDelta = ProgressDelta
+					}, new Callback<AchievementAddProgressOutput> (success), onError);
 				} else {
 					throw new System.Exception ("Caller already in use");
 				}
 			}
-			private void success (identifier492 output)
+			private void success (AchievementAddProgressOutput output)
 			{
 				T obj = Convert (output);
 				if (onSuccess != null) {
@@ -979,13 +974,13 @@ namespace PlayerIOClient.Internal
 		/// Request with an achievement id and absolute progress, laid out the same as the
 		/// set-progress request; zero progress is omitted.
 		/// </summary>
-		public class identifier496:identifier983
+		public class AchievementSetMaxProgressArgs:ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
 			private string achievementId;
 			private int progress;
-			public string identifier497 {
+			public string AchievementId {
 				get {
 					return achievementId;
 				}
@@ -993,7 +988,7 @@ namespace PlayerIOClient.Internal
 					achievementId = value;
 				}
 			}
-			public int identifier498 {
+			public int Progress {
 				get {
 					return progress;
 				}
@@ -1001,33 +996,33 @@ namespace PlayerIOClient.Internal
 					progress = value;
 				}
 			}
-			public void Serialize (identifier1009 writer, object sizeCacheId)
+			public void Serialize (MessageWriter writer, object sizeCacheId)
 			{
-				if (identifier497 != null) {
-					writer.WriteTag (1, identifier987.LengthDelimited);
-					writer.WriteString (identifier497);
+				if (AchievementId != null) {
+					writer.WriteTag (1, WireType.LengthDelimited);
+					writer.WriteString (AchievementId);
 				}
-				if (identifier498 != 0) {
-					writer.WriteTag (2, identifier987.Varint);
-					writer.WriteInt32 (identifier498);
+				if (Progress != 0) {
+					writer.WriteTag (2, WireType.Varint);
+					writer.WriteInt32 (Progress);
 				}
 			}
-			public void Deserialize (identifier1007 reader)
+			public void Deserialize (MessageReader reader)
 			{
 				int fieldNumber;
-				identifier987 wireType;
+				WireType wireType;
 				while (reader.ReadHeader (out fieldNumber, out wireType)) {
 					switch (fieldNumber) {
 					case 1:
-						if (wireType == identifier987.LengthDelimited) {
-							identifier497 = reader.ReadString ();
+						if (wireType == WireType.LengthDelimited) {
+							AchievementId = reader.ReadString ();
 						} else {
 							throw new InvalidWireTypeException (1, "AchievementId");
 						}
 						break;
 					case 2:
-						if (wireType == identifier987.Varint) {
-							identifier498 = reader.ReadInt32 ();
+						if (wireType == WireType.Varint) {
+							Progress = reader.ReadInt32 ();
 						} else {
 							throw new InvalidWireTypeException (2, "Progress");
 						}
@@ -1044,18 +1039,18 @@ namespace PlayerIOClient.Internal
 					return cachedSize;
 				}
 				int size = 0;
-				if (identifier497 != null) {
-					size += identifier1008.GetTagSize (1) + identifier1008.GetStringSize (identifier497);
+				if (AchievementId != null) {
+					size += SerializationUtility.GetTagSize (1) + SerializationUtility.GetStringSize (AchievementId);
 				}
-				if (identifier498 != 0) {
-					size += identifier1008.GetTagSize (2) + identifier1008.GetInt32Size (identifier498);
+				if (Progress != 0) {
+					size += SerializationUtility.GetTagSize (2) + SerializationUtility.GetInt32Size (Progress);
 				}
 				cachedSizeId = sizeCacheId;
 				cachedSize = size;
 				return size;
 			}
 		}
-		public partial class identifier499:identifier983
+		public partial class AchievementSetMaxProgressOutput:ISerializable
 		{
 			/// <summary>
 			/// Shares the reply layout: the achievement record plus a flag that is true only when
@@ -1063,9 +1058,9 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			private object cachedSizeId;
 			private int cachedSize;
-			private identifier465 achievement;
+			private Achievement achievement;
 			private bool completedNow;
-			public identifier465 identifier500 {
+			public Achievement Achievement {
 				get {
 					return achievement;
 				}
@@ -1073,7 +1068,7 @@ namespace PlayerIOClient.Internal
 					achievement = value;
 				}
 			}
-			public bool identifier501 {
+			public bool CompletedNow {
 				get {
 					return completedNow;
 				}

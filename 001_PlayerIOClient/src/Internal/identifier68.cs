@@ -1,17 +1,16 @@
 namespace PlayerIOClient.Internal
 {
-    using identifier29 = Converter;
     /// <summary>
     /// Caches the endpoint list with the version it came from; every change sends that version and
     /// reloads the list from the reply.
     /// </summary>
-    internal class identifier68 : Notifications
+    internal class NotificationsImpl : Notifications
     {
-        private identifier105 channel;
+        private PlayerIOChannel channel;
         private string version;
-        private identifier75[] myEndpoints;
+        private NotificationEndpointImpl[] myEndpoints;
 
-        public identifier68(identifier105 channel)
+        public NotificationsImpl(PlayerIOChannel channel)
         {
             this.channel = channel;
         }
@@ -38,7 +37,7 @@ namespace PlayerIOClient.Internal
             channel.NotificationsRefresh(version, (output) => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
         }
 
-        private void refreshed(string version, System.Collections.Generic.List<identifier105.NotificationsEndpoint> endpoints)
+        private void refreshed(string version, System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint> endpoints)
         {
             // The list is replaced only when the version differs, so a reply with the same version
             // keeps the current array even if its endpoints differ.
@@ -47,8 +46,8 @@ namespace PlayerIOClient.Internal
                 this.version = version;
                 // A null endpoint list with a new version leaves an empty array, so MyEndpoints
                 // stops throwing.
-                myEndpoints = (endpoints ?? new System.Collections.Generic.List<identifier105.NotificationsEndpoint>())
-                    .ConvertAll((ep) => { return new identifier75(ep); })
+                myEndpoints = (endpoints ?? new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>())
+                    .ConvertAll((ep) => { return new NotificationEndpointImpl(ep); })
                     .ToArray();
             }
         }
@@ -63,13 +62,13 @@ namespace PlayerIOClient.Internal
             {
                 // Before any refresh, get finds nothing, so this always sends, with a null
                 // version.
-                channel.NotificationsRegisterEndpoints(version, new System.Collections.Generic.List<identifier105.NotificationsEndpoint>
+                channel.NotificationsRegisterEndpoints(version, new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpoint>
                     {
-                        new identifier105.NotificationsEndpoint
+                        new PlayerIOChannel.NotificationsEndpoint
                         {
                             Type = endpointType,
                             Identifier = identifier,
-                            Configuration = identifier29.Convert(configuration),
+                            Configuration = Converter.Convert(configuration),
                             Enabled = enabled
                         }
                     }, output => { refreshed(output.Version, output.Endpoints); if (successCallback != null) successCallback(); }, errorCallback);
@@ -84,7 +83,7 @@ namespace PlayerIOClient.Internal
         {
             // A null or empty array gives an empty list, and success is then reported without a
             // server call.
-            System.Collections.Generic.List<identifier105.Notification> nots = convert(notifications);
+            System.Collections.Generic.List<PlayerIOChannel.Notification> nots = convert(notifications);
             if (nots.Count > 0)
             {
                 channel.NotificationsSend(nots, successCallback, errorCallback);
@@ -95,18 +94,18 @@ namespace PlayerIOClient.Internal
             }
         }
 
-        private System.Collections.Generic.List<identifier105.Notification> convert(Notification[] notifications)
+        private System.Collections.Generic.List<PlayerIOChannel.Notification> convert(Notification[] notifications)
         {
-            System.Collections.Generic.List<identifier105.Notification> nots = new System.Collections.Generic.List<identifier105.Notification>();
+            System.Collections.Generic.List<PlayerIOChannel.Notification> nots = new System.Collections.Generic.List<PlayerIOChannel.Notification>();
             if (notifications != null)
             {
                 foreach (Notification not in notifications)
                 {
-                    nots.Add(new identifier105.Notification
+                    nots.Add(new PlayerIOChannel.Notification
                     {
                         Recipient = not.RecipientUserId,
                         EndpointType = not.EndpointType,
-                        Data = identifier29.Convert(not.Data)
+                        Data = Converter.Convert(not.Data)
                     });
                 }
             }
@@ -115,7 +114,7 @@ namespace PlayerIOClient.Internal
 
         public override void ToggleEndpoints(NotificationEndpoint[] endpoints, bool enable, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = convert(endpoints);
+            System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId> eps = convert(endpoints);
 
             // Nothing to toggle means no request and no version update, only the success callback.
             if (eps.Count > 0)
@@ -130,7 +129,7 @@ namespace PlayerIOClient.Internal
 
         public override void DeleteEndpoints(NotificationEndpoint[] endpoints, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
-            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = convert(endpoints);
+            System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId> eps = convert(endpoints);
 
             // As with toggling, an empty or null array skips the request and leaves the cached
             // list as it is.
@@ -148,17 +147,17 @@ namespace PlayerIOClient.Internal
         {
             // Matches on type and identifier together; the first match wins if the cache holds
             // duplicates.
-            return myEndpoints == null ? null : System.Array.Find<identifier75>(myEndpoints, (e) => e.Type == endpointType && e.Identifier == identifier);
+            return myEndpoints == null ? null : System.Array.Find<NotificationEndpointImpl>(myEndpoints, (e) => e.Type == endpointType && e.Identifier == identifier);
         }
 
-        private System.Collections.Generic.List<identifier105.NotificationsEndpointId> convert(NotificationEndpoint[] endpoints)
+        private System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId> convert(NotificationEndpoint[] endpoints)
         {
-            System.Collections.Generic.List<identifier105.NotificationsEndpointId> eps = new System.Collections.Generic.List<identifier105.NotificationsEndpointId>();
+            System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId> eps = new System.Collections.Generic.List<PlayerIOChannel.NotificationsEndpointId>();
             if (endpoints != null)
             {
                 foreach (NotificationEndpoint ep in endpoints)
                 {
-                    eps.Add(new identifier105.NotificationsEndpointId
+                    eps.Add(new PlayerIOChannel.NotificationsEndpointId
                     {
                         Type = ep.Type,
                         Identifier = ep.Identifier

@@ -1,11 +1,10 @@
 namespace PlayerIOClient.Internal
 {
-    using identifier29 = Converter;
     /// <summary>
     /// Immutable snapshot of one endpoint from a server reply; fields are set once in the
     /// constructor.
     /// </summary>
-    internal class identifier75 : NotificationEndpoint
+    internal class NotificationEndpointImpl : NotificationEndpoint
     {
         private readonly string type;
         private readonly string identifier;
@@ -17,13 +16,13 @@ namespace PlayerIOClient.Internal
         public override System.Collections.Generic.Dictionary<string, string> Configuration { get { return configuration; } }
         public override bool Enabled { get { return enabled; } }
 
-        public identifier75(identifier105.NotificationsEndpoint endpoint)
+        public NotificationEndpointImpl(PlayerIOChannel.NotificationsEndpoint endpoint)
         {
             type = endpoint.Type;
             identifier = endpoint.Identifier;
             // The configuration is rebuilt from the reply's form into a dictionary, so it matches
             // the form areEqual compares.
-            configuration = identifier29.Convert(endpoint.Configuration);
+            configuration = Converter.Convert(endpoint.Configuration);
             enabled = endpoint.Enabled;
         }
     }

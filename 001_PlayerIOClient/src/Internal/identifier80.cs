@@ -1,13 +1,13 @@
 namespace PlayerIOClient.Internal
 {
-    internal class identifier80 : PartnerPay
+    internal class PartnerPayImpl : PartnerPay
     {
         private string currentPartner;
 
-        internal identifier105 Channel;
+        internal PlayerIOChannel Channel;
         public override string CurrentPartner { get { return currentPartner; } }
 
-        public identifier80(identifier105 channel, string currentPartner)
+        public PartnerPayImpl(PlayerIOChannel channel, string currentPartner)
         {
             this.Channel = channel;
             this.currentPartner = currentPartner;

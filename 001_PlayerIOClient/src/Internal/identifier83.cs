@@ -6,11 +6,11 @@ namespace PlayerIOClient.Internal
     /// Holds the last insight state from the server; every reply that carries state replaces it
     /// whole.
     /// </summary>
-    internal class identifier83 : PlayerInsight
+    internal class PlayerInsightImpl : PlayerInsight
     {
-        private identifier105.identifier126 state;
+        private PlayerIOChannel.PlayerInsightCoreState state;
 
-        internal identifier105 Channel;
+        internal PlayerIOChannel Channel;
 
         /// <summary>
         /// Copies the array so later changes to the caller's array do not reach the request; null
@@ -25,7 +25,7 @@ namespace PlayerIOClient.Internal
             return null;
         }
 
-        public identifier83(identifier105 channel, identifier105.identifier126 state)
+        public PlayerInsightImpl(PlayerIOChannel channel, PlayerIOChannel.PlayerInsightCoreState state)
         {
             this.Channel = channel;
             this.state = state;
@@ -37,9 +37,9 @@ namespace PlayerIOClient.Internal
             {
                 // The value -1 means the connection may not read this count, so it throws instead
                 // of returning a negative number.
-                if (state.identifier127 == -1)
+                if (state.PlayersOnline == -1)
                     throw new PlayerIOError(ErrorCode.AccessDenied, "The current connection does not have the rights required to read the playersonline variable.");
-                return state.identifier127;
+                return state.PlayersOnline;
             }
         }
 
@@ -47,9 +47,9 @@ namespace PlayerIOClient.Internal
         {
             // Returns null both when no segments are loaded and when the group is not among them;
             // if a group appears twice, the first wins.
-            if (state.identifier128 != null)
+            if (state.Segments != null)
             {
-                foreach (identifier105.KeyValuePairEntry segment in state.identifier128)
+                foreach (PlayerIOChannel.KeyValuePairEntry segment in state.Segments)
                 {
                     if (segment.Key == segmentGroup)
                     {
@@ -82,7 +82,7 @@ namespace PlayerIOClient.Internal
         public override void TrackEvent(string eventType, int value, Callback successCallback, Callback<PlayerIOError> errorCallback)
         {
             // A single event is wrapped in a one-item list because the channel call takes a batch.
-            Channel.PlayerInsightTrackEvents(new List<identifier105.identifier525> { new identifier105.identifier525 { identifier526 = eventType, identifier527 = value } }, successCallback, errorCallback);
+            Channel.PlayerInsightTrackEvents(new List<PlayerIOChannel.Event> { new PlayerIOChannel.Event { Type = eventType, Value = value } }, successCallback, errorCallback);
         }
 
         public override void TrackExternalPayment(string currency, int amount, Callback successCallback, Callback<PlayerIOError> errorCallback)

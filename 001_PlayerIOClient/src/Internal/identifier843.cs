@@ -6,19 +6,16 @@ using System.Threading;
 
 namespace PlayerIOClient.Internal
 {
-	using identifier905 = DbValueType;
-	using identifier862 = DatabaseProperty;
-	using identifier102 = Conversions;
 	/// <summary>
 	/// Client-side object database backed by a channel. Saves of the same object go through a
 	/// shared queue so that at most one is in flight per object at a time.
 	/// </summary>
-	class identifier843 : BigDB
+	class BigDBImpl : BigDB
 	{
-		private identifier105 channel;
+		private PlayerIOChannel channel;
 		private LinkedList<SaveRequest> queuedSaves = new LinkedList<SaveRequest>();
 
-		public identifier843(identifier105 channel)
+		public BigDBImpl(PlayerIOChannel channel)
 		{
 			this.channel = channel;
 		}
@@ -37,7 +34,7 @@ namespace PlayerIOClient.Internal
 				Owner = this,
 				Table = table,
 				Properties = props,
-				Objects = new List<identifier105.identifier223>(1) { new identifier105.identifier223 { Table = table, Key = key, Properties = props } }
+				Objects = new List<PlayerIOChannel.NewBigDBObject>(1) { new PlayerIOChannel.NewBigDBObject { Table = table, Key = key, Properties = props } }
 			};
 		}
 
@@ -72,7 +69,7 @@ namespace PlayerIOClient.Internal
 
 		private LoadKeysOrCreateRequest loadKeysOrCreate(string table, string[] keys)
 		{
-			return new LoadKeysOrCreateRequest { Owner = this, Channel = this.channel, LoadExisting = true, Table = table, Objects = identifier102.ConvertAll(keys, (k) => new identifier105.identifier223 { Key = k, Table = table }) };
+			return new LoadKeysOrCreateRequest { Owner = this, Channel = this.channel, LoadExisting = true, Table = table, Objects = Conversions.ConvertAll(keys, (k) => new PlayerIOChannel.NewBigDBObject { Key = k, Table = table }) };
 		}
 
 		public override void LoadSingle(string table, string index, object[] indexValue, Callback<DatabaseObject> successCallback, Callback<PlayerIOError> errorCallback)
@@ -102,7 +99,7 @@ namespace PlayerIOClient.Internal
 			{
 				Owner = this,
 				Objects = new List<DatabaseObject>(objects.Length),
-				TargetState = new List<identifier105.identifier267>(objects.Length),
+				TargetState = new List<PlayerIOChannel.BigDBChangeset>(objects.Length),
 				FullOverwrite = fullOverwrite,
 				UseOptimisticLocks = useOptimisticLocks,
 				CreateIfMissing = createIfMissing,
@@ -117,13 +114,13 @@ namespace PlayerIOClient.Internal
 				if (obj == null || !obj.ExistsInDatabase)
 					throw new PlayerIOError(ErrorCode.GeneralError, "You can only save database objects that exists in the database");
 				msg.Objects.Add(obj);
-				msg.TargetState.Add(new identifier105.identifier267
+				msg.TargetState.Add(new PlayerIOChannel.BigDBChangeset
 				{
-					identifier271 = getAllProperties(obj),
-					identifier269 = obj.Key,
-					identifier270 = useOptimisticLocks ? getVersion(obj) : null,
-					identifier268 = obj.Table,
-					identifier272 = fullOverwrite
+					Changes = getAllProperties(obj),
+					Key = obj.Key,
+					OnlyIfVersion = useOptimisticLocks ? getVersion(obj) : null,
+					Table = obj.Table,
+					FullOverwrite = fullOverwrite
 				});
 			}
 			lock (queuedSaves)
@@ -202,19 +199,19 @@ namespace PlayerIOClient.Internal
 
 		public override void DeleteKeys(string table, string[] keys, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			new identifier105.identifier280
+			new PlayerIOChannel.DeleteObjectsCaller
 			{
 				Channel = this.channel,
-				ObjectIds = new List<identifier105.identifier257>(1) { new identifier105.identifier257 {
-					identifier258 = table,
-					identifier259 = new List<string>(keys)
+				ObjectIds = new List<PlayerIOChannel.BigDBObjectId>(1) { new PlayerIOChannel.BigDBObjectId {
+					Table = table,
+					Keys = new List<string>(keys)
 				}}
 			}.CallAsync(successCallback, errorCallback);
 		}
 
 		public override void DeleteRange(string table, string index, object[] indexPath, object start, object stop, Callback successCallback, Callback<PlayerIOError> errorCallback)
 		{
-			new identifier105.identifier304
+			new PlayerIOChannel.DeleteIndexRangeCaller
 			{
 				Channel = this.channel,
 				Table = table,
@@ -229,7 +226,7 @@ namespace PlayerIOClient.Internal
 		/// bound. Example: path ["eu"] with start 10 gives ["eu",10]; a null tail leaves just
 		/// ["eu"]. With neither path nor tail the list is empty.
 		/// </summary>
-		private List<identifier105.identifier230> makeRange(object[] indexPath, object tail)
+		private List<PlayerIOChannel.ValueObject> makeRange(object[] indexPath, object tail)
 		{
 			var vals = new object[(indexPath == null ? 0 : indexPath.Length) + (tail == null ? 0 : 1)];
 			if (indexPath != null)
@@ -243,29 +240,29 @@ namespace PlayerIOClient.Internal
 		/// Only exact runtime types are accepted, so byte, short, decimal and subclasses throw. A
 		/// null element throws at GetType.
 		/// </summary>
-		private List <identifier105.identifier230> convertIndexValue(params object[] values)
+		private List <PlayerIOChannel.ValueObject> convertIndexValue(params object[] values)
 		{
-			return identifier102.ConvertAll(values, delegate (object value)
+			return Conversions.ConvertAll(values, delegate (object value)
 			{
 				var type = value.GetType();
 				if (type == typeof(string))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.String, identifier232 = (string)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.String, StringValue = (string)value };
 				if (type == typeof(int))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Int, identifier233 = (int)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Int, IntValue = (int)value };
 				if (type == typeof(uint))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.UInt, identifier234 = (uint)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.UInt, UIntValue = (uint)value };
 				if (type == typeof(long))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Long, identifier235 = (long)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Long, LongValue = (long)value };
 				if (type == typeof(float))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Float, identifier237 = (float)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Float, FloatValue = (float)value };
 				if (type == typeof(bool))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Bool, identifier236 = (bool)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Bool, BooleanValue = (bool)value };
 				if (type == typeof(double))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Double, identifier238 = (double)value };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Double, DoubleValue = (double)value };
 				// Uses the same epoch-milliseconds encoding as stored DateTime values, so index
 				// bounds compare against stored data.
 				if (type == typeof(DateTime))
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = (long)(((DateTime)value) - new DateTime(1970, 1, 1)).TotalMilliseconds };
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.DateTime, DateTimeValue = (long)(((DateTime)value) - new DateTime(1970, 1, 1)).TotalMilliseconds };
 				throw new PlayerIOError(ErrorCode.InternalError, "You cannot use the type " + type.Name + " in an index value");
 			});
 		}
@@ -289,7 +286,7 @@ namespace PlayerIOClient.Internal
 			return DbBaseDictionary<int>.GetCore(arr);
 		}
 
-		internal static List<identifier105.identifier227> GetProperties(BuyItemInfo item)
+		internal static List<PlayerIOChannel.ObjectProperty> GetProperties(BuyItemInfo item)
 		{
 			return getAllProperties(DbBaseDictionary<string>.GetCore(item));
 		}
@@ -301,91 +298,91 @@ namespace PlayerIOClient.Internal
 		/// property found in current but missing from target is sent with a null value, meaning
 		/// removal. Example: current {a:1,b:"x"}, target {a:2} gives [a:2, b:null].
 		/// </summary>
-		private static List<identifier105.identifier227> getChanges(List<identifier105.identifier227> current, List<identifier105.identifier227> target)
+		private static List<PlayerIOChannel.ObjectProperty> getChanges(List<PlayerIOChannel.ObjectProperty> current, List<PlayerIOChannel.ObjectProperty> target)
 		{
-			List<identifier105.identifier227> removedProperties = new List<identifier105.identifier227>();
+			List<PlayerIOChannel.ObjectProperty> removedProperties = new List<PlayerIOChannel.ObjectProperty>();
 
-			foreach (identifier105.identifier227 prop in target)
+			foreach (PlayerIOChannel.ObjectProperty prop in target)
 			{
-				identifier105.identifier230 oldValue = null;
+				PlayerIOChannel.ValueObject oldValue = null;
 				if (current != null)
-					foreach (identifier105.identifier227 curProp in current)
-						if (curProp.identifier228 == prop.identifier228)
+					foreach (PlayerIOChannel.ObjectProperty curProp in current)
+						if (curProp.Name == prop.Name)
 						{
-							oldValue = curProp.identifier229;
+							oldValue = curProp.Value;
 							break;
 						}
 
 				// Whenever a property falls through to the switch, oldValue is non-null and has
 				// the same type tag.
-				if (oldValue == null || oldValue.identifier231 != prop.identifier229.identifier231)
+				if (oldValue == null || oldValue.Type != prop.Value.Type)
 				{
 					removedProperties.Add(prop);
 					continue;
 				}
 
-				switch (prop.identifier229.identifier231)
+				switch (prop.Value.Type)
 				{
-					case identifier105.identifier253.Obj:
-						List<identifier105.identifier227> childProps = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Obj ? getChanges(oldValue.identifier242, prop.identifier229.identifier242) : prop.identifier229.identifier242);
+					case PlayerIOChannel.ValueType.Obj:
+						List<PlayerIOChannel.ObjectProperty> childProps = (oldValue != null && oldValue.Type == PlayerIOChannel.ValueType.Obj ? getChanges(oldValue.ObjectValue, prop.Value.ObjectValue) : prop.Value.ObjectValue);
 						if (childProps.Count > 0)
-							removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
+							removedProperties.Add(new PlayerIOChannel.ObjectProperty { Name = prop.Name, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Obj, ObjectValue = childProps } });
 						break;
-					case identifier105.identifier253.Array:
-						List<identifier105.identifier243> childProps2 = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Array ? getChanges(oldValue.identifier241, prop.identifier229.identifier241) : prop.identifier229.identifier241);
+					case PlayerIOChannel.ValueType.Array:
+						List<PlayerIOChannel.ArrayProperty> childProps2 = (oldValue != null && oldValue.Type == PlayerIOChannel.ValueType.Array ? getChanges(oldValue.ArrayValue, prop.Value.ArrayValue) : prop.Value.ArrayValue);
 						if (childProps2.Count > 0)
-							removedProperties.Add(new identifier105.identifier227 { identifier228 = prop.identifier228, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
+							removedProperties.Add(new PlayerIOChannel.ObjectProperty { Name = prop.Name, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Array, ArrayValue = childProps2 } });
 						break;
-					case identifier105.identifier253.String:
-						if (oldValue.identifier232 != prop.identifier229.identifier232)
+					case PlayerIOChannel.ValueType.String:
+						if (oldValue.StringValue != prop.Value.StringValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Int:
-						if (oldValue.identifier233 != prop.identifier229.identifier233)
+					case PlayerIOChannel.ValueType.Int:
+						if (oldValue.IntValue != prop.Value.IntValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.UInt:
-						if (oldValue.identifier234 != prop.identifier229.identifier234)
+					case PlayerIOChannel.ValueType.UInt:
+						if (oldValue.UIntValue != prop.Value.UIntValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Long:
-						if (oldValue.identifier235 != prop.identifier229.identifier235)
+					case PlayerIOChannel.ValueType.Long:
+						if (oldValue.LongValue != prop.Value.LongValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Bool:
-						if (oldValue.identifier236 != prop.identifier229.identifier236)
+					case PlayerIOChannel.ValueType.Bool:
+						if (oldValue.BooleanValue != prop.Value.BooleanValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Float:
-						if (oldValue.identifier237 != prop.identifier229.identifier237)
+					case PlayerIOChannel.ValueType.Float:
+						if (oldValue.FloatValue != prop.Value.FloatValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Double:
-						if (oldValue.identifier238 != prop.identifier229.identifier238)
+					case PlayerIOChannel.ValueType.Double:
+						if (oldValue.DoubleValue != prop.Value.DoubleValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.ByteArray:
-						if (!equal(oldValue.identifier239, prop.identifier229.identifier239))
+					case PlayerIOChannel.ValueType.ByteArray:
+						if (!equal(oldValue.ByteArrayValue, prop.Value.ByteArrayValue))
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.DateTime:
-						if (oldValue.identifier240 != prop.identifier229.identifier240)
+					case PlayerIOChannel.ValueType.DateTime:
+						if (oldValue.DateTimeValue != prop.Value.DateTimeValue)
 							removedProperties.Add(prop);
 						break;
 				}
 			}
 			if (current != null)
-				foreach (identifier105.identifier227 curProp in current)
+				foreach (PlayerIOChannel.ObjectProperty curProp in current)
 				{
 					bool exists = false;
-					foreach (identifier105.identifier227 prop in target)
-						if (prop.identifier228 == curProp.identifier228)
+					foreach (PlayerIOChannel.ObjectProperty prop in target)
+						if (prop.Name == curProp.Name)
 						{
 							exists = true;
 							break;
 						}
 					if (!exists)
-						removedProperties.Add(new identifier105.identifier227 { identifier228 = curProp.identifier228, identifier229 = null });
+						removedProperties.Add(new PlayerIOChannel.ObjectProperty { Name = curProp.Name, Value = null });
 				}
 			return removedProperties;
 		}
@@ -393,89 +390,89 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// Same diff as above, for array entries keyed by int index instead of property name.
 		/// </summary>
-		private static List<identifier105.identifier243> getChanges(List<identifier105.identifier243> current, List<identifier105.identifier243> target)
+		private static List<PlayerIOChannel.ArrayProperty> getChanges(List<PlayerIOChannel.ArrayProperty> current, List<PlayerIOChannel.ArrayProperty> target)
 		{
-			List<identifier105.identifier243> removedProperties = new List<identifier105.identifier243>();
+			List<PlayerIOChannel.ArrayProperty> removedProperties = new List<PlayerIOChannel.ArrayProperty>();
 
-			foreach (identifier105.identifier243 prop in target)
+			foreach (PlayerIOChannel.ArrayProperty prop in target)
 			{
-				identifier105.identifier230 oldValue = null;
+				PlayerIOChannel.ValueObject oldValue = null;
 				if (current != null)
-					foreach (identifier105.identifier243 curProp in current)
-						if (curProp.identifier244 == prop.identifier244)
+					foreach (PlayerIOChannel.ArrayProperty curProp in current)
+						if (curProp.Index == prop.Index)
 						{
-							oldValue = curProp.identifier245;
+							oldValue = curProp.Value;
 							break;
 						}
 
-				if (oldValue == null || oldValue.identifier231 != prop.identifier245.identifier231)
+				if (oldValue == null || oldValue.Type != prop.Value.Type)
 				{
 					removedProperties.Add(prop);
 					continue;
 				}
 
-				switch (prop.identifier245.identifier231)
+				switch (prop.Value.Type)
 				{
-					case identifier105.identifier253.Obj:
-						List<identifier105.identifier227> childProps = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Obj ? getChanges(oldValue.identifier242, prop.identifier245.identifier242) : prop.identifier245.identifier242);
+					case PlayerIOChannel.ValueType.Obj:
+						List<PlayerIOChannel.ObjectProperty> childProps = (oldValue != null && oldValue.Type == PlayerIOChannel.ValueType.Obj ? getChanges(oldValue.ObjectValue, prop.Value.ObjectValue) : prop.Value.ObjectValue);
 						if (childProps.Count > 0)
-							removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = childProps } });
+							removedProperties.Add(new PlayerIOChannel.ArrayProperty { Index = prop.Index, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Obj, ObjectValue = childProps } });
 						break;
-					case identifier105.identifier253.Array:
-						List<identifier105.identifier243> childProps2 = (oldValue != null && oldValue.identifier231 == identifier105.identifier253.Array ? getChanges(oldValue.identifier241, prop.identifier245.identifier241) : prop.identifier245.identifier241);
+					case PlayerIOChannel.ValueType.Array:
+						List<PlayerIOChannel.ArrayProperty> childProps2 = (oldValue != null && oldValue.Type == PlayerIOChannel.ValueType.Array ? getChanges(oldValue.ArrayValue, prop.Value.ArrayValue) : prop.Value.ArrayValue);
 						if (childProps2.Count > 0)
-							removedProperties.Add(new identifier105.identifier243 { identifier244 = prop.identifier244, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = childProps2 } });
+							removedProperties.Add(new PlayerIOChannel.ArrayProperty { Index = prop.Index, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Array, ArrayValue = childProps2 } });
 						break;
-					case identifier105.identifier253.String:
-						if (oldValue.identifier232 != prop.identifier245.identifier232)
+					case PlayerIOChannel.ValueType.String:
+						if (oldValue.StringValue != prop.Value.StringValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Int:
-						if (oldValue.identifier233 != prop.identifier245.identifier233)
+					case PlayerIOChannel.ValueType.Int:
+						if (oldValue.IntValue != prop.Value.IntValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.UInt:
-						if (oldValue.identifier234 != prop.identifier245.identifier234)
+					case PlayerIOChannel.ValueType.UInt:
+						if (oldValue.UIntValue != prop.Value.UIntValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Long:
-						if (oldValue.identifier235 != prop.identifier245.identifier235)
+					case PlayerIOChannel.ValueType.Long:
+						if (oldValue.LongValue != prop.Value.LongValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Bool:
-						if (oldValue.identifier236 != prop.identifier245.identifier236)
+					case PlayerIOChannel.ValueType.Bool:
+						if (oldValue.BooleanValue != prop.Value.BooleanValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Float:
-						if (oldValue.identifier237 != prop.identifier245.identifier237)
+					case PlayerIOChannel.ValueType.Float:
+						if (oldValue.FloatValue != prop.Value.FloatValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.Double:
-						if (oldValue.identifier238 != prop.identifier245.identifier238)
+					case PlayerIOChannel.ValueType.Double:
+						if (oldValue.DoubleValue != prop.Value.DoubleValue)
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.ByteArray:
-						if (!equal(oldValue.identifier239, prop.identifier245.identifier239))
+					case PlayerIOChannel.ValueType.ByteArray:
+						if (!equal(oldValue.ByteArrayValue, prop.Value.ByteArrayValue))
 							removedProperties.Add(prop);
 						break;
-					case identifier105.identifier253.DateTime:
-						if (oldValue.identifier240 != prop.identifier245.identifier240)
+					case PlayerIOChannel.ValueType.DateTime:
+						if (oldValue.DateTimeValue != prop.Value.DateTimeValue)
 							removedProperties.Add(prop);
 						break;
 				}
 			}
 			if (current != null)
-				foreach (identifier105.identifier243 curProp in current)
+				foreach (PlayerIOChannel.ArrayProperty curProp in current)
 				{
 					bool exists = false;
-					foreach (identifier105.identifier243 prop in target)
-						if (prop.identifier244 == curProp.identifier244)
+					foreach (PlayerIOChannel.ArrayProperty prop in target)
+						if (prop.Index == curProp.Index)
 						{
 							exists = true;
 							break;
 						}
 					if (!exists)
-						removedProperties.Add(new identifier105.identifier243 { identifier244 = curProp.identifier244, identifier245 = null });
+						removedProperties.Add(new PlayerIOChannel.ArrayProperty { Index = curProp.Index, Value = null });
 				}
 			return removedProperties;
 		}
@@ -502,90 +499,90 @@ namespace PlayerIOClient.Internal
 		/// Walks the whole object tree and turns it into wire properties; nested objects and arrays
 		/// recurse.
 		/// </summary>
-		private static List<identifier105.identifier227> getAllProperties(DatabaseObject obj)
+		private static List<PlayerIOChannel.ObjectProperty> getAllProperties(DatabaseObject obj)
 		{
 			return getAllProperties(getCore(obj));
 		}
 
-		private static List<identifier105.identifier227> getAllProperties(DbBaseDictionary<string> core)
+		private static List<PlayerIOChannel.ObjectProperty> getAllProperties(DbBaseDictionary<string> core)
 		{
-			List<identifier105.identifier227> properties = new List<identifier105.identifier227>();
+			List<PlayerIOChannel.ObjectProperty> properties = new List<PlayerIOChannel.ObjectProperty>();
 			foreach (var kvp in core.Properties)
 				switch (kvp.Value.ValueType)
 				{
-					case identifier905.Obj:
-						properties.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = getAllProperties(getCore(kvp.Value.GetObject())) } });
+					case DbValueType.Obj:
+						properties.Add(new PlayerIOChannel.ObjectProperty { Name = kvp.Key, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Obj, ObjectValue = getAllProperties(getCore(kvp.Value.GetObject())) } });
 						break;
-					case identifier905.Array:
-						properties.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = getAllProperties(getCore(kvp.Value.GetArray())) } });
+					case DbValueType.Array:
+						properties.Add(new PlayerIOChannel.ObjectProperty { Name = kvp.Key, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Array, ArrayValue = getAllProperties(getCore(kvp.Value.GetArray())) } });
 						break;
 					default:
-						properties.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = getValue(kvp.Value) });
+						properties.Add(new PlayerIOChannel.ObjectProperty { Name = kvp.Key, Value = getValue(kvp.Value) });
 						break;
 				}
 			return properties;
 		}
 
-		private static List<identifier105.identifier243> getAllProperties(DbBaseDictionary<int> core)
+		private static List<PlayerIOChannel.ArrayProperty> getAllProperties(DbBaseDictionary<int> core)
 		{
-			List<identifier105.identifier243> properties = new List<identifier105.identifier243>();
+			List<PlayerIOChannel.ArrayProperty> properties = new List<PlayerIOChannel.ArrayProperty>();
 			foreach (var kvp in core.Properties)
 				switch (kvp.Value.ValueType)
 				{
-					case identifier905.Obj:
-						properties.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = getAllProperties(getCore(kvp.Value.GetObject())) } });
+					case DbValueType.Obj:
+						properties.Add(new PlayerIOChannel.ArrayProperty { Index = kvp.Key, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Obj, ObjectValue = getAllProperties(getCore(kvp.Value.GetObject())) } });
 						break;
-					case identifier905.Array:
-						properties.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = getAllProperties(getCore(kvp.Value.GetArray())) } });
+					case DbValueType.Array:
+						properties.Add(new PlayerIOChannel.ArrayProperty { Index = kvp.Key, Value = new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Array, ArrayValue = getAllProperties(getCore(kvp.Value.GetArray())) } });
 						break;
 					default:
-						properties.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = getValue(kvp.Value) });
+						properties.Add(new PlayerIOChannel.ArrayProperty { Index = kvp.Key, Value = getValue(kvp.Value) });
 						break;
 				}
 			return properties;
 		}
 
-		private static identifier105.identifier230 getValue(identifier862 value)
+		private static PlayerIOChannel.ValueObject getValue(DatabaseProperty value)
 		{
 			switch (value.ValueType)
 			{
-				case identifier905.String:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.String, identifier232 = value.GetString() };
-				case identifier905.Int:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Int, identifier233 = value.GetInt() };
-				case identifier905.UInt:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.UInt, identifier234 = value.GetUInt() };
-				case identifier905.Long:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Long, identifier235 = value.GetLong() };
-				case identifier905.Bool:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Bool, identifier236 = value.GetBool() };
-				case identifier905.Float:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Float, identifier237 = value.GetFloat() };
-				case identifier905.Double:
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Double, identifier238 = value.GetDouble() };
-				case identifier905.ByteArray:
+				case DbValueType.String:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.String, StringValue = value.GetString() };
+				case DbValueType.Int:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Int, IntValue = value.GetInt() };
+				case DbValueType.UInt:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.UInt, UIntValue = value.GetUInt() };
+				case DbValueType.Long:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Long, LongValue = value.GetLong() };
+				case DbValueType.Bool:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Bool, BooleanValue = value.GetBool() };
+				case DbValueType.Float:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Float, FloatValue = value.GetFloat() };
+				case DbValueType.Double:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Double, DoubleValue = value.GetDouble() };
+				case DbValueType.ByteArray:
 					// The bytes are copied so that later changes to the object's byte array cannot
 					// alter a captured target state or server state.
 					byte[] val = value.GetBytes();
 					byte[] clone = new byte[val.Length];
 					Array.Copy(val, clone, val.Length);
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.ByteArray, identifier239 = clone };
-				case identifier905.DateTime:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.ByteArray, ByteArrayValue = clone };
+				case DbValueType.DateTime:
 					// DateTime is sent as whole milliseconds since 1970-01-01, and Kind is
 					// ignored. Example: 1970-01-02 00:00:00.5 gives 86400500.
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.DateTime, identifier240 = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds };
-				case identifier905.Obj:
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.DateTime, DateTimeValue = (long)(value.GetDateTime() - new DateTime(1970, 1, 1)).TotalMilliseconds };
+				case DbValueType.Obj:
 					var objCore = getCore(value.GetObject());
-					var objProps = new List<identifier105.identifier227>(objCore.Properties.Count);
+					var objProps = new List<PlayerIOChannel.ObjectProperty>(objCore.Properties.Count);
 					foreach (var kvp in objCore.Properties)
-						objProps.Add(new identifier105.identifier227 { identifier228 = kvp.Key, identifier229 = getValue(kvp.Value) });
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Obj, identifier242 = objProps };
-				case identifier905.Array:
+						objProps.Add(new PlayerIOChannel.ObjectProperty { Name = kvp.Key, Value = getValue(kvp.Value) });
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Obj, ObjectValue = objProps };
+				case DbValueType.Array:
 					var arrCore = getCore(value.GetArray());
-					var arrProps = new List<identifier105.identifier243>(arrCore.Properties.Count);
+					var arrProps = new List<PlayerIOChannel.ArrayProperty>(arrCore.Properties.Count);
 					foreach (var kvp in arrCore.Properties)
-						arrProps.Add(new identifier105.identifier243 { identifier244 = kvp.Key, identifier245 = getValue(kvp.Value) });
-					return new identifier105.identifier230 { identifier231 = identifier105.identifier253.Array, identifier241 = arrProps };
+						arrProps.Add(new PlayerIOChannel.ArrayProperty { Index = kvp.Key, Value = getValue(kvp.Value) });
+					return new PlayerIOChannel.ValueObject { Type = PlayerIOChannel.ValueType.Array, ArrayValue = arrProps };
 				default:
 					throw new Exception("Unexpected DbValueType:" + value.ValueType);
 			}
@@ -594,37 +591,37 @@ namespace PlayerIOClient.Internal
 		#endregion
 
 		#region helper classes
-		public class CreateObjectsRequest : identifier105.identifier254<DatabaseObject>
+		public class CreateObjectsRequest : PlayerIOChannel.CreateObjectsCaller<DatabaseObject>
 		{
 			public BigDB Owner;
 			public string Table;
-			public List<identifier105.identifier227> Properties;
+			public List<PlayerIOChannel.ObjectProperty> Properties;
 			/// <summary>
 			/// The new object is built from the properties that were sent, plus the key and version
 			/// returned by the server.
 			/// </summary>
-			public override DatabaseObject Convert(identifier105.identifier246 output)
+			public override DatabaseObject Convert(PlayerIOChannel.CreateObjectsOutput output)
 			{
-				return new identifier856(Owner, Table, output.identifier247[0].identifier249, output.identifier247[0].identifier250, Properties, false);
+				return new LoadedDatabaseObject(Owner, Table, output.Objects[0].Key, output.Objects[0].Version, Properties, false);
 			}
 		}
-		public class LoadMyPlayerObjectRequest : identifier105.identifier308<DatabaseObject>
+		public class LoadMyPlayerObjectRequest : PlayerIOChannel.LoadMyPlayerObjectCaller<DatabaseObject>
 		{
 			public BigDB Owner;
-			public override DatabaseObject Convert(identifier105.identifier306 output)
+			public override DatabaseObject Convert(PlayerIOChannel.LoadMyPlayerObjectOutput output)
 			{
 				// This table name is fixed, and the last argument differs from every other load
 				// here.
-				return new identifier856(Owner, "PlayerObjects", output.identifier307.identifier249, output.identifier307.identifier250, output.identifier307.identifier251, true);
+				return new LoadedDatabaseObject(Owner, "PlayerObjects", output.PlayerObject.Key, output.PlayerObject.Version, output.PlayerObject.Properties, true);
 			}
 		}
-		public class LoadKeysRequest : identifier105.identifier262<DatabaseObject[]>
+		public class LoadKeysRequest : PlayerIOChannel.LoadObjectsCaller<DatabaseObject[]>
 		{
 			public BigDB Owner;
 			public string Table;
 			public string[] Keys;
 
-			public LoadKeysRequest(identifier843 owner, string table, string[] keys)
+			public LoadKeysRequest(BigDBImpl owner, string table, string[] keys)
 			{
 				// An empty key array throws at once instead of sending a request. A null array
 				// throws a NullReferenceException here.
@@ -634,9 +631,9 @@ namespace PlayerIOClient.Internal
 				Owner = owner;
 				Table = table;
 				Keys = keys;
-				ObjectIds = new List<identifier105.identifier257>(1) { new identifier105.identifier257 {
-					identifier258 = table,
-					identifier259 = new List<string>(keys)
+				ObjectIds = new List<PlayerIOChannel.BigDBObjectId>(1) { new PlayerIOChannel.BigDBObjectId {
+					Table = table,
+					Keys = new List<string>(keys)
 				}};
 			}
 
@@ -645,58 +642,58 @@ namespace PlayerIOClient.Internal
 			/// that key, or null when the reply had none. When a key is repeated, every matching
 			/// slot gets its own object built from the same reply entry.
 			/// </summary>
-			public override DatabaseObject[] Convert(identifier105.identifier260 output)
+			public override DatabaseObject[] Convert(PlayerIOChannel.LoadObjectsOutput output)
 			{
 				DatabaseObject[] objs = new DatabaseObject[Keys.Length];
 				for (int i = 0; i != Keys.Length; i++)
-					objs[i] = convert(output.identifier261 == null ? null : output.identifier261.Find(o => o.identifier249 == Keys[i]));
+					objs[i] = convert(output.Objects == null ? null : output.Objects.Find(o => o.Key == Keys[i]));
 				return objs;
 			}
-			private DatabaseObject convert(identifier105.identifier248 obj)
+			private DatabaseObject convert(PlayerIOChannel.BigDBObject obj)
 			{
-				return obj == null ? null : new identifier856(Owner, Table, obj.identifier249, obj.identifier250, obj.identifier251, false);
+				return obj == null ? null : new LoadedDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false);
 			}
 		}
 
-		private class LoadKeysOrCreateRequest : identifier105.identifier254<DatabaseObject[]>
+		private class LoadKeysOrCreateRequest : PlayerIOChannel.CreateObjectsCaller<DatabaseObject[]>
 		{
 			public BigDB Owner;
 			public string Table;
-			public override DatabaseObject[] Convert(identifier105.identifier246 output)
+			public override DatabaseObject[] Convert(PlayerIOChannel.CreateObjectsOutput output)
 			{
 				// A reply with no object list becomes an empty array, not null.
-				if (output.identifier247 == null)
+				if (output.Objects == null)
 					return new DatabaseObject[0];
-				return identifier102.ConvertToArray(output.identifier247, obj => new identifier856(Owner, Table, obj.identifier249, obj.identifier250, obj.identifier251, false));
+				return Conversions.ConvertToArray(output.Objects, obj => new LoadedDatabaseObject(Owner, Table, obj.Key, obj.Version, obj.Properties, false));
 			}
 		}
 
-		public class LoadSingleRequest : identifier105.identifier288<DatabaseObject>
+		public class LoadSingleRequest : PlayerIOChannel.LoadMatchingObjectsCaller<DatabaseObject>
 		{
 			public BigDB Owner;
-			public override DatabaseObject Convert(identifier105.identifier286 output)
+			public override DatabaseObject Convert(PlayerIOChannel.LoadMatchingObjectsOutput output)
 			{
 				// A reply with no result list means no match, so null is returned.
-				if (output.identifier287 == null)
+				if (output.Objects == null)
 					return null;
-				return new identifier856(Owner, Table, output.identifier287[0].identifier249, output.identifier287[0].identifier250, output.identifier287[0].identifier251, false);
+				return new LoadedDatabaseObject(Owner, Table, output.Objects[0].Key, output.Objects[0].Version, output.Objects[0].Properties, false);
 			}
 		}
 
-		public class LoadRangeRequest : identifier105.identifier297<DatabaseObject[]>
+		public class LoadRangeRequest : PlayerIOChannel.LoadIndexRangeCaller<DatabaseObject[]>
 		{
 			public BigDB Owner;
-			public override DatabaseObject[] Convert(identifier105.identifier295 output)
+			public override DatabaseObject[] Convert(PlayerIOChannel.LoadIndexRangeOutput output)
 			{
-				return identifier102.ConvertToArray(output.identifier296, o => new identifier856(Owner, Table, o.identifier249, o.identifier250, o.identifier251, false));
+				return Conversions.ConvertToArray(output.Objects, o => new LoadedDatabaseObject(Owner, Table, o.Key, o.Version, o.Properties, false));
 			}
 		}
 
 		private class SaveRequest
 		{
-			public identifier843 Owner;
+			public BigDBImpl Owner;
 			public List<DatabaseObject> Objects;
-			public List<identifier105.identifier267> TargetState;
+			public List<PlayerIOChannel.BigDBChangeset> TargetState;
 			public bool FullOverwrite;
 			public bool UseOptimisticLocks;
 			public bool CreateIfMissing;
@@ -750,24 +747,24 @@ namespace PlayerIOClient.Internal
 			/// </summary>
 			public void Execute()
 			{
-				var cModifiedProperties = new List<identifier105.identifier267>();
+				var cModifiedProperties = new List<PlayerIOChannel.BigDBChangeset>();
 				var sent = new List<int>();
 
 				for (int i = 0; i != TargetState.Count; i++)
 				{
-					var serverState = getCore(Objects[i]).ServerState as List<identifier105.identifier227>;
+					var serverState = getCore(Objects[i]).ServerState as List<PlayerIOChannel.ObjectProperty>;
 
-					var modifiedProps = (serverState == null || TargetState[i].identifier272 ? TargetState[i].identifier271 : getChanges(serverState, TargetState[i].identifier271));
-					if (modifiedProps.Count > 0 || TargetState[i].identifier272)
+					var modifiedProps = (serverState == null || TargetState[i].FullOverwrite ? TargetState[i].Changes : getChanges(serverState, TargetState[i].Changes));
+					if (modifiedProps.Count > 0 || TargetState[i].FullOverwrite)
 					{
 						sent.Add(i);
-						cModifiedProperties.Add(new identifier105.identifier267
+						cModifiedProperties.Add(new PlayerIOChannel.BigDBChangeset
 						{
-							identifier271 = modifiedProps,
-							identifier272 = TargetState[i].identifier272,
-							identifier269 = TargetState[i].identifier269,
-							identifier270 = TargetState[i].identifier270,
-							identifier268 = TargetState[i].identifier268
+							Changes = modifiedProps,
+							FullOverwrite = TargetState[i].FullOverwrite,
+							Key = TargetState[i].Key,
+							OnlyIfVersion = TargetState[i].OnlyIfVersion,
+							Table = TargetState[i].Table
 						});
 					}
 				}
@@ -776,7 +773,7 @@ namespace PlayerIOClient.Internal
 				{
 					// The reply holds one version per sent changeset, in the order they were sent;
 					// sent maps each back to its object, since unchanged objects were left out.
-					Owner.channel.SaveObjectChanges(identifier105.identifier275.NoLocks, cModifiedProperties, CreateIfMissing, new Callback<List<string>>(delegate (List<string> newVersions)
+					Owner.channel.SaveObjectChanges(PlayerIOChannel.LockType.NoLocks, cModifiedProperties, CreateIfMissing, new Callback<List<string>>(delegate (List<string> newVersions)
 					{
 						for (int k = 0; k != sent.Count; k++)
 						{
@@ -784,7 +781,7 @@ namespace PlayerIOClient.Internal
 							setVersion(obj, newVersions[k]);
 							// The sent target state becomes the new baseline, so the next save
 							// diffs against what this save wrote.
-							getCore(obj).ServerState = TargetState[sent[k]].identifier271;
+							getCore(obj).ServerState = TargetState[sent[k]].Changes;
 						}
 						Done(null);
 					}), new Callback<PlayerIOError>(Done));

@@ -6,9 +6,9 @@ namespace PlayerIOClient.Internal
 	/// A database object as loaded from or created in BigDB; its server state is the properties
 	/// it came with, which later saves diff against.
 	/// </summary>
-	class identifier856 : DatabaseObject
+	class LoadedDatabaseObject : DatabaseObject
 	{
-		public identifier856(BigDB owner, string table, string key, string version, List<identifier105.identifier227> properties, bool createIfMissing)
+		public LoadedDatabaseObject(BigDB owner, string table, string key, string version, List<PlayerIOChannel.ObjectProperty> properties, bool createIfMissing)
 			: base(new DbValueDictionary(properties))
 		{
 			core.InObjectGraph = false;

@@ -2,27 +2,25 @@ using System.Collections.Generic;
 
 namespace PlayerIOClient.Internal
 {
-    using identifier96 = YahooRelationsImpl;
-    using identifier899 = YahooProfileImpl;
-    internal class identifier87 : Yahoo
+    internal class YahooImpl : Yahoo
     {
-        internal identifier105 Channel;
+        internal PlayerIOChannel Channel;
 
-        private identifier893 profiles;
-        private identifier96 relations;
-        private identifier93 payments;
+        private YahooProfilesImpl profiles;
+        private YahooRelationsImpl relations;
+        private YahooPaymentsImpl payments;
 
         public override YahooProfiles Profiles { get { return profiles; } }
         public override YahooRelations Relations { get { return relations; } }
         public override YahooPayments Payments { get { return payments; } }
 
-        public identifier87(identifier105 channel)
+        public YahooImpl(PlayerIOChannel channel)
         {
             Channel = channel;
             // Each part is given this object and the shared channel.
-            profiles = new identifier893(Channel, this);
-            relations = new identifier96(Channel, this);
-            payments = new identifier93(Channel, this);
+            profiles = new YahooProfilesImpl(Channel, this);
+            relations = new YahooRelationsImpl(Channel, this);
+            payments = new YahooPaymentsImpl(Channel, this);
         }
 
         public override void Refresh(Callback successCallback, Callback<PlayerIOError> errorCallback)
@@ -33,16 +31,16 @@ namespace PlayerIOClient.Internal
         /// <summary>
         /// Only profiles and relations take the refreshed content; payments keep no cached state.
         /// </summary>
-        private void refreshed(identifier105.MyProfileOutput content)
+        private void refreshed(PlayerIOChannel.MyProfileOutput content)
         {
-            profiles.Refreshed(new identifier899(content.MyProfile));
+            profiles.Refreshed(new YahooProfileImpl(content.MyProfile));
             relations.Refreshed(content);
         }
 
-        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, identifier105 channel, Callback<Dictionary<string, string>> callback)
+        internal static void ShowDialog(string dialog, Dictionary<string, string> arguments, PlayerIOChannel channel, Callback<Dictionary<string, string>> callback)
         {
             // The result is forwarded only when a callback is given; a null callback drops it.
-            identifier961.ShowDialog(dialog, arguments, channel.identifier106, delegate(Dictionary<string, string> result)
+            PortalDialogs.ShowDialog(dialog, arguments, channel.PlayerToken, delegate(Dictionary<string, string> result)
             {
                 if (callback != null)
                 {

@@ -11,7 +11,7 @@ namespace PlayerIOClient.Internal
 	/// answers by sending "callbackId|answer" to the DialogResult method of the object named here;
 	/// arguments and answers are encoded as a query string.
 	/// </summary>
-	static class identifier961
+	static class PortalDialogs
 	{
 		private const string ReceiverName = "PlayerIODialogs";
 		private static readonly Dictionary<int, Callback<Dictionary<string, string>>> waiting = new Dictionary<int, Callback<Dictionary<string, string>>>();
