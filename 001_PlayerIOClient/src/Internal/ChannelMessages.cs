@@ -3,12 +3,12 @@ using System.Collections.Generic;
 namespace PlayerIOClient.Internal
 {
 	/// <summary>
-	/// The messages, halves of messages and calls of the API channel that no other file holds,
-	/// in the shape of the generated ones.
+	/// Messages, parts of partial messages and calls of the API channel: BigDB, rooms, PayVault,
+	/// achievements, PlayerInsight, sign-in, management, transport and social.
 	/// </summary>
 	public abstract partial class PlayerIOChannel
 	{
-		#region Method ids that no other file gives
+		#region Method ids
 		public const int CreateObjectsMethod = 701;
 		public const int LoadObjectsMethod = 702;
 		public const int SaveObjectChangesMethod = 703;
@@ -20,7 +20,7 @@ namespace PlayerIOClient.Internal
 		public const int PayVaultReadHistoryMethod = 709;
 		#endregion
 
-		#region Halves of messages held in other files
+		#region Parts of partial messages
 		/// <summary>
 		/// The wire form of a database value: its type, and the field of that type.
 		/// </summary>
@@ -5007,7 +5007,7 @@ namespace PlayerIOClient.Internal
 		#endregion
 
 
-		#region Calls that callers use and no other file holds
+		#region Calls
 		public void NotificationsRefresh(string lastVersion, Callback<NotificationsRefreshOutput> onSuccess, Callback<PlayerIOError> onError) { Call<NotificationsRefreshArgs, NotificationsRefreshOutput, PlayerIOError>(213, new NotificationsRefreshArgs() { LastVersion = lastVersion }, onSuccess, onError); }
 		public void PartnerPayTrigger(string key, uint count, Callback onSuccess, Callback<PlayerIOError> onError) { Call<PartnerPayTriggerArgs, PartnerPayTriggerOutput, PlayerIOError>(200, new PartnerPayTriggerArgs() { Key = key, Count = count }, onSuccess == null ? null : new Callback<PartnerPayTriggerOutput>(delegate(PartnerPayTriggerOutput result) { onSuccess(); }), onError); }
 		public void PartnerPaySetTag(string partnerId, Callback onSuccess, Callback<PlayerIOError> onError) { Call<PartnerPaySetTagArgs, PartnerPaySetTagOutput, PlayerIOError>(203, new PartnerPaySetTagArgs() { PartnerId = partnerId }, onSuccess == null ? null : new Callback<PartnerPaySetTagOutput>(delegate(PartnerPaySetTagOutput result) { onSuccess(); }), onError); }
