@@ -47,7 +47,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Yields null unless exactly one object came back. LoadKeysRequest always returns one
 			// slot per key, so a single key gives the loaded object or null when it is not found.
-			LoadKeys(table, new string[] { key }, successCallback == null ? (Callback<DatabaseObject[]>)null : delegate(DatabaseObject[] objs) { successCallback(objs != null && objs.Length == 1 ? objs[0] : null); }, errorCallback);
+			LoadKeys(table, new string[] { key }, successCallback == null ? null : delegate(DatabaseObject[] objs) { successCallback(objs != null && objs.Length == 1 ? objs[0] : null); }, errorCallback);
 		}
 
 		public override void LoadKeys(string table, string[] keys, Callback<DatabaseObject[]> successCallback, Callback<PlayerIOError> errorCallback)
@@ -59,7 +59,7 @@ namespace PlayerIOClient.Internal
 		{
 			// Takes the first element without checking. This assumes the reply always holds one
 			// object for the single requested key.
-			LoadKeysOrCreate(table, new string[] { key }, successCallback == null ? (Callback<DatabaseObject[]>)null : delegate(DatabaseObject[] objs) { successCallback(objs[0]); }, errorCallback);
+			LoadKeysOrCreate(table, new string[] { key }, successCallback == null ? null : delegate(DatabaseObject[] objs) { successCallback(objs[0]); }, errorCallback);
 		}
 
 		public override void LoadKeysOrCreate(string table, string[] keys, Callback<DatabaseObject[]> successCallback, Callback<PlayerIOError> errorCallback)

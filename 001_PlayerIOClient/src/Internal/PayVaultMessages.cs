@@ -52,7 +52,7 @@ namespace PlayerIOClient.Internal {
                                 if ((this.Properties == null)) {
                                     this.Properties = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>();
                                 }
-                                this.Properties.Add(((PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()))));
+                                this.Properties.Add(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(4, "Properties");
@@ -89,7 +89,7 @@ namespace PlayerIOClient.Internal {
                 // A PurchaseDate of zero adds nothing, because zero is the default and is never
                 // put on the wire. A reader then sees 0 whether the field was absent or really
                 // zero.
-                if ((this.PurchaseDate != ((long)(0)))) {
+                if ((this.PurchaseDate != 0)) {
                     size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(3) 
                                 + PlayerIOClient.Internal.SerializationUtility.GetInt64Size(this.PurchaseDate)));
                 }
@@ -337,7 +337,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
+                            this.vaultContents = reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents());
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -457,7 +457,7 @@ namespace PlayerIOClient.Internal {
             public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // An Amount of 0 is left off the wire, so a request for zero coins is just an
                 // empty message, or only the reason.
-                if ((this.Amount != ((uint)(0)))) {
+                if ((this.Amount != 0)) {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
                     // Amount is unsigned, so a negative gain cannot be expressed here. Spending
                     // coins goes through SpendCoinsInput.
@@ -512,7 +512,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size;
                 size = 0;
-                if ((this.Amount != ((uint)(0)))) {
+                if ((this.Amount != 0)) {
                     size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
                                 + PlayerIOClient.Internal.SerializationUtility.GetUInt32Size(this.Amount)));
                 }
@@ -562,7 +562,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
+                            this.vaultContents = reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents());
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -676,7 +676,7 @@ namespace PlayerIOClient.Internal {
             
             public void Serialize(PlayerIOClient.Internal.MessageWriter writer, object sizeCacheId) {
                 // A zero Amount is omitted, as in GainCoinsInput.
-                if ((this.Amount != ((uint)(0)))) {
+                if ((this.Amount != 0)) {
                     writer.WriteTag(1, PlayerIOClient.Internal.WireType.Varint);
                     writer.WriteUInt32(this.Amount);
                 }
@@ -726,7 +726,7 @@ namespace PlayerIOClient.Internal {
                 }
                 int size;
                 size = 0;
-                if ((this.Amount != ((uint)(0)))) {
+                if ((this.Amount != 0)) {
                     size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(1) 
                                 + PlayerIOClient.Internal.SerializationUtility.GetUInt32Size(this.Amount)));
                 }
@@ -775,7 +775,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
+                            this.vaultContents = reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents());
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -929,7 +929,7 @@ namespace PlayerIOClient.Internal {
                                 if ((this.Items == null)) {
                                     this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>();
                                 }
-                                this.Items.Add(((PlayerIOClient.Internal.PlayerIOChannel.Item)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()))));
+                                this.Items.Add(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
@@ -1068,7 +1068,7 @@ namespace PlayerIOClient.Internal {
                                 if ((this.Payload == null)) {
                                     this.Payload = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty>();
                                 }
-                                this.Payload.Add(((PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()))));
+                                this.Payload.Add(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.ObjectProperty()));
                             }
                             else {
                                 throw new PlayerIOClient.Internal.InvalidWireTypeException(2, "Payload");
@@ -1153,7 +1153,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
+                            this.vaultContents = reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents());
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");
@@ -1287,7 +1287,7 @@ namespace PlayerIOClient.Internal {
                             if ((this.Items == null)) {
                                 this.Items = new System.Collections.Generic.List<PlayerIOClient.Internal.PlayerIOChannel.Item>();
                             }
-                            this.Items.Add(((PlayerIOClient.Internal.PlayerIOChannel.Item)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()))));
+                            this.Items.Add(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.Item()));
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "Items");
@@ -1366,7 +1366,7 @@ namespace PlayerIOClient.Internal {
                     field = fieldNumber;
                     if ((field == 1)) {
                         if ((wireType == PlayerIOClient.Internal.WireType.LengthDelimited)) {
-                            this.vaultContents = ((PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents)(reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents())));
+                            this.vaultContents = reader.ReadMessage(new PlayerIOClient.Internal.PlayerIOChannel.CatalogVaultContents());
                         }
                         else {
                             throw new PlayerIOClient.Internal.InvalidWireTypeException(1, "VaultContents");

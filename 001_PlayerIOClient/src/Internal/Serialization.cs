@@ -148,7 +148,7 @@ namespace PlayerIOClient.Internal
 			stream.WriteByte((byte)value);
 		}
 
-		public void WriteTag(int field, WireType wireType) { WriteVarint((ulong)((uint)field << 3 | (uint)wireType)); }
+		public void WriteTag(int field, WireType wireType) { WriteVarint((uint)field << 3 | (uint)wireType); }
 		public void WriteString(string value) { WriteBytes(Encoding.UTF8.GetBytes(value)); }
 		public void WriteBytes(byte[] value)
 		{
@@ -188,7 +188,7 @@ namespace PlayerIOClient.Internal
 			return size;
 		}
 
-		public static int GetTagSize(int field) { return GetVarintSize((ulong)((uint)field << 3)); }
+		public static int GetTagSize(int field) { return GetVarintSize((uint)field << 3); }
 		public static int GetStringSize(string value)
 		{
 			int length = Encoding.UTF8.GetByteCount(value);
