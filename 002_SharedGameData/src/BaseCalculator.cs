@@ -28,11 +28,11 @@ namespace SharedGameData
 			{
 				originalExperience = secureProfileData.xp;
 				originalCash = secureProfileData.cash;
-				originalElo = (Double)secureProfileData.elo;
+				originalElo = secureProfileData.elo;
 			}
 			else if(gameSettings != null)
 			{
-				originalElo = (Double)gameSettings.startingElo;
+				originalElo = gameSettings.startingElo;
 			}
 		}
 
@@ -146,7 +146,7 @@ namespace SharedGameData
 
 				// Gives half of the base experience for the player's level before the match,
 				// truncated toward zero. Levels beyond the table fall back to 1.
-				return (int)((float)gameSettings.baseExperience[oldLevel - 1] * 0.5f);
+				return (int)(gameSettings.baseExperience[oldLevel - 1] * 0.5f);
 			}
 		}
 

@@ -34,7 +34,7 @@ namespace SharedGameData
         /// within the current level. For example, xp 150 is level 2 and needs 400 for level 3,
         /// giving 0.375.
         /// </summary>
-        public float xpPercent { get { return (float)xp / (float)ConvertLevelToXP(level + 1); } }
+        public float xpPercent { get { return xp / (float)ConvertLevelToXP(level + 1); } }
 
         public int gamesWon = 0;
         public int gamesLost = 0;

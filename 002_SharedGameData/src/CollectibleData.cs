@@ -89,7 +89,7 @@ namespace SharedGameData
 				{
 					// Ids travel as single bytes, so only ids 0 to 255 survive a round trip; 300
 					// would come back as 44.
-					idsCollected.Add((int)br.ReadByte());
+					idsCollected.Add(br.ReadByte());
 				}
 			}
 
@@ -430,7 +430,7 @@ namespace SharedGameData
 			}
 
 			// With no groups nothing is collected, so the share is 0.
-			return collectibleCount == 0 ? 0f : (float)collectedCount / (float)collectibleCount;
+			return collectibleCount == 0 ? 0f : collectedCount / (float)collectibleCount;
 		}
 
 		public int GetNumCollected()

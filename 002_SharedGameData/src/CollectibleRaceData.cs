@@ -18,7 +18,7 @@ namespace SharedGameData
 			base.ReadFromBytes(br);
 
 			collectibles = new SingleRunCollectibleData();
-			int numBytesCollectibleData = (int)br.ReadInt32();
+			int numBytesCollectibleData = br.ReadInt32();
 			if(numBytesCollectibleData>=0)
 			{
 				byte[] collectibleData = br.ReadBytes(numBytesCollectibleData);
@@ -37,12 +37,12 @@ namespace SharedGameData
 
 			if(collectibleData!=null)
 			{
-				bw.Write((int)collectibleData.Length);
+				bw.Write(collectibleData.Length);
 				bw.Write(collectibleData);
 			}
 			else
 			{
-				bw.Write((int)-1);
+				bw.Write(-1);
 			}
 		}
 	}

@@ -1248,8 +1248,8 @@ namespace SharedGameData
                 {
                     // The short is widened to int for the array size. Only non-negative values
                     // reach this line, so the largest possible size is 32767.
-                    collectibleRules.perTypeRules = new PerTypeCollectibleRules[(int)ruleCount];
-                    for (int i = 0; i < (int)ruleCount; i++)
+                    collectibleRules.perTypeRules = new PerTypeCollectibleRules[ruleCount];
+                    for (int i = 0; i < ruleCount; i++)
                     {
                         // This is the per-slot presence flag. A false value leaves the slot null
                         // and reads no rule fields for it.
@@ -1268,8 +1268,8 @@ namespace SharedGameData
                             short scoreCount = br.ReadInt16();
                             if (scoreCount >= 0)
                             {
-                                collectibleRules.perTypeRules[i].wholeSetScoreArray = new int[(int)scoreCount];
-                                for (int j = 0; j < (int)scoreCount; j++)
+                                collectibleRules.perTypeRules[i].wholeSetScoreArray = new int[scoreCount];
+                                for (int j = 0; j < scoreCount; j++)
                                 {
                                     collectibleRules.perTypeRules[i].wholeSetScoreArray[j] = br.ReadInt32();
                                 }
@@ -1282,8 +1282,8 @@ namespace SharedGameData
                             short bonusCount = br.ReadInt16();
                             if (bonusCount >= 0)
                             {
-                                collectibleRules.perTypeRules[i].allInOneBonusArray = new int[(int)bonusCount];
-                                for (int j = 0; j < (int)bonusCount; j++)
+                                collectibleRules.perTypeRules[i].allInOneBonusArray = new int[bonusCount];
+                                for (int j = 0; j < bonusCount; j++)
                                 {
                                     collectibleRules.perTypeRules[i].allInOneBonusArray[j] = br.ReadInt32();
                                 }
@@ -1361,8 +1361,8 @@ namespace SharedGameData
             short experienceToLevelCount = br.ReadInt16();
             if (experienceToLevelCount >= 0)
             {
-                experienceToLevel = new int[(int)experienceToLevelCount];
-                for (int k = 0; k < (int)experienceToLevelCount; k++)
+                experienceToLevel = new int[experienceToLevelCount];
+                for (int k = 0; k < experienceToLevelCount; k++)
                 {
                     experienceToLevel[k] = br.ReadInt32();
                 }
@@ -1375,8 +1375,8 @@ namespace SharedGameData
             short baseExperienceCount = br.ReadInt16();
             if (baseExperienceCount >= 0)
             {
-                baseExperience = new int[(int)baseExperienceCount];
-                for (int k = 0; k < (int)baseExperienceCount; k++)
+                baseExperience = new int[baseExperienceCount];
+                for (int k = 0; k < baseExperienceCount; k++)
                 {
                     baseExperience[k] = br.ReadInt32();
                 }
@@ -1389,8 +1389,8 @@ namespace SharedGameData
             short baseCashCount = br.ReadInt16();
             if (baseCashCount >= 0)
             {
-                baseCash = new int[(int)baseCashCount];
-                for (int k = 0; k < (int)baseCashCount; k++)
+                baseCash = new int[baseCashCount];
+                for (int k = 0; k < baseCashCount; k++)
                 {
                     baseCash[k] = br.ReadInt32();
                 }
@@ -1405,8 +1405,8 @@ namespace SharedGameData
             short trickSlotCount = br.ReadInt16();
             if (trickSlotCount >= 0)
             {
-                trickSlotUnlockLevels = new int[(int)trickSlotCount];
-                for (int k = 0; k < (int)trickSlotCount; k++)
+                trickSlotUnlockLevels = new int[trickSlotCount];
+                for (int k = 0; k < trickSlotCount; k++)
                 {
                     trickSlotUnlockLevels[k] = br.ReadInt32();
                 }
@@ -1419,8 +1419,8 @@ namespace SharedGameData
             short buffSlotCount = br.ReadInt16();
             if (buffSlotCount >= 0)
             {
-                buffSlotUnlockLevels = new int[(int)buffSlotCount];
-                for (int k = 0; k < (int)buffSlotCount; k++)
+                buffSlotUnlockLevels = new int[buffSlotCount];
+                for (int k = 0; k < buffSlotCount; k++)
                 {
                     buffSlotUnlockLevels[k] = br.ReadInt32();
                 }
@@ -1434,8 +1434,8 @@ namespace SharedGameData
             short proDiamondsCount = br.ReadInt16();
             if (proDiamondsCount >= 0)
             {
-                proDiamonds = new int[(int)proDiamondsCount];
-                for (int k = 0; k < (int)proDiamondsCount; k++)
+                proDiamonds = new int[proDiamondsCount];
+                for (int k = 0; k < proDiamondsCount; k++)
                 {
                     proDiamonds[k] = br.ReadInt32();
                 }
@@ -1459,8 +1459,8 @@ namespace SharedGameData
             short leagueBoundaryCount = br.ReadInt16();
             if (leagueBoundaryCount >= 0)
             {
-                defaultLeagueBoundaries = new float[(int)leagueBoundaryCount];
-                for (int k = 0; k < (int)leagueBoundaryCount; k++)
+                defaultLeagueBoundaries = new float[leagueBoundaryCount];
+                for (int k = 0; k < leagueBoundaryCount; k++)
                 {
                     defaultLeagueBoundaries[k] = br.ReadSingle();
                 }
@@ -1473,8 +1473,8 @@ namespace SharedGameData
             short bracketRankingCount = br.ReadInt16();
             if (bracketRankingCount >= 0)
             {
-                bracketRankingBaseCash = new int[(int)bracketRankingCount];
-                for (int k = 0; k < (int)bracketRankingCount; k++)
+                bracketRankingBaseCash = new int[bracketRankingCount];
+                for (int k = 0; k < bracketRankingCount; k++)
                 {
                     bracketRankingBaseCash[k] = br.ReadInt32();
                 }
@@ -1487,8 +1487,8 @@ namespace SharedGameData
             short leagueCashCount = br.ReadInt16();
             if (leagueCashCount >= 0)
             {
-                leagueCashMultiplier = new float[(int)leagueCashCount];
-                for (int k = 0; k < (int)leagueCashCount; k++)
+                leagueCashMultiplier = new float[leagueCashCount];
+                for (int k = 0; k < leagueCashCount; k++)
                 {
                     leagueCashMultiplier[k] = br.ReadSingle();
                 }
@@ -1501,8 +1501,8 @@ namespace SharedGameData
             short bracketDiamondCount = br.ReadInt16();
             if (bracketDiamondCount >= 0)
             {
-                bracketDiamondReward = new int[(int)bracketDiamondCount];
-                for (int k = 0; k < (int)bracketDiamondCount; k++)
+                bracketDiamondReward = new int[bracketDiamondCount];
+                for (int k = 0; k < bracketDiamondCount; k++)
                 {
                     bracketDiamondReward[k] = br.ReadInt32();
                 }
@@ -1515,8 +1515,8 @@ namespace SharedGameData
             short bracketCashCount = br.ReadInt16();
             if (bracketCashCount >= 0)
             {
-                bracketCashMultiplier = new float[(int)bracketCashCount];
-                for (int k = 0; k < (int)bracketCashCount; k++)
+                bracketCashMultiplier = new float[bracketCashCount];
+                for (int k = 0; k < bracketCashCount; k++)
                 {
                     bracketCashMultiplier[k] = br.ReadSingle();
                 }
@@ -1529,8 +1529,8 @@ namespace SharedGameData
             short highScoreCashCount = br.ReadInt16();
             if (highScoreCashCount >= 0)
             {
-                highScoreCashMultiplier = new float[(int)highScoreCashCount];
-                for (int k = 0; k < (int)highScoreCashCount; k++)
+                highScoreCashMultiplier = new float[highScoreCashCount];
+                for (int k = 0; k < highScoreCashCount; k++)
                 {
                     highScoreCashMultiplier[k] = br.ReadSingle();
                 }
@@ -1553,8 +1553,8 @@ namespace SharedGameData
             short dailyDiamondsCount = br.ReadInt16();
             if (dailyDiamondsCount >= 0)
             {
-                collectibleDailyDiamonds = new int[(int)dailyDiamondsCount];
-                for (int k = 0; k < (int)dailyDiamondsCount; k++)
+                collectibleDailyDiamonds = new int[dailyDiamondsCount];
+                for (int k = 0; k < dailyDiamondsCount; k++)
                 {
                     collectibleDailyDiamonds[k] = br.ReadInt32();
                 }
@@ -1567,8 +1567,8 @@ namespace SharedGameData
             short requirementCount = br.ReadInt16();
             if (requirementCount >= 0)
             {
-                collectibleLifeTimeCollectibleRequirementPerLevel = new int[(int)requirementCount];
-                for (int k = 0; k < (int)requirementCount; k++)
+                collectibleLifeTimeCollectibleRequirementPerLevel = new int[requirementCount];
+                for (int k = 0; k < requirementCount; k++)
                 {
                     collectibleLifeTimeCollectibleRequirementPerLevel[k] = br.ReadInt32();
                 }
@@ -1581,8 +1581,8 @@ namespace SharedGameData
             short lifeTimeDiamondsCount = br.ReadInt16();
             if (lifeTimeDiamondsCount >= 0)
             {
-                collectibleLifeTimeDiamondsForLevel = new int[(int)lifeTimeDiamondsCount];
-                for (int k = 0; k < (int)lifeTimeDiamondsCount; k++)
+                collectibleLifeTimeDiamondsForLevel = new int[lifeTimeDiamondsCount];
+                for (int k = 0; k < lifeTimeDiamondsCount; k++)
                 {
                     collectibleLifeTimeDiamondsForLevel[k] = br.ReadInt32();
                 }
@@ -1607,8 +1607,8 @@ namespace SharedGameData
             short defaultItemsCount = br.ReadInt16();
             if (defaultItemsCount >= 0)
             {
-                defaultItems = new int[(int)defaultItemsCount];
-                for (int k = 0; k < (int)defaultItemsCount; k++)
+                defaultItems = new int[defaultItemsCount];
+                for (int k = 0; k < defaultItemsCount; k++)
                 {
                     defaultItems[k] = br.ReadInt32();
                 }
