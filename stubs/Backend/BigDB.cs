@@ -201,7 +201,7 @@ namespace Backend
 
 		private void AddBigDB()
 		{
-			On<Msg.BigDBLoadInput>(Msg.CreateObjectsMethod, (me, args) =>
+			On<Msg.CreateObjectsArgs>(Msg.CreateObjectsMethod, (me, args) =>
 			{
 				var created = new List<Stored>();
 				foreach (var request in args.Objects ?? new List<Msg.NewBigDBObject>())

@@ -5030,7 +5030,7 @@ namespace PlayerIOClient.Internal
 			public abstract T Convert(CreateObjectsOutput output);
 			public T Call()
 			{
-				return Convert(Channel.Call<BigDBLoadInput, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }));
+				return Convert(Channel.Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new CreateObjectsArgs { Objects = Objects, LoadExisting = LoadExisting }));
 			}
 			public void CallAsync(Callback<T> onSuccess, Callback<PlayerIOError> onError)
 			{
@@ -5038,7 +5038,7 @@ namespace PlayerIOClient.Internal
 					throw new System.Exception("Caller already in use");
 				inUse = true;
 				this.onSuccess = onSuccess;
-				Channel.Call<BigDBLoadInput, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new BigDBLoadInput { Objects = Objects, LoadExisting = LoadExisting }, new Callback<CreateObjectsOutput>(success), onError);
+				Channel.Call<CreateObjectsArgs, CreateObjectsOutput, PlayerIOError>(CreateObjectsMethod, new CreateObjectsArgs { Objects = Objects, LoadExisting = LoadExisting }, new Callback<CreateObjectsOutput>(success), onError);
 			}
 			private void success(CreateObjectsOutput output)
 			{

@@ -671,7 +671,7 @@ namespace PlayerIOClient.Internal
 			}
 		}
 
-		public class BigDBLoadInput : ISerializable
+		public class CreateObjectsArgs : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
