@@ -411,9 +411,9 @@ namespace SharedGameData
 			int score = 0;
 			for(int i = 0; i < groups.Count; ++i)
 			{
-				int temp = rules.ScoreGroup(groups[i]);
-				score += temp;
-				typedPoints[(int)groups[i].groupType] = typedPoints[(int)groups[i].groupType] + temp;
+				int groupScore = rules.ScoreGroup(groups[i]);
+				score += groupScore;
+				typedPoints[(int)groups[i].groupType] = typedPoints[(int)groups[i].groupType] + groupScore;
 			}
 			return score;
 		}
