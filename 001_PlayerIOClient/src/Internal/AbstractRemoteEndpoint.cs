@@ -55,7 +55,7 @@ namespace PlayerIOClient.Internal
 		#endregion
 		#region GameRequestService
 		/// <summary>
-		/// The dictionary is turned into the wire form by ArrayPair.Convert before sending. The
+		/// The dictionary is turned into the wire form by Converter.Convert before sending. The
 		/// caller keeps a Dictionary while the args object holds the converted value.
 		/// </summary>
 		public void GameRequestsSend(string requestType, Dictionary<string,string> requestData, List<string > requestRecipients) { Call<GameRequestsSendArgs, GameRequestsSendOutput, PlayerIOError>(241, new GameRequestsSendArgs() { RequestType = requestType, RequestData = Converter.Convert(requestData), RequestRecipients = requestRecipients }); }
@@ -134,7 +134,7 @@ namespace PlayerIOClient.Internal
 		#endregion
 		#region IWebConnectionService
 		/// <summary>
-		/// The clientInfo dictionary goes through ArrayPair.Convert, while playerInsightSegments is
+		/// The clientInfo dictionary goes through Converter.Convert, while playerInsightSegments is
 		/// assigned as the same List reference. The output object is returned whole, so the caller
 		/// reads any session data from it.
 		/// </summary>

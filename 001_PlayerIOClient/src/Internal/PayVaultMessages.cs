@@ -105,7 +105,7 @@ namespace PlayerIOClient.Internal {
                             // Null entries in Properties are skipped here. The writer has to skip
                             // them too, or the computed length would not match the bytes written.
                             if ((property != null)) {
-                                // Each nested Property is sized with the same sizeCacheId, so its
+                                // Each nested ObjectProperty is sized with the same sizeCacheId, so its
                                 // own cached size is reused when the writer later emits its length
                                 // prefix in the same pass.
                                 size = (size + (PlayerIOClient.Internal.SerializationUtility.GetTagSize(4) 
@@ -118,7 +118,7 @@ namespace PlayerIOClient.Internal {
                     }
                 }
                 // Storing the id and size only after the full sum means an exception while sizing
-                // a nested Property leaves the previous cache entry in place.
+                // a nested ObjectProperty leaves the previous cache entry in place.
                 this.cachedSizeId = sizeCacheId;
                 this.cachedSize = size;
                 return size;

@@ -359,7 +359,7 @@ namespace PlayerIOClient.Internal
             writer.WriteTag(3, WireType.Varint);
             writer.WriteBool(Visible);
          }
-         // RoomData and JoinData use separate field numbers, 4 and 5. Each Property gets its own
+         // RoomData and JoinData use separate field numbers, 4 and 5. Each KeyValuePairEntry gets its own
          // tag, so the order of elements is preserved on the wire.
          if (RoomData != null && RoomData.Count > 0)
          {

@@ -728,7 +728,7 @@ namespace PlayerIOClient.Internal
 								throw new InvalidWireTypeException (1, "Objects");
 							if (Objects == null)
 								Objects = new System.Collections.Generic.List<NewBigDBObject> ();
-							// Each field 1 record adds one GetMessageInput, so the order of
+							// Each field 1 record adds one NewBigDBObject, so the order of
 							// Objects matches the order on the wire.
 							Objects.Add (reader.ReadMessage<NewBigDBObject> (new NewBigDBObject ()));
 							break;
@@ -747,7 +747,7 @@ namespace PlayerIOClient.Internal
 			public int CalculateSize (object sizeCacheId)
 			{
 				// Nested messages are sized with the same sizeCacheId, so one id covers a whole
-				// tree; reusing an id after editing any nested GetMessageInput yields stale sizes.
+				// tree; reusing an id after editing any nested NewBigDBObject yields stale sizes.
 				if (cachedSizeId == sizeCacheId)
 					return cachedSize;
 
@@ -810,7 +810,7 @@ namespace PlayerIOClient.Internal
 					writer.WriteTag (2, WireType.LengthDelimited);
 					writer.WriteString (Key);
 				}
-				// Each non-null IndexField is written as its own field 3 record; nulls are
+				// Each non-null ObjectProperty is written as its own field 3 record; nulls are
 				// skipped, so they never appear after a round trip.
 				if (Properties != null && Properties.Count > 0)
 				{
