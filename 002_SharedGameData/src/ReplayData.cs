@@ -38,8 +38,7 @@ namespace SharedGameData
 
 		public override string ToString()
 		{
-			string str = "";
-			return str;
+			return "";
 		}
 	}
 }
