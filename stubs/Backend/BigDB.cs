@@ -218,7 +218,7 @@ namespace Backend
 			On<Msg.LoadObjectsArgs>(Msg.LoadObjectsMethod, (me, args) =>
 			{
 				var found = new List<Stored>();
-				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectId>())
+				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectIds>())
 					foreach (var key in ids.Keys ?? new List<string>())
 					{
 						Stored stored;
@@ -229,7 +229,7 @@ namespace Backend
 			});
 			On<Msg.DeleteObjectsArgs>(Msg.DeleteObjectsMethod, (me, args) =>
 			{
-				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectId>())
+				foreach (var ids in args.ObjectIds ?? new List<Msg.BigDBObjectIds>())
 					foreach (var key in ids.Keys ?? new List<string>())
 						table(ids.Table).Remove(key);
 				return new Msg.DeleteObjectsOutput();

@@ -202,7 +202,7 @@ namespace PlayerIOClient.Internal
 			new PlayerIOChannel.DeleteObjectsCaller
 			{
 				Channel = this.channel,
-				ObjectIds = new List<PlayerIOChannel.BigDBObjectId>(1) { new PlayerIOChannel.BigDBObjectId {
+				ObjectIds = new List<PlayerIOChannel.BigDBObjectIds>(1) { new PlayerIOChannel.BigDBObjectIds {
 					Table = table,
 					Keys = new List<string>(keys)
 				}}
@@ -631,7 +631,7 @@ namespace PlayerIOClient.Internal
 				Owner = owner;
 				Table = table;
 				Keys = keys;
-				ObjectIds = new List<PlayerIOChannel.BigDBObjectId>(1) { new PlayerIOChannel.BigDBObjectId {
+				ObjectIds = new List<PlayerIOChannel.BigDBObjectIds>(1) { new PlayerIOChannel.BigDBObjectIds {
 					Table = table,
 					Keys = new List<string>(keys)
 				}};

@@ -575,7 +575,7 @@ namespace PlayerIOClient.Internal
 		/// <summary>
 		/// The keys of the objects to load or delete in one table.
 		/// </summary>
-		public class BigDBObjectId : ISerializable
+		public class BigDBObjectIds : ISerializable
 		{
 			private object cachedSizeId;
 			private int cachedSize;
@@ -649,8 +649,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<BigDBObjectId> _objectIds;
-			public List<BigDBObjectId> ObjectIds {
+			private List<BigDBObjectIds> _objectIds;
+			public List<BigDBObjectIds> ObjectIds {
 				get { return _objectIds; }
 				set { _objectIds = value; }
 			}
@@ -674,8 +674,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "ObjectIds");
 						if (ObjectIds == null)
-							ObjectIds = new List<BigDBObjectId>();
-						ObjectIds.Add(reader.ReadMessage(new BigDBObjectId()));
+							ObjectIds = new List<BigDBObjectIds>();
+						ObjectIds.Add(reader.ReadMessage(new BigDBObjectIds()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -760,8 +760,8 @@ namespace PlayerIOClient.Internal
 		{
 			private object cachedSizeId;
 			private int cachedSize;
-			private List<BigDBObjectId> _objectIds;
-			public List<BigDBObjectId> ObjectIds {
+			private List<BigDBObjectIds> _objectIds;
+			public List<BigDBObjectIds> ObjectIds {
 				get { return _objectIds; }
 				set { _objectIds = value; }
 			}
@@ -785,8 +785,8 @@ namespace PlayerIOClient.Internal
 						if (wireType != WireType.LengthDelimited)
 							throw new InvalidWireTypeException(1, "ObjectIds");
 						if (ObjectIds == null)
-							ObjectIds = new List<BigDBObjectId>();
-						ObjectIds.Add(reader.ReadMessage(new BigDBObjectId()));
+							ObjectIds = new List<BigDBObjectIds>();
+						ObjectIds.Add(reader.ReadMessage(new BigDBObjectIds()));
 						break;
 					default:
 						reader.Skip(fieldNumber, wireType);
@@ -5053,7 +5053,7 @@ namespace PlayerIOClient.Internal
 			public PlayerIOChannel Channel;
 			private bool inUse = false;
 			private Callback<T> onSuccess;
-			public List<BigDBObjectId> ObjectIds;
+			public List<BigDBObjectIds> ObjectIds;
 			public abstract T Convert(LoadObjectsOutput output);
 			public T Call()
 			{
@@ -5079,7 +5079,7 @@ namespace PlayerIOClient.Internal
 		{
 			public PlayerIOChannel Channel;
 			private bool inUse = false;
-			public List<BigDBObjectId> ObjectIds;
+			public List<BigDBObjectIds> ObjectIds;
 			public void Call()
 			{
 				Channel.Call<DeleteObjectsArgs, DeleteObjectsOutput, PlayerIOError>(DeleteObjectsMethod, new DeleteObjectsArgs { ObjectIds = ObjectIds });
